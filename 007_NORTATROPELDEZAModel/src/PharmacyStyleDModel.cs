@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using NORTATRO.Model.Exchange.QueueData.StyleF;
+namespace NORTATRO.PELDEZA.Model{
+	/// <summary>
+	/// Patient comes from the NORTATRO.Model.Exchange.QueueData.StyleF namespace, not PatientModel
+	/// like the other pharmacy views.
+	/// </summary>
+	public class PharmacyStyleDModel{
+		public String windowName;
+		public List<Patient> patients;
+
+		public String getwindowName() {
+			return this.windowName;
+		}
+		public void setwindowName(String windowName) {
+			this.windowName = windowName;
+		}
+		public List<Patient> getPatients() {
+			return this.patients;
+		}
+		public void setPatients(List<Patient> patients) {
+			this.patients = patients;
+		}
+	}
+}

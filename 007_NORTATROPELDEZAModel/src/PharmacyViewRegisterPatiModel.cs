@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace NORTATRO.PELDEZA.Model
+{
+	/// <summary>
+	/// The class name differs from its file name; registerPatis starts as an empty list.
+	/// </summary>
+	public class PharmacyViewRegisterPatiModel{
+        public PharmacyViewRegisterPatiModel()
+        {
+            this.registerPatis = new List<PatientModel>();
+        }
+		public String windowName;
+        public List<PatientModel> registerPatis;
+		public string checkCode = "PharmacyViewRegisterPatiModel";
+		
+		/// <summary>
+		/// Tag matches checkCode, so either one identifies this payload.
+		/// </summary>
+		public static string Tag = "PharmacyViewRegisterPatiModel";
+	}
+}

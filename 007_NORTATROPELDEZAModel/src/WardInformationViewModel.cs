@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace NORTATRO.PELDEZA.Model
+{
+    public class WardInformationViewModel
+    {
+        public string checkCode = "StyleAWardInfoModelA";
+        public List<WardInformationModel> wardInfos;
+        /// <summary>
+        /// Stores the given list in wardInfos by reference; null is accepted.
+        /// </summary>
+        public void setQueueDataList(List<WardInformationModel> SurgeryList)
+        {
+            this.wardInfos = SurgeryList;
+        }
+    }
+}
