@@ -6,7 +6,7 @@ namespace NORTATRO.PELDEZA.Model
 	/// </summary>
 	[Serializable]
     [System.ComponentModel.DescriptionAttribute("Primary:QueueID")]
-	public class Queue
+	public partial class Queue
 	{
         #region Model
         /// <summary>
@@ -27,7 +27,6 @@ namespace NORTATRO.PELDEZA.Model
         private string _queueordertype;
         private int? _stateid;
         private string _statename;
-        private string _doctorname;
         private string _doctorid;
         private string _departmentid;
         private string _departmentname;
@@ -201,14 +200,6 @@ namespace NORTATRO.PELDEZA.Model
             get { return _statename; }
         }
        
-        /// <summary>
-        /// DoctorName
-        /// </summary>
-        public string DoctorName
-        {
-            set { _doctorname = value; }
-            get { return _doctorname; }
-        }
         /// <summary>
         /// DoctorID
         /// </summary>

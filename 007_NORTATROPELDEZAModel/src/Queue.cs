@@ -6,8 +6,7 @@ namespace NORTATRO.PELDEZA.Model
     /// <summary>
     /// 患者队列类
     /// </summary>
-    [Serializable]
-    public class Queue
+    public partial class Queue
     {
        
         /// <summary>

@@ -309,4 +309,20 @@ namespace NORTATRO.PELDEZA.Client.BFL.PELDEZAService {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+    public delegate void DoPeldezaMethodCompletedEventHandler(object sender, DoPeldezaMethodCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+    public delegate void DoPeldezaMethodAndHelpStrCompletedEventHandler(object sender, DoPeldezaMethodAndHelpStrCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+    public delegate void DoPeldezaMethodNoParamCompletedEventHandler(object sender, DoPeldezaMethodNoParamCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
+    public delegate void DownloadFileCompletedEventHandler(object sender, DownloadFileCompletedEventArgs e);
 }

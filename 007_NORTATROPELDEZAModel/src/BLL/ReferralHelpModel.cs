@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NORTATRO.PELDEZA.Model.Models.Extends.ViewModel;
 using NORTATRO.PELDEZA.Model.View;
 
 namespace NORTATRO.PELDEZA.Model.BLL
