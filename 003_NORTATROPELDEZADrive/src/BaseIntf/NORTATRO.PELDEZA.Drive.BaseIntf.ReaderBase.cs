@@ -1,7 +1,6 @@
 using System;
 using NORTATRO.PELDEZA.Drive.Dev.DeCardD8;
 using NORTATRO.PELDEZA.Drive.Dev.DeKaT6;
-using NORTATRO.PELDEZA.Drive.Dev.YinanCardReader;
 using NORTATRO.PELDEZA.Drive.Dev.YX_ID_100;
 
 namespace NORTATRO.PELDEZA.Drive.BaseIntf

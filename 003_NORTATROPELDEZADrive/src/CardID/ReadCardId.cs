@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using NORTATRO.PELDEZA.Drive.Entity;
+using bytePERSONINFO = NORTATRO.PELDEZA.Drive.Dev.YX_ID_100.YX_ID_100_DLL.bytePERSONINFO;
 
 namespace NORTATRO.PELDEZA.Drive.CardID
 {

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using NORTATRO.PELDEZA.Drive.Entity;
+using bytePERSONINFO = NORTATRO.PELDEZA.Drive.Dev.YX_ID_100.YX_ID_100_DLL.bytePERSONINFO;
 
 namespace NORTATRO.PELDEZA.Drive.CardID
 {

@@ -137,7 +137,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             person = FillData();
             back.IDCardNo = person.cardId;
             back.Name = person.name;
-            back.Sex = person.sex;
+            back.Sex = person.sexCode;
             back.ResultCode = 1;
             return back;
         }

@@ -12,7 +12,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.sfz_sz
         /// <param name="msg">错误消息，为""时表示成功</param>
         /// <param name="devport">端口</param>
         /// <returns>成功或失败</returns>
-        bool ReadCard(out YinanCardReader.PERSONINFOW data, out string msg,int devport);
+        bool ReadCard(out Entity.PERSONINFOW data, out string msg,int devport);
     }
     
 
