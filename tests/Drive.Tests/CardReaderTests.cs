@@ -9,20 +9,25 @@ using Xunit;
 namespace Drive.Tests
 {
     /// <summary>
-    /// Reads through the reader stand-ins of stubs/CardReaders, which present the card file that
-    /// PELDEZA_CARD names (one process-wide variable, so these tests run in one class).
+    /// Reads through the reader stand-ins of stubs/CardReaders, which answer from the card file that
+    /// PELDEZA_CARD names (one process-wide variable, so these tests stay in one class).
     /// </summary>
     public class CardReaderTests
     {
         private const string Card = "cardno=A12345678\nname=张三\nsex=1\nbirthday=19900101\nphone=13800000000\n"
             + "idno=110101199001011234\nmem4442=" + "00000000000000000000000000000000" + "0012345678AB\n";
 
+        private static readonly string CardFile = Path.Combine(Path.GetTempPath(), "Drive.Tests.card.txt");
+
+        /// <summary>
+        /// Puts the card on the readers, or with null takes it away.
+        /// </summary>
         private static void Present(string card)
         {
-            string path = null;
+            File.Delete(CardFile);
             if (card != null)
-                File.WriteAllText(path = Path.GetTempFileName(), card);
-            Environment.SetEnvironmentVariable("PELDEZA_CARD", path);
+                File.WriteAllText(CardFile, card);
+            Environment.SetEnvironmentVariable("PELDEZA_CARD", CardFile);
         }
 
         private static ReaderModel Read(string readerName)
