@@ -26,5 +26,13 @@ namespace NORTATRO.PELDEZA.Client.BFL
             string resultjson = ser.DoPeldezaMethod(BllList.AdminNurseBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(param));
             return JsonHelper.ParseFormByJson<List<Employee>>(resultjson);
         }
+
+        /// <summary>
+        /// 根据科室ID获取诊室
+        /// </summary>
+        public List<Room> GetRoomByDepId(Param param)
+        {
+            return new QueueInputBFL().GetRoomByDepId(param);
+        }
     }
 }

@@ -151,5 +151,25 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// 操作类型
         /// </summary>
         public static string DbOperationTypeBLL = "NORTATRO.PELDEZA.Server.BLL.DbOperationTypeBLL";
+
+        /// <summary>
+        /// 消息发送
+        /// </summary>
+        public static string MessageSendingBLL = "NORTATRO.PELDEZA.Server.BLL.MessageSendingBLL";
+
+        /// <summary>
+        /// 患者类型
+        /// </summary>
+        public static string PatientTypeBLL = "NORTATRO.PELDEZA.Server.BLL.PatientTypeBLL";
+
+        /// <summary>
+        /// 接口同步
+        /// </summary>
+        public static string WebServiceSynchronizationBLL = "NORTATRO.PELDEZA.Server.BLL.WebServiceSynchronizationBLL";
+
+        /// <summary>
+        /// 检验检查项目维护
+        /// </summary>
+        public static string CheckUpItemMaintainBLL = "NORTATRO.PELDEZA.Server.BLL.CheckUpItemMaintainBLL";
     }
 }

@@ -27,7 +27,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
             // The current method's own name is sent as the remote method name, so renaming this
             // method changes which service operation is called.
-            TReslut<CheckUpItem> list = ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, DepartmentID).ParseFormByJson<TReslut<CheckUpItem>>();
+            TReslut<CheckUpItem> list = JsonHelper.ParseFormByJson<TReslut<CheckUpItem>>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, DepartmentID));
             if (!list.IsSuccess)
             {
                 // A failed lookup surfaces as an exception carrying the service's message; callers
@@ -57,7 +57,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         public List<CheckUpItem> GetCheckUpItemByDepIDandItemID(List<CheckUpItem> checkUpItem)
         {
             // The whole item list is serialized to JSON and sent as one argument.
-            TReslut<CheckUpItem> list = ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, checkUpItem.GetJSON()).ParseFormByJson<TReslut<CheckUpItem>>();
+            TReslut<CheckUpItem> list = JsonHelper.ParseFormByJson<TReslut<CheckUpItem>>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<List<CheckUpItem>>(checkUpItem)));
             if (!list.IsSuccess)
             {
                 throw new Exception(list.Msg);
@@ -73,7 +73,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         public Reslut InsertCheckUpItem(List<NORTATRO.PELDEZA.Model.DB.CheckUpItem> CheckUpItemList)
         {
             // No success check here; the caller must inspect the returned Reslut.
-            return ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, CheckUpItemList.GetJSON()).ParseFormByJson<Reslut>();
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<List<CheckUpItem>>(CheckUpItemList)));
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// <returns></returns>
         public Reslut UpdateCheckUpItem(List<NORTATRO.PELDEZA.Model.DB.CheckUpItem> CheckUpItemList)
         {
-            return ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, CheckUpItemList.GetJSON()).ParseFormByJson<Reslut>();
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<List<CheckUpItem>>(CheckUpItemList)));
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         public Reslut DeleteCheckUpItem(List<NORTATRO.PELDEZA.Model.DB.CheckUpItem> CheckUpItemList)
         {
 
-            return ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, CheckUpItemList.GetJSON()).ParseFormByJson<Reslut>();
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<List<CheckUpItem>>(CheckUpItemList)));
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
            // The log entry travels as JSON of the HelpModel, and failure is reported only through
            // the returned Reslut.
-           return ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, helpModel.GetJSON()).ParseFormByJson<Reslut>();
+           return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.CheckUpItemMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<HelpModel>(helpModel)));
         }
 
     }

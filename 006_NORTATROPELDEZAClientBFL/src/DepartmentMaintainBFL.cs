@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
 
 namespace NORTATRO.PELDEZA.Client.BFL
@@ -85,6 +86,17 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
             string resultjson = ser.DoPeldezaMethod(BllList.DepartmentMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name,
                 JsonHelper.GetJSON<List<Department>>(DeptList));
+
+            return JsonHelper.ParseFormByJson<Reslut>(resultjson);
+        }
+
+        /// <summary>
+        /// 科室维护日志
+        /// </summary>
+        public Reslut RecordDepartmentLog(HelpModel helpModel)
+        {
+            string resultjson = ser.DoPeldezaMethod(BllList.DepartmentMaintainBLL, System.Reflection.MethodBase.GetCurrentMethod().Name,
+                JsonHelper.GetJSON<HelpModel>(helpModel));
 
             return JsonHelper.ParseFormByJson<Reslut>(resultjson);
         }

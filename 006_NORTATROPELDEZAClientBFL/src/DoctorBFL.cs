@@ -270,5 +270,49 @@ namespace NORTATRO.PELDEZA.Client.BFL
                 JsonHelper.GetJSON<MRoom>(oMRoom));
             return JsonHelper.ParseFormByJson<Reslut>(resultjson);
         }
+
+        /// <summary>
+        /// 按客户获取检查项目及排队信息
+        /// </summary>
+        public List<SearchQueue> GetSearchQueueInfobyPatiInfoID(Param param)
+        {
+            var temResult = JsonHelper.ParseFormByJson<TReslut<SearchQueue>>(ser.DoPeldezaMethod(BllList.DoctorBLL, MethodBase.GetCurrentMethod().Name,
+                JsonHelper.GetJSON<Param>(param)));
+            if (!temResult.IsSuccess)
+                throw new Exception(temResult.Msg);
+            return temResult.TList;
+        }
+
+        /// <summary>
+        /// 按客户获取排队信息
+        /// </summary>
+        public List<Queue> GetQueuebyPatiInfoID(Param param)
+        {
+            var temResult = JsonHelper.ParseFormByJson<TReslut<Queue>>(ser.DoPeldezaMethod(BllList.DoctorBLL, MethodBase.GetCurrentMethod().Name,
+                JsonHelper.GetJSON<Param>(param)));
+            if (!temResult.IsSuccess)
+                throw new Exception(temResult.Msg);
+            return temResult.TList;
+        }
+
+        /// <summary>
+        /// 诊结日志
+        /// </summary>
+        public Reslut TreatmentEndLog(Queue queue, HelpModel helpModel)
+        {
+            string resultjson = ser.DoPeldezaMethodAndHelpStr(BllList.DoctorBLL, MethodBase.GetCurrentMethod().Name,
+                JsonHelper.GetJSON<Queue>(queue), JsonHelper.GetJSON<HelpModel>(helpModel));
+            return JsonHelper.ParseFormByJson<Reslut>(resultjson);
+        }
+
+        /// <summary>
+        /// 憋尿
+        /// </summary>
+        public Reslut HoldBackUrine(Queue queue)
+        {
+            string resultjson = ser.DoPeldezaMethod(BllList.DoctorBLL, MethodBase.GetCurrentMethod().Name,
+                JsonHelper.GetJSON<Queue>(queue));
+            return JsonHelper.ParseFormByJson<Reslut>(resultjson);
+        }
     }
 }

@@ -61,5 +61,21 @@ namespace NORTATRO.PELDEZA.Client.BFL
         }
 
 
+
+        /// <summary>
+        /// 按人员ID删除人员及其科室权限
+        /// </summary>
+        public Reslut DeleteEmployeeByDoctorID(string DoctorID)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.DoctorMaintainBLL, MethodBase.GetCurrentMethod().Name, DoctorID));
+        }
+
+        /// <summary>
+        /// 人员维护日志
+        /// </summary>
+        public Reslut RecordEmployeeLog(HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.DoctorMaintainBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<HelpModel>(helpModel)));
+        }
     }
 }

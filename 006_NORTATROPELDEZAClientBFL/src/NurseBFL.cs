@@ -403,5 +403,45 @@ namespace NORTATRO.PELDEZA.Client.BFL
         }
         
 
+
+        /// <summary>
+        /// 取消全部检查
+        /// </summary>
+        public Reslut CancelQueueALL(Param param, HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethodAndHelpStr(BllList.NurseBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(param), JsonHelper.GetJSON<HelpModel>(helpModel)));
+        }
+
+        /// <summary>
+        /// 取消单项检查
+        /// </summary>
+        public Reslut CancelQueueSingle(Queue queue, HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethodAndHelpStr(BllList.NurseBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Queue>(queue), JsonHelper.GetJSON<HelpModel>(helpModel)));
+        }
+
+        /// <summary>
+        /// 科室诊室是否开诊（按性别）
+        /// </summary>
+        public Reslut GetRoomOpenStateByDepIDandSex(Queue queue)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.NurseBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Queue>(queue)));
+        }
+
+        /// <summary>
+        /// 憋尿归队
+        /// </summary>
+        public Reslut VrineReturn(Queue queue, HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethodAndHelpStr(BllList.NurseBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Queue>(queue), JsonHelper.GetJSON<HelpModel>(helpModel)));
+        }
+
+        /// <summary>
+        /// 指定项目日志
+        /// </summary>
+        public Reslut ZhiDingItemLog(Queue queue, HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethodAndHelpStr(BllList.NurseBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Queue>(queue), JsonHelper.GetJSON<HelpModel>(helpModel)));
+        }
     }
 }

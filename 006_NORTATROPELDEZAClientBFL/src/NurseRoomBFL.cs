@@ -52,5 +52,29 @@ namespace NORTATRO.PELDEZA.Client.BFL
             return JsonHelper.ParseFormByJson<List<DepartmentModel>>(ser.DoPeldezaMethod(BllList.NurseRoomBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(param)));
         }
         #endregion
+
+        #region 项目诊室绑定
+        /// <summary>
+        /// 获取诊室的检查项目
+        /// </summary>
+        public List<CheckUpItemModel> GetCheckUpItemModel(Param param)
+        {
+            return JsonHelper.ParseFormByJson<List<CheckUpItemModel>>(ser.DoPeldezaMethod(BllList.NurseRoomBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(param)));
+        }
+        /// <summary>
+        /// 删除诊室的项目绑定
+        /// </summary>
+        public Reslut DeleteItemRoomSpecialBind(Param param)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.NurseRoomBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(param)));
+        }
+        /// <summary>
+        /// 新增项目诊室绑定
+        /// </summary>
+        public Reslut InsertItemRoomSpecialBind(CheckUpItemModel model)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.NurseRoomBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<CheckUpItemModel>(model)));
+        }
+        #endregion
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
 using System.Reflection;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.View;
 
@@ -113,6 +114,27 @@ namespace NORTATRO.PELDEZA.Client.BFL
                 throw new Exception(tReslut.Msg);
             }
             return tReslut.TList;
+        }
+
+        /// <summary>
+        /// 根据科室获取诊室
+        /// </summary>
+        public List<Room> GetRoomInfoByDepID(string DepartmentID)
+        {
+            TReslut<Room> tReslut = JsonHelper.ParseFormByJson<TReslut<Room>>(ser.DoPeldezaMethod(BllList.RoomMaintainBLL, MethodBase.GetCurrentMethod().Name, DepartmentID));
+            if (!tReslut.IsSuccess)
+            {
+                throw new Exception(tReslut.Msg);
+            }
+            return tReslut.TList;
+        }
+
+        /// <summary>
+        /// 诊室维护日志
+        /// </summary>
+        public Reslut RecordRoomLog(HelpModel helpModel)
+        {
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.RoomMaintainBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<HelpModel>(helpModel)));
         }
     }
     
