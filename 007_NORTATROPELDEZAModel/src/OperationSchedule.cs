@@ -224,6 +224,48 @@ namespace NORTATRO.PELDEZA.Model
             get { return _rowcolor; }
             set { _rowcolor=value;}
 		}
+		private string _serialnumber=null;
+		private string _platform=null;
+		private string _mainknifedoctor1=null;
+		private string _mainknifedoctor2=null;
+		private string _age=null;
+		/// <summary>
+		/// 手术流水号
+		/// </summary>
+        public string SerialNumber
+		{
+            get { return _serialnumber; }
+            set { _serialnumber=value;}
+		}
+		/// <summary>
+		/// 手术台
+		/// </summary>
+        public string Platform
+		{
+            get { return _platform; }
+            set { _platform=value;}
+		}
+		/// <summary>
+		/// 主刀医生1
+		/// </summary>
+        public string MainknifeDoctor1
+		{
+            get { return _mainknifedoctor1; }
+            set { _mainknifedoctor1=value;}
+		}
+		/// <summary>
+		/// 主刀医生2
+		/// </summary>
+        public string MainknifeDoctor2
+		{
+            get { return _mainknifedoctor2; }
+            set { _mainknifedoctor2=value;}
+		}
+        public string Age
+		{
+            get { return _age; }
+            set { _age=value;}
+		}
 		#endregion
 	} 
 }

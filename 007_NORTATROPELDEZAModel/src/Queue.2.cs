@@ -477,6 +477,24 @@ namespace NORTATRO.PELDEZA.Model
             set { _times = value; }
             get { return _times; }
         }
+        private string _emergencyRecord;
+        private string _examinationItemName;
+        /// <summary>
+        /// 急诊记录（1：急诊）
+        /// </summary>
+        public string EmergencyRecord
+        {
+            set { _emergencyRecord = value; }
+            get { return _emergencyRecord; }
+        }
+        /// <summary>
+        /// 检查项目名称
+        /// </summary>
+        public string ExaminationItemName
+        {
+            set { _examinationItemName = value; }
+            get { return _examinationItemName; }
+        }
         #endregion Model
     }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using NORTATRO.PELDEZA.Model;
 using Dapper;
 using NORTATRO.PELDEZA.Server.Common;
-using NORTATRO.PELDEZA.Model.Global;
 using NORTATRO.PELDEZA.Model.DB;
 
 namespace NORTATRO.PELDEZA.Server.DAL

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NORTATRO.PELDEZA.Model;
 using Dapper;
 using NORTATRO.PELDEZA.Server.Common;
-using NORTATRO.PELDEZA.Model.Global;
 
 namespace NORTATRO.PELDEZA.Server.DAL
 {

@@ -8,7 +8,6 @@ using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Server.DAL;
-using Media.Model;
 
 namespace NORTATRO.PELDEZA.Server.DAL
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Model;
 using System.Data.SqlClient;
-using Media.Model;
 using Dapper;
 
 namespace NORTATRO.PELDEZA.Server.DAL
