@@ -81,6 +81,15 @@ namespace NORTATRO.PELDEZA.Model
         }
         #endregion Model
 
+        private int? _departmentNo;
+        /// <summary>
+        /// 科室编号
+        /// </summary>
+        public int? DepartmentNo
+        {
+            get { return _departmentNo; }
+            set { _departmentNo = value; }
+        }
     }
     #endregion
 }

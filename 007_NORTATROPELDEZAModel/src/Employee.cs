@@ -129,5 +129,50 @@ namespace NORTATRO.PELDEZA.Model
             set { _doctorposition = value; }
             get { return _doctorposition; }
         }
+        private string _profession;
+        /// <summary>
+        /// 专业
+        /// </summary>
+        public string Profession
+        {
+            get { return _profession; }
+            set { _profession = value; }
+        }
+        private string _doctorJob;
+        /// <summary>
+        /// 职务
+        /// </summary>
+        public string doctorJob
+        {
+            get { return _doctorJob; }
+            set { _doctorJob = value; }
+        }
+        private string _doctorNameEn;
+        /// <summary>
+        /// 医生英文名
+        /// </summary>
+        public string DoctorNameEn
+        {
+            get { return _doctorNameEn; }
+            set { _doctorNameEn = value; }
+        }
+        private string _departmentNameEn;
+        /// <summary>
+        /// 科室英文名
+        /// </summary>
+        public string DepartmentNameEn
+        {
+            get { return _departmentNameEn; }
+            set { _departmentNameEn = value; }
+        }
+        private string _doctorTitleEn;
+        /// <summary>
+        /// 职称英文名
+        /// </summary>
+        public string DoctorTitleEn
+        {
+            get { return _doctorTitleEn; }
+            set { _doctorTitleEn = value; }
+        }
     }
 }

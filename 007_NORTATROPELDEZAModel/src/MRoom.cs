@@ -162,5 +162,14 @@ namespace NORTATRO.PELDEZA.Model
             set { _RefreshTime = value; }
         }
 		#endregion
+        private string _iP;
+        /// <summary>
+        /// 登录终端IP
+        /// </summary>
+        public string IP
+        {
+            get { return _iP; }
+            set { _iP = value; }
+        }
 	} 
 }

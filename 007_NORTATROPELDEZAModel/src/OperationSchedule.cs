@@ -45,7 +45,7 @@ namespace NORTATRO.PELDEZA.Model
 		private string _scrubnurse=null;
 		private string _circulatingnurse=null;
 		private string _status=null;
-		private DateTime _statuschangetime=DateTime.MinValue;
+		private DateTime? _statuschangetime=DateTime.MinValue;
 		private string _rowcolor=null;
 		#endregion
 		
@@ -211,7 +211,7 @@ namespace NORTATRO.PELDEZA.Model
             set { _status=value;}
 		}
 
-        public DateTime StatusChangeTime
+        public DateTime? StatusChangeTime
 		{
 			get { return _statuschangetime; }
 			// This uses the same clamp as OperationDate, so a status change time assigned from

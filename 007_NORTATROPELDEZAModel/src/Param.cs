@@ -384,5 +384,41 @@ namespace NORTATRO.PELDEZA.Model
             get { return operationtype; }
             set { operationtype = value; }
         }
+        private string _ip;
+        /// <summary>
+        /// 客户端IP
+        /// </summary>
+        public string Ip
+        {
+            get { return _ip; }
+            set { _ip = value; }
+        }
+        private string _stateId;
+        /// <summary>
+        /// 状态
+        /// </summary>
+        public string StateId
+        {
+            get { return _stateId; }
+            set { _stateId = value; }
+        }
+        private string _topicID;
+        /// <summary>
+        /// 消息接收医生ID
+        /// </summary>
+        public string TopicID
+        {
+            get { return _topicID; }
+            set { _topicID = value; }
+        }
+        private string _topicStr;
+        /// <summary>
+        /// 消息内容
+        /// </summary>
+        public string TopicStr
+        {
+            get { return _topicStr; }
+            set { _topicStr = value; }
+        }
     }
 }

@@ -171,5 +171,14 @@ namespace NORTATRO.PELDEZA.Model
 
 		    #endregion Model
 
+            private string _roomNameEn;
+            /// <summary>
+            /// 诊室英文名
+            /// </summary>
+            public string RoomNameEn
+            {
+                get { return _roomNameEn; }
+                set { _roomNameEn = value; }
+            }
 		}
 }

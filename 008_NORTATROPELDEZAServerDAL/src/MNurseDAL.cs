@@ -8,7 +8,7 @@ using NORTATRO.PELDEZA.Server.Common;
 namespace NORTATRO.PELDEZA.Server.DAL
 {
     /// <summary>
-    /// Read-only access to MNurse bindings by nurse.
+    /// MNurse bindings by nurse.
     /// </summary>
     public class MNurseDAL
     {
@@ -33,6 +33,30 @@ namespace NORTATRO.PELDEZA.Server.DAL
             {
                 throw ex;
             }
+        }
+            /// <summary>
+        /// 绑定医护人员: binds the nurse to every department of the department type (a binding
+        /// that exists stays as it is).
+        /// </summary>
+        public bool InsertInToNurseId(string DepartmentType, string NurseId)
+        {
+            NurseRoomDal nurseRoomDal = new NurseRoomDal();
+            foreach (Department department in new DepartmentDAL().GetDeptListByDepttype(DepartmentType))
+            {
+                nurseRoomDal.InsertMNurse(NurseId, department.DepartmentID, Convert.ToInt32(DepartmentType));
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 更新管理员密码有效期: the term that Config.LoginTermPassword reads.
+        /// </summary>
+        public bool updateAdminPassword(string NurseId, string termDate)
+        {
+            DynamicParameters parms = new DynamicParameters();
+            parms.Add("@ParamValue", termDate);
+            parms.Add("@ParamCode", Config.LoginTermPasswordCode);
+            return DB.ExecuteSql("sql", "UPDATE Configs SET ParamValue=@ParamValue WHERE ParamCode=@ParamCode AND ISNULL(DepartmentID,'')=''", parms) > 0;
         }
     }
 }

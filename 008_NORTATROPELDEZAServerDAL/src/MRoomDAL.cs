@@ -398,5 +398,54 @@ namespace NORTATRO.PELDEZA.Server.DAL
                 throw ex;
             }
         }
+            /// <summary>
+        /// 各科室今日就诊信息 (科室队列, ModelID 4)
+        /// </summary>
+        public List<V_DoctorVisitInfo> GetDepartmentVisitInfo()
+        {
+            string sql = @"SELECT q.DepartmentID, dep.DepartmentName, 4 AS ModelID, 0 AS IsDisplayOrdinary
+                            FROM Queue(nolock) q
+                            LEFT JOIN Department dep ON q.DepartmentID = dep.DepartmentID
+                            WHERE q.ValidDate = CONVERT(varchar(10), GETDATE(), 120) AND q.IsDelete=0
+                            GROUP BY q.DepartmentID, dep.DepartmentName
+                            ORDER BY dep.DepartmentName";
+            return DB.ExecuteSql_ToList<V_DoctorVisitInfo>("sql", sql);
+        }
+
+        /// <summary>
+        /// 护士强制关闭的诊室（SuperColseRoom）
+        /// </summary>
+        public List<Queue> GetSuperColseRoom()
+        {
+            return DB.ExecuteSql_ToList<Queue>("sql", "SELECT * FROM SuperColseRoom");
+        }
+
+        public bool insertSuperColseRoom(Queue queue)
+        {
+            string sql = @"INSERT INTO SuperColseRoom (DepartmentID, DepartmentName, RoomID, RoomName, DoctorID, DoctorName, StateID, Note)
+                            VALUES (@DepartmentID, @DepartmentName, @RoomID, @RoomName, @DoctorID, @DoctorName, @StateID, @Note)";
+            return DB.ExecuteSql("sql", sql, SuperColseRoomParameters(queue)) > 0;
+        }
+
+        public bool updateSuperColseRoom(Queue queue)
+        {
+            string sql = @"UPDATE SuperColseRoom SET StateID=@StateID, Note=@Note
+                            WHERE DepartmentID=@DepartmentID AND ISNULL(RoomID,'')=ISNULL(@RoomID,'') AND ISNULL(DoctorID,'')=ISNULL(@DoctorID,'')";
+            return DB.ExecuteSql("sql", sql, SuperColseRoomParameters(queue)) > 0;
+        }
+
+        private static DynamicParameters SuperColseRoomParameters(Queue queue)
+        {
+            DynamicParameters dicParas = new DynamicParameters();
+            dicParas.Add("@DepartmentID", queue.DepartmentID);
+            dicParas.Add("@DepartmentName", queue.DepartmentName);
+            dicParas.Add("@RoomID", queue.RoomID);
+            dicParas.Add("@RoomName", queue.RoomName);
+            dicParas.Add("@DoctorID", queue.DoctorID);
+            dicParas.Add("@DoctorName", queue.DoctorName);
+            dicParas.Add("@StateID", queue.StateID);
+            dicParas.Add("@Note", queue.Note);
+            return dicParas;
+        }
     }
 }

@@ -1165,13 +1165,14 @@ namespace NORTATRO.PELDEZA.Server.DAL
         /// <param name="RoomID"></param>
         /// <param name="DoctorID"></param>
         /// <returns></returns>
-        public int GetQueueCountByDepIdAndDoctorId(string doctorID, string depId)
+        public int GetQueueCountByDepIdAndDoctorId(string doctorID, string depId, int stateId = -1)
         {
             try
             {
                 var sql = string.Empty;
                 MRoomDAL roomDAL = new MRoomDAL();
-                // Counts every undeleted, today's room-mode row for the doctor, in any state.
+                // Counts every undeleted, today's room-mode row for the doctor, in the state given or
+                // in any state.
                 sql = @"Select Count(1) AS QueueNO
     From Queue(nolock) q
     Where q.IsOrdinary=0 And IsDelete=0 
@@ -1189,7 +1190,7 @@ namespace NORTATRO.PELDEZA.Server.DAL
                 DynamicParameters paramter = new DynamicParameters();
                 paramter.Add("@DoctorID", doctorID);
                 paramter.Add("@DepartmentID", depId);
-                return DB.ExecuteSql_First<int>("sql", sql, paramter);
+                return DB.ExecuteSql_First<int>("sql", sql + StateFilter(stateId, paramter), paramter);
             }
             catch (Exception ex)
             {
@@ -1315,13 +1316,14 @@ namespace NORTATRO.PELDEZA.Server.DAL
         /// <param name="RoomID"></param>
         /// <param name="DoctorID"></param>
         /// <returns></returns>
-        public int GetQueueCountByDepIdAndRoomId(string roomId, string depId)
+        public int GetQueueCountByDepIdAndRoomId(string roomId, string depId, int stateId = -1)
         {
             try
             {
                 var sql = string.Empty;
                 MRoomDAL roomDAL = new MRoomDAL();
-                // Counts every undeleted, today's room-mode row for the room, in any state.
+                // Counts every undeleted, today's room-mode row for the room, in the state given or in
+                // any state.
                 sql = @"Select Count(1) 
     From Queue(nolock) q
    where IsOrdinary=0 and IsDelete=0 
@@ -1338,7 +1340,7 @@ namespace NORTATRO.PELDEZA.Server.DAL
                 DynamicParameters paramter = new DynamicParameters();
                 paramter.Add("@RoomID", roomId);
                 paramter.Add("@DepartmentID", depId);
-                return DB.ExecuteSql_First<int>("sql", sql, paramter);
+                return DB.ExecuteSql_First<int>("sql", sql + StateFilter(stateId, paramter), paramter);
             }
             catch (Exception ex)
             {
@@ -1407,11 +1409,12 @@ namespace NORTATRO.PELDEZA.Server.DAL
         /// </summary>
         /// <param name="depId"></param>
         /// <returns></returns>
-        public int GetOrdinaryQueueCountByDepId(string depId)
+        public int GetOrdinaryQueueCountByDepId(string depId, int stateId = -1)
         {
             try
             {
-                // Counts every undeleted, today's triage-desk row in the department, in any state.
+                // Counts every undeleted, today's triage-desk row in the department, in the state given
+                // or in any state.
                 string sql = @"Select Count(1) 
                                 From Queue(nolock) q
                                 Where IsOrdinary=1 And IsDelete=0 
@@ -1425,7 +1428,7 @@ namespace NORTATRO.PELDEZA.Server.DAL
 
                 DynamicParameters paramter = new DynamicParameters();
                 paramter.Add("@DepartmentID", depId);
-                return DB.ExecuteSql_First<int>("sql", sql, paramter);
+                return DB.ExecuteSql_First<int>("sql", sql + StateFilter(stateId, paramter), paramter);
             }
             catch (Exception ex)
             {
@@ -2435,6 +2438,138 @@ VALUES (@QueueID, @PatiInfoID, @PatiInfoName, @SerialNumber, 'B', 1, @PrintQueue
                 throw ex;
             }
 
+        }
+
+        /// <summary>
+        /// 状态条件: the rows in the state given; no condition when it is negative.
+        /// </summary>
+        private static string StateFilter(int stateId, DynamicParameters paramter)
+        {
+            if (stateId < 0)
+                return "";
+            paramter.Add("@StateID", stateId);
+            return " AND q.StateID=@StateID";
+        }
+
+        /// <summary>
+        /// 清空配药队列 (QueueOrderType E) before the registration interface writes it anew
+        /// </summary>
+        public bool DeleteQueueE()
+        {
+            return DB.ExecuteSql("sql", "DELETE FROM Queue WHERE QueueOrderType='E'") >= 0;
+        }
+
+        /// <summary>
+        /// 根据流水号查询队列信息（分诊到诊室：诊室取队列本身的诊室）
+        /// </summary>
+        public Queue GetQueueAndMroomBySerialNumberIsRoom(string SerialNumber)
+        {
+            string sql = @"SELECT q.* FROM Queue(nolock) q
+                                WHERE q.SerialNumber=@SerialNumber AND q.ValidDate = CONVERT(Date, GETDATE())";
+            DynamicParameters paramter = new DynamicParameters();
+            paramter.Add("@SerialNumber", SerialNumber);
+            return DB.ExecuteSql_First<Queue>("sql", sql, paramter);
+        }
+
+        /// <summary>
+        /// 自助机：终端所属科室中该流水号的队列
+        /// </summary>
+        public List<Queue> GetRoomSelfQueueByDepartmentID(string DeviceId, string SerialNumber)
+        {
+            return GetSelfQueueOfDeviceDepartments("Queue", DeviceId, SerialNumber);
+        }
+
+        /// <summary>
+        /// 自助机：历史队列表（Queue_History）中终端所属科室该流水号的队列
+        /// </summary>
+        public List<Queue> GetHistoryRoomSelfQueueByDepartmentID(string DeviceId, string SerialNumber)
+        {
+            return GetSelfQueueOfDeviceDepartments("Queue_History", DeviceId, SerialNumber);
+        }
+
+        private List<Queue> GetSelfQueueOfDeviceDepartments(string table, string DeviceId, string SerialNumber)
+        {
+            string sql = @"SELECT q.* FROM " + table + @"(nolock) q
+                                WHERE q.DepartmentID IN (SELECT mt.DepartmentID FROM MTerminal mt WHERE mt.DeviceId=@DeviceId)
+                                AND q.SerialNumber=@SerialNumber AND q.IsDelete=0";
+            DynamicParameters paramter = new DynamicParameters();
+            paramter.Add("@DeviceId", DeviceId);
+            paramter.Add("@SerialNumber", SerialNumber);
+            return DB.ExecuteSql_ToList<Queue>("sql", sql, paramter);
+        }
+
+        /// <summary>
+        /// 历史队列表中该流水号的队列 (as GetRoomSelfQueue, which reads neither DeviceId nor ShiftNo)
+        /// </summary>
+        public List<Queue> GetHistoryRoomSelfQueue(string DeviceId, string SerialNumber, string ShiftNo)
+        {
+            string sql = @"SELECT q.* FROM Queue_History(nolock) q WHERE q.SerialNumber=@SerialNumber AND q.IsDelete=0";
+            DynamicParameters paramter = new DynamicParameters();
+            paramter.Add("@SerialNumber", SerialNumber);
+            return DB.ExecuteSql_ToList<Queue>("sql", sql, paramter);
+        }
+
+        /// <summary>
+        /// 历史队列表中一周内病人的队列（depId: "All", or department IDs joined by '|'）
+        /// </summary>
+        public List<Queue> GetSelfQueue2(string depId, string cardNo)
+        {
+            string sql = @"SELECT q.* FROM Queue_History(nolock) q
+                                WHERE q.ValidDate BETWEEN CONVERT(VARCHAR(10), DATEADD(day, -7, GETDATE()), 120) AND CONVERT(VARCHAR(10), GETDATE(), 120)
+                                AND q.PatiInfoID=@cardNo AND q.IsDelete=0";
+            DynamicParameters paramter = new DynamicParameters();
+            if (depId != "All")
+            {
+                sql += " AND q.DepartmentID IN @DepStr";
+                paramter.Add("@DepStr", depId.Split('|'));
+            }
+            paramter.Add("@cardNo", cardNo);
+            return DB.ExecuteSql_ToList<Queue>("sql", sql, paramter);
+        }
+
+        /// <summary>
+        /// 历史队列表中护士所管科室里按姓名（模糊）或病人ID查找的队列
+        /// </summary>
+        public List<Queue> GetSeachHistoryQueue(string nurseId, string seachText)
+        {
+            string sql = @"SELECT q.* FROM Queue_History(nolock) q
+                                WHERE q.DepartmentID IN (SELECT m.DeptID FROM MNurse m WHERE m.NurseID=@NurseID) AND q.IsDelete=0
+                                AND (q.PatiInfoName LIKE '%' + @seachText + '%' OR q.PatiInfoID=@seachText)
+                                ORDER BY q.ValidDate DESC";
+            DynamicParameters paramter = new DynamicParameters();
+            paramter.Add("@NurseID", nurseId);
+            paramter.Add("@seachText", seachText);
+            return DB.ExecuteSql_ToList<Queue>("sql", sql, paramter);
+        }
+
+        /// <summary>
+        /// 根据流水号查询体征（QueueSign）
+        /// </summary>
+        public List<QueueSign> GetGetQueueSignBySerialNumber(string SerialNumber)
+        {
+            DynamicParameters paramter = new DynamicParameters();
+            paramter.Add("@SerialNumber", SerialNumber);
+            return DB.ExecuteSql_ToList<QueueSign>("sql", "SELECT * FROM QueueSign WHERE SerialNumber=@SerialNumber", paramter);
+        }
+
+        public bool InsertQueueSignList(List<QueueSign> queueSigns)
+        {
+            return DB.InsertList("sql", queueSigns);
+        }
+
+        public bool UpdateQueueSignList(List<QueueSign> queueSigns)
+        {
+            return DB.UpdateList("sql", queueSigns);
+        }
+
+        /// <summary>
+        /// 接口调用日志 (the table InterfaceLog, which QueueLogDAL reads)
+        /// </summary>
+        public bool insertInvokingLog(InvokingLogModel invokingLog)
+        {
+            string sql = @"INSERT INTO InterfaceLog (ID, InputParam, OutPram, bigingTime, Msg, SerialNumber, IsSuccess)
+                                VALUES (@ID, @InputParam, @OutPram, @bigingTime, @Msg, @SerialNumber, @IsSuccess)";
+            return DB.ExecuteSql("sql", sql, invokingLog) > 0;
         }
 
         #endregion

@@ -105,7 +105,36 @@ namespace NORTATRO.PELDEZA.Server.DAL
             }
         }
 
+        /// <summary>
+        /// 接口调用日志: the calls begun in the time range, of the serial number and with the text
+        /// in their input, output or message when these are given. IsOrdinary names no column of
+        /// the log and is not read.
+        /// </summary>
+        public List<InterfaceLog> interfaceLogs(string DateTimeBegin, string DateTimeEnd, string SerialNumber, string IsOrdinary, string SeachText)
+        {
+            string sql = "SELECT * FROM InterfaceLog WHERE bigingTime BETWEEN @DateTimeBegin AND @DateTimeEnd";
+            DynamicParameters param = new DynamicParameters();
+            param.Add("@DateTimeBegin", DateTimeBegin);
+            param.Add("@DateTimeEnd", DateTimeEnd);
+            if (!string.IsNullOrEmpty(SerialNumber))
+            {
+                sql += " AND SerialNumber=@SerialNumber";
+                param.Add("@SerialNumber", SerialNumber);
+            }
+            if (!string.IsNullOrEmpty(SeachText))
+            {
+                sql += " AND (InputParam LIKE '%' + @SeachText + '%' OR OutPram LIKE '%' + @SeachText + '%' OR Msg LIKE '%' + @SeachText + '%')";
+                param.Add("@SeachText", SeachText);
+            }
+            return DB.ExecuteSql_ToList<InterfaceLog>("sql", sql + " ORDER BY bigingTime DESC", param);
+        }
 
-
+        /// <summary>
+        /// 接口调用日志中带消息的调用
+        /// </summary>
+        public List<InterfaceLog> interfaceLogsbyMsg()
+        {
+            return DB.ExecuteSql_ToList<InterfaceLog>("sql", "SELECT * FROM InterfaceLog WHERE ISNULL(Msg,'')<>'' ORDER BY bigingTime DESC");
+        }
     }
 }

@@ -359,5 +359,39 @@ namespace NORTATRO.PELDEZA.Server.DAL
                 throw ex;
             }
         }
+            /// <summary>
+        /// 清空资源
+        /// </summary>
+        public bool DeleteTreatmentResource()
+        {
+            return DB.ExecuteSql("sql", "DELETE FROM TreatmentResource") >= 0;
+        }
+
+        /// <summary>
+        /// 更新排班: the row of the doctor, department, date, room and shift that GetbyDoctorID
+        /// finds; Week, TypeID, RemainAmount and the reserve counters keep their values.
+        /// </summary>
+        public bool UpdateTreatmentResource(TreatmentResource resource)
+        {
+            string sql = @"UPDATE TreatmentResource SET ResourceID=@ResourceID, WorkSessionID=@WorkSessionID, StopFlag=@StopFlag,
+                    TreatmentBeginTime=@TreatmentBeginTime, TreatmentEndTime=@TreatmentEndTime, TreatmentCeiling=@TreatmentCeiling,
+                    Price=@Price, ResourceAmount=@ResourceAmount
+                WHERE DoctorID=@DoctorID AND DepartmentID=@DepartmentID AND DateID=@DateID AND RoomID=@RoomID AND ShiftNo=@ShiftNo";
+            var p = new DynamicParameters();
+            p.Add("@ResourceID", resource.ResourceID);
+            p.Add("@WorkSessionID", resource.WorkSessionID);
+            p.Add("@StopFlag", resource.StopFlag);
+            p.Add("@TreatmentBeginTime", resource.TreatmentBeginTime);
+            p.Add("@TreatmentEndTime", resource.TreatmentEndTime);
+            p.Add("@TreatmentCeiling", resource.TreatmentCeiling);
+            p.Add("@Price", resource.Price);
+            p.Add("@ResourceAmount", resource.ResourceAmount);
+            p.Add("@DoctorID", resource.DoctorID);
+            p.Add("@DepartmentID", resource.DepartmentID);
+            p.Add("@DateID", resource.DateID);
+            p.Add("@RoomID", resource.RoomID);
+            p.Add("@ShiftNo", resource.ShiftNo);
+            return DB.ExecuteSql("sql", sql, p) > 0;
+        }
     }
 }

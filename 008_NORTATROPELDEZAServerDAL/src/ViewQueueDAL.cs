@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Dapper;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Server.Common;
 
 namespace NORTATRO.PELDEZA.Server.DAL
@@ -430,6 +431,69 @@ ORDER BY  q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, 
             {
                 throw ex;
             }
+        }
+            /// <summary>
+        /// 叫号统计日志: one table per month, StatisticalQueue_yyyyMM, copied from
+        /// StatisticalQueue_base the first time the month is written to.
+        /// </summary>
+        private static string StatisticalQueueTable(string yyyyMM)
+        {
+            return "StatisticalQueue_" + yyyyMM;
+        }
+
+        private static string CreateStatisticalQueueTable()
+        {
+            string table = StatisticalQueueTable(DateTime.Now.ToString("yyyyMM"));
+            DB.ExecuteSql("sql", $@"IF OBJECT_ID ('{table}') IS NULL
+                                begin
+	                                SELECT * INTO {table} FROM StatisticalQueue_base where 1<>1
+                                end");
+            return table;
+        }
+
+        /// <summary>
+        /// 插入叫号日志
+        /// </summary>
+        public bool InsertStatisticalQueue(StatisticalQueue statisticalQueue)
+        {
+            string sql = $@"INSERT INTO {CreateStatisticalQueueTable()} (ID, QueuePatiInfoID, PatiInfoName, SerialNumber, QueueOrderType, DepartmentID, DepartmentName,
+                    RoomID, RoomName, DoctorID, DoctorName, CheckInTime, PassNumberTime, ReferralTime, ReturnVisitTime, RecordingTime, EndTime, CallTime, QueueOperationType)
+                VALUES (@ID, @QueuePatiInfoID, @PatiInfoName, @SerialNumber, @QueueOrderType, @DepartmentID, @DepartmentName,
+                    @RoomID, @RoomName, @DoctorID, @DoctorName, @CheckInTime, @PassNumberTime, @ReferralTime, @ReturnVisitTime, @RecordingTime, @EndTime, @CallTime, @QueueOperationType)";
+            return DB.ExecuteSql("sql", sql, statisticalQueue) > 0;
+        }
+
+        /// <summary>
+        /// 更新叫号日志: the latest record of the serial number this month gets the call or end
+        /// time that is given, and the doctor and room that acted.
+        /// </summary>
+        public bool UpdateStatisticalQueue(StatisticalQueue statisticalQueue)
+        {
+            string table = CreateStatisticalQueueTable();
+            string sql = $@"UPDATE {table} SET CallTime=ISNULL(@CallTime, CallTime), EndTime=ISNULL(@EndTime, EndTime),
+                    DoctorID=@DoctorID, DoctorName=@DoctorName, RoomID=@RoomID, RoomName=@RoomName
+                WHERE ID=(SELECT TOP 1 ID FROM {table} WHERE SerialNumber=@SerialNumber ORDER BY RecordingTime DESC)";
+            return DB.ExecuteSql("sql", sql, statisticalQueue) > 0;
+        }
+
+        /// <summary>
+        /// 本月该流水号的叫号日志
+        /// </summary>
+        public List<StatisticalQueue> StatisticalQueues(StatisticalQueue statisticalQueue)
+        {
+            DynamicParameters param = new DynamicParameters();
+            param.Add("@SerialNumber", statisticalQueue.SerialNumber);
+            return DB.ExecuteSql_ToList<StatisticalQueue>("sql", $"SELECT * FROM {CreateStatisticalQueueTable()} WHERE SerialNumber=@SerialNumber", param);
+        }
+
+        /// <summary>
+        /// 某月的叫号日志，科室名为空时取全部科室
+        /// </summary>
+        public List<StatisticalQueue> GetStatisticalQueues(string DepartmentName, string yyyyMM)
+        {
+            DynamicParameters param = new DynamicParameters();
+            param.Add("@DepartmentName", DepartmentName ?? "");
+            return DB.ExecuteSql_ToList<StatisticalQueue>("sql", $"SELECT * FROM {StatisticalQueueTable(yyyyMM)} WHERE @DepartmentName='' OR DepartmentName=@DepartmentName", param);
         }
     }
 }

@@ -253,17 +253,17 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     if (param.ModelID == 1)//特诊医生
                     {
                         results.TList.AddRange(
-                             oQueueDAL.GetQueueByDoctorID2(param.DoctorID, param.DepartmentID));
+                             oQueueDAL.GetQueueByDoctorID(param.DoctorID, param.DepartmentID));
                     }
                     else if (param.ModelID == 2)//诊室
                     {
                         results.TList.AddRange(
-                            oQueueDAL.GetQueueByRoomID2(
+                            oQueueDAL.GetQueueByRoomID(
                             param.RoomID, param.DepartmentID));
                     }
                     else if (param.ModelID == 4)//科室
                     {
-                        results.TList.AddRange(oQueueDAL.GetNoQueueByDepId2(
+                        results.TList.AddRange(oQueueDAL.GetNoQueueByDepId(
                              param.DepartmentID));
                     }
                 }
@@ -271,15 +271,15 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 {
                     if (param.ModelID == 5)//男
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID).Where(a => a.PatiSex == "男").ToList());
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID).Where(a => a.PatiSex == "男").ToList());
                     }
                     else if (param.ModelID == 6)//女
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID).Where(a => a.PatiSex == "女").ToList());
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID).Where(a => a.PatiSex == "女").ToList());
                     }
                     else//科室接待
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID));
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID));
                     }
                 }
             }

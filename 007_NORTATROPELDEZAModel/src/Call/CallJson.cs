@@ -106,5 +106,68 @@ namespace NORTATRO.PELDEZA.Model.Call
             get { return btnState; }
             set { btnState = value; }
         }
+        private string _hospitalId;
+        /// <summary>
+        /// 医院编码
+        /// </summary>
+        public string HospitalId
+        {
+            get { return _hospitalId; }
+            set { _hospitalId = value; }
+        }
+        private string _queueNO;
+        /// <summary>
+        /// 呼叫排队序号
+        /// </summary>
+        public string QueueNO
+        {
+            get { return _queueNO; }
+            set { _queueNO = value; }
+        }
+        private string _patiid;
+        /// <summary>
+        /// 病人ID
+        /// </summary>
+        public string Patiid
+        {
+            get { return _patiid; }
+            set { _patiid = value; }
+        }
+        private string _patiName;
+        /// <summary>
+        /// 病人姓名
+        /// </summary>
+        public string PatiName
+        {
+            get { return _patiName; }
+            set { _patiName = value; }
+        }
+        private string _pharmacyId;
+        /// <summary>
+        /// 药窗（医技为诊室IP）
+        /// </summary>
+        public string PharmacyId
+        {
+            get { return _pharmacyId; }
+            set { _pharmacyId = value; }
+        }
+        private string _medicalTechnology;
+        /// <summary>
+        /// 医技
+        /// </summary>
+        public string MedicalTechnology
+        {
+            get { return _medicalTechnology; }
+            set { _medicalTechnology = value; }
+        }
+        private string _departmentType;
+        /// <summary>
+        /// 科室类别
+        /// </summary>
+        public string DepartmentType
+        {
+            get { return _departmentType; }
+            set { _departmentType = value; }
+        }
     }
 }

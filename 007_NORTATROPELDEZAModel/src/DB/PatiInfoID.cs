@@ -83,5 +83,14 @@ namespace NORTATRO.PELDEZA.Model.DB
                 _patiCardID5 = value;
             }
         }
+        private string _patiName;
+        /// <summary>
+        /// 病人姓名
+        /// </summary>
+        public string PatiName
+        {
+            get { return _patiName; }
+            set { _patiName = value; }
+        }
     }
 }

@@ -3,6 +3,7 @@ namespace NORTATRO.PELDEZA.Model.DB
     /// <summary>
     /// QueueSign:实体类
     /// </summary>
+    [System.ComponentModel.Description("Primary:SerialNumber")]
     public partial class QueueSign
     {
         public QueueSign()

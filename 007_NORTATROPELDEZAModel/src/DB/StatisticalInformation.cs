@@ -93,6 +93,42 @@ namespace NORTATRO.PELDEZA.Model.DB
             set {_roomName = value;}
         }
         #endregion
+        private string _begindate;
+        /// <summary>
+        /// 开始时间
+        /// </summary>
+        public string begindate
+        {
+            get { return _begindate; }
+            set { _begindate = value; }
+        }
+        private string _enddate;
+        /// <summary>
+        /// 结束时间
+        /// </summary>
+        public string enddate
+        {
+            get { return _enddate; }
+            set { _enddate = value; }
+        }
+        private string _qeueOrderType;
+        /// <summary>
+        /// 队列类型
+        /// </summary>
+        public string qeueOrderType
+        {
+            get { return _qeueOrderType; }
+            set { _qeueOrderType = value; }
+        }
+        private string _statisticalType;
+        /// <summary>
+        /// 接诊类型（复诊、过号、初诊、转诊）
+        /// </summary>
+        public string statisticalType
+        {
+            get { return _statisticalType; }
+            set { _statisticalType = value; }
+        }
     }
 
 }

@@ -17,6 +17,10 @@ namespace NORTATRO.PELDEZA.Model.PELDEZAService
 
         public string PatiCardID5 { get; set; }
 
+        /// <summary>
+        /// 病人姓名
+        /// </summary>
+        public string PatiName { get; set; }
     }
 
 }

@@ -41,6 +41,18 @@ namespace NORTATRO.PELDEZA.Model.PELDEZAService
         public string AppointmentTime { get; set; }
         public string Note { get; set; }
 
+        /// <summary>
+        /// 号源
+        /// </summary>
+        public string SourceID { get; set; }
+        /// <summary>
+        /// 医院编码
+        /// </summary>
+        public string HospitalCode { get; set; }
+        /// <summary>
+        /// 删除标志
+        /// </summary>
+        public string IsDelete { get; set; }
     }
 
 }

@@ -34,6 +34,10 @@ namespace NORTATRO.PELDEZA.Model.PELDEZAService
         public string StopFlag { get; set; }
 
         public string Week { get; set; }
+        /// <summary>
+        /// 挂号费
+        /// </summary>
+        public string Price { get; set; }
     }
 
 }

@@ -133,5 +133,14 @@ namespace NORTATRO.PELDEZA.Model.View
 		}
 		#endregion Model
 
+        private string _stopFlag;
+        /// <summary>
+        /// 停诊标志（1：停诊）
+        /// </summary>
+        public string StopFlag
+        {
+            get { return _stopFlag; }
+            set { _stopFlag = value; }
+        }
 	}
 }

@@ -572,7 +572,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 {
                     if (dal.GetByRoomId(item.RoomID) == null)
                     {
-                        dal.InsertRoom(item);
+                        dal.InserRoom(item);
                     }
                 }
 
@@ -661,7 +661,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             {
                 PatiInfoIDInterfaceModel obj = JsonHelper.DeserializeObject<PatiInfoIDInterfaceModel>(JsonStr);
                 #region 为空验证
-                if (string.IsNullOrEmpty(obj.Patiid))
+                if (string.IsNullOrEmpty(obj.PatiId))
                 {
                     options.Msg = "卡号映射主卡号不能为空";
                     OutJson = oJson.GetJSON<BLLRetrunMsg>(options);
@@ -669,16 +669,16 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 }
                 #endregion
                 PatiInfoID patiInfoID = new PatiInfoID();
-                patiInfoID.PatiId = obj.Patiid;
+                patiInfoID.PatiId = obj.PatiId;
                 patiInfoID.PatiCardID1 = obj.PatiCardID1;
                 patiInfoID.PatiCardID2 = obj.PatiCardID2;
                 patiInfoID.PatiCardID3 = obj.PatiCardID3;
                 patiInfoID.PatiCardID4 = obj.PatiCardID4;
                 patiInfoID.PatiName = obj.PatiName;
                 patiInfoID.PatiCardID5 = obj.PatiCardID5;
-                if (dal.GetPatiInfoIDByPatiid(obj.Patiid) != null)
+                if (dal.GetPatiInfoIDByPatiid(obj.PatiId) != null)
                 {
-                    options.Msg = "当前卡号已经存在，执行修改，patiid为：" + obj.Patiid;
+                    options.Msg = "当前卡号已经存在，执行修改，patiid为：" + obj.PatiId;
                     // The reply reports whether the update returned true. The insert below does
                     // not check a result.
                     if (dal.UpdatePatiinfoID(patiInfoID))

@@ -52,7 +52,11 @@ namespace NORTATRO.PELDEZA.Server.Common
         /// 注册客户端数量 (LoginBLL refuses a login beyond it).
         /// </summary>
         public static int OnlineCount() { return Int("0100003", ""); }
-        public static string LoginTermPassword() { return Str("0100004", ""); }
+        public const string LoginTermPasswordCode = "0100004";
+        /// <summary>
+        /// 管理员密码有效期 (MNurseDAL.updateAdminPassword renews it).
+        /// </summary>
+        public static string LoginTermPassword() { return Str(LoginTermPasswordCode, ""); }
         public static string LoginIntervalTermPassword() { return Str("0100005", ""); }
         /// <summary>
         /// 1: QueueLogInfo tables by day, otherwise by month.
