@@ -1,5 +1,6 @@
 namespace NORTATRO.PELDEZA.Model.DB
 {
+    [System.ComponentModel.Description("Primary:Id")]
     public class Hospital
     {
         /// <summary>

@@ -4,6 +4,7 @@ namespace NORTATRO.PELDEZA.Model.DB
     /// Holds up to five card numbers for one patient. The slots are independent; nothing here
     /// enforces an order, prevents duplicates, or requires any slot to be filled.
     /// </summary>
+    [System.ComponentModel.Description("Primary:PatiId")]
     public class PatiInfoID
     {
         private string _patiId;

@@ -3,6 +3,7 @@ namespace NORTATRO.PELDEZA.Model.DB
     /// <summary>
     /// patientType:实体类(属性说明自动提取数据库字段的描述信息)
     /// </summary>
+    [System.ComponentModel.Description("Primary:ID")]
     public partial class PatientType
     {
         #region Model

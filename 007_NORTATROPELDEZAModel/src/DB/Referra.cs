@@ -6,6 +6,7 @@ namespace NORTATRO.PELDEZA.Model.DB
     /// The class name Referra does not match its file name Referral.cs; code refers to the class by
     /// Referra.
     /// </summary>
+    [System.ComponentModel.Description("Primary:ID")]
     public class Referra
     {
         #region  成员变量

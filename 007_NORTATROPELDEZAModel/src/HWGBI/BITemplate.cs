@@ -2,6 +2,7 @@ using System;
 
 namespace NORTATRO.PELDEZA.Model.HWGBI
 {
+    [System.ComponentModel.Description("Primary:TemplateID")]
     public class BITemplate
     {
         public string TemplateID { get; set; }

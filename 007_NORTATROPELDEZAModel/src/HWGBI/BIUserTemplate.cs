@@ -3,6 +3,7 @@ namespace NORTATRO.PELDEZA.Model.HWGBI
     /// <summary>
     /// 模板与管理员关联表
     /// </summary>
+    [System.ComponentModel.Description("Primary:ID")]
     public class BIUserTemplate
     {
         /// <summary>

@@ -6,8 +6,7 @@ using NORTATRO.PELDEZA.Server.Common;
 namespace NORTATRO.PELDEZA.Server.DAL.WeChatDAL
 {
     /// <summary>
-    /// Links a user ID to a card and a hospital. Reads and writes go to the "mysql" connection,
-    /// except Update.
+    /// Links a user ID to a card and a hospital. Reads and writes go to the "mysql" connection.
     /// </summary>
     public class UserCardInfoDAL
     {
@@ -76,9 +75,7 @@ namespace NORTATRO.PELDEZA.Server.DAL.WeChatDAL
         {
             try
             {
-                // Update goes through the "sql" connection, while the other methods here use
-                // "mysql".
-                return DB.Update("sql", info);
+                return DB.Update("mysql", info);
             }
             catch (Exception ex)
             {
