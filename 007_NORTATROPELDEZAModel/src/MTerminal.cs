@@ -73,5 +73,14 @@ namespace NORTATRO.PELDEZA.Model
             set { _bak1=value;}
 		}
 		#endregion
+        private string _callType;
+        /// <summary>
+        /// 呼叫类型
+        /// </summary>
+        public string CallType
+        {
+            get { return _callType; }
+            set { _callType = value; }
+        }
 	}
 }

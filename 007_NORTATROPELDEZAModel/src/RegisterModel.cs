@@ -15,7 +15,7 @@ namespace NORTATRO.PELDEZA.Model
             string WorkSessionID,
             int PromptedAmount,
             string Price,
-            int RemainAmount,
+            string RemainAmount,
             string RoomName,
             string RoomAddress
           )
@@ -24,8 +24,8 @@ namespace NORTATRO.PELDEZA.Model
             this.DoctorName = DoctorName;
             this.TypeID = TypeID;
             this.WorkSessionID = WorkSessionID;
-            // PromptedAmount and remainAmount are plain ints; nothing here keeps them at zero or
-            // above or ties one to the other.
+            // PromptedAmount is a plain int; remainAmount is the text shown for what remains (the
+            // count, or 停诊).
             this.PromptedAmount = PromptedAmount;
             // Price is kept as text, so any arithmetic on it needs parsing first and can fail on
             // bad input.
@@ -73,10 +73,7 @@ namespace NORTATRO.PELDEZA.Model
             set { _Price = value; }
         }
 
-        /// <summary>
-        /// Defaults to 0 if set only through the property.
-        /// </summary>
-        public int remainAmount { get; set; }
+        public string remainAmount { get; set; }
         public String roomName { get; set; }
         public String roomAddress { get; set; }
     }

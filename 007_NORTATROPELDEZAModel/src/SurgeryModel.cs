@@ -37,15 +37,22 @@ namespace NORTATRO.PELDEZA.Model
         public string status { get; set; }
         // 行颜色
         public string rowcolor { get; set; }
+        /// <summary>
+        /// 手术台、主刀医生、年龄
+        /// </summary>
+        public string platform { get; set; }
+        public string mainknifedoctor1 { get; set; }
+        public string mainknifedoctor2 { get; set; }
+        public string age { get; set; }
 
         /// <summary>
-        /// All sixteen parameters are strings, so swapped arguments such as ops1 to ops4 or the two
+        /// All twenty parameters are strings, so swapped arguments such as ops1 to ops4 or the two
         /// nurse names still compile. Keep every call in this order. There is no parameterless
         /// constructor.
         /// </summary>
         public SurgeryModel(string oproom,string dept,string bed,string name,string sex,string operation,
             string operationdoc,string ops1,string ops2,string ops3,string ops4,string anestor,string xs_nurse,
-            string xh_nurse,string status,string rowcolor)
+            string xh_nurse,string status,string platform,string mainknifedoctor1,string mainknifedoctor2,string age,string rowcolor)
         {
             this.oproom = oproom;
             this.dept = dept;
@@ -62,6 +69,10 @@ namespace NORTATRO.PELDEZA.Model
             this.xs_nurse = xs_nurse;
             this.xh_nurse = xh_nurse;
             this.status = status;
+            this.platform = platform;
+            this.mainknifedoctor1 = mainknifedoctor1;
+            this.mainknifedoctor2 = mainknifedoctor2;
+            this.age = age;
             this.rowcolor = rowcolor;
         }
     }

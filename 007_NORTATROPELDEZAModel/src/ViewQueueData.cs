@@ -79,5 +79,98 @@ namespace NORTATRO.PELDEZA.Model
 		}
 		#endregion Model
 
+        private string _modelID;
+        /// <summary>
+        /// 区块（-1 候诊，1 呼叫，2 过号）
+        /// </summary>
+        public string ModelID
+        {
+            get { return _modelID; }
+            set { _modelID = value; }
+        }
+        private string _isOrdinary;
+        public string IsOrdinary
+        {
+            get { return _isOrdinary; }
+            set { _isOrdinary = value; }
+        }
+        private int _stateID;
+        public int StateID
+        {
+            get { return _stateID; }
+            set { _stateID = value; }
+        }
+        private string _doctorID;
+        public string DoctorID
+        {
+            get { return _doctorID; }
+            set { _doctorID = value; }
+        }
+        private string _roomID;
+        public string RoomID
+        {
+            get { return _roomID; }
+            set { _roomID = value; }
+        }
+        private string _callDoctorID;
+        public string CallDoctorID
+        {
+            get { return _callDoctorID; }
+            set { _callDoctorID = value; }
+        }
+        private string _callRoomID;
+        public string CallRoomID
+        {
+            get { return _callRoomID; }
+            set { _callRoomID = value; }
+        }
+        private string _roomNameEn;
+        public string RoomNameEn
+        {
+            get { return _roomNameEn; }
+            set { _roomNameEn = value; }
+        }
+        private string _doctorTitle;
+        public string DoctorTitle
+        {
+            get { return _doctorTitle; }
+            set { _doctorTitle = value; }
+        }
+        private string _checkInTime;
+        public string CheckInTime
+        {
+            get { return _checkInTime; }
+            set { _checkInTime = value; }
+        }
+        private string _patiInfoID;
+        public string PatiInfoID
+        {
+            get { return _patiInfoID; }
+            set { _patiInfoID = value; }
+        }
+        private string _patiInfoName;
+        public string PatiInfoName
+        {
+            get { return _patiInfoName; }
+            set { _patiInfoName = value; }
+        }
+        private string _printQueueNO;
+        public string PrintQueueNO
+        {
+            get { return _printQueueNO; }
+            set { _printQueueNO = value; }
+        }
+        private int _queueNO;
+        public int QueueNO
+        {
+            get { return _queueNO; }
+            set { _queueNO = value; }
+        }
+        private string _sourceID;
+        public string SourceID
+        {
+            get { return _sourceID; }
+            set { _sourceID = value; }
+        }
 	}
 }

@@ -42,5 +42,13 @@ public class Department_BIModel
         public Nullable<int> AverageVisitTime { get { return _AverageVisitTime; } set { _AverageVisitTime = value; } }
         private Nullable<int> _AverageVisitTime = 0;
 	
+    /// <summary>
+    /// 日期
+    /// </summary>
+    public string Date { get; set; }
+    /// <summary>
+    /// 迟到病人数
+    /// </summary>
+    public Nullable<int> LateVisitSum { get; set; }
 	}
 }

@@ -31,5 +31,9 @@ public class Doctor_BIModel
         public Nullable<int> DoctorVisitTime { get { return _DoctorVisitTime; } set { _DoctorVisitTime = value; } }
         private Nullable<int> _DoctorVisitTime = 0;
 	
+    /// <summary>
+    /// 日期
+    /// </summary>
+    public string Date { get; set; }
 	}
 }

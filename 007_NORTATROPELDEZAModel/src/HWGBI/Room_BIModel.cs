@@ -24,5 +24,9 @@ public class Room_BIModel
         public Nullable<int> AverageVisitTime { get { return _AverageVisitTime; } set { _AverageVisitTime = value; } }
         private Nullable<int> _AverageVisitTime = 0;
 	
+    /// <summary>
+    /// 日期
+    /// </summary>
+    public string Date { get; set; }
 	}
 }

@@ -9,6 +9,10 @@ namespace NORTATRO.PELDEZA.Model.Exchange.QueueData.StyleI
         public string printQueueNO { get; set; }
         public string queueNO { get; set; }
         public string patiState { get; set; }
+        /// <summary>
+        /// 登记时间
+        /// </summary>
+        public string checkInTime { get; set; }
     }
 
     public class QueueListModel
