@@ -61,4 +61,20 @@ namespace NORTATRO.PELDEZA.Server.Common
     {
         EndJump, FixedJump, Default
     }
+
+    /// <summary>
+    /// Queue.StateID of a row that waits to be called (排队中).
+    /// </summary>
+    public enum QueueStatus
+    {
+        notCall = 1
+    }
+
+    /// <summary>
+    /// Queue.StateID of a pharmacy row (QueueOrderType E): 未配药, 配药中, 过号, 待发药.
+    /// </summary>
+    public enum EPatientStatus
+    {
+        排队 = 0, 预备领药 = 1, 过号 = 2, 叫号 = 5
+    }
 }
