@@ -14,5 +14,6 @@ fi
 export MONO_IOMAP=all
 dotnet build PELDEZA.slnx -nologo -v q
 if [ "${1:-}" = test ]; then
+  bash db.sh
   xvfb-run -a dotnet test PELDEZA.slnx --no-build -nologo
 fi
