@@ -19,7 +19,7 @@ pg_ctlcluster "$ver" main start >/dev/null 2>&1 || true
 pgsql() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
 pgsql <<'SQL'
 DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'peldeza') THEN CREATE ROLE peldeza LOGIN PASSWORD 'peldeza'; END IF; END $$;
-DROP DATABASE IF EXISTS peldeza;
+DROP DATABASE IF EXISTS peldeza WITH (FORCE);
 CREATE DATABASE peldeza OWNER peldeza;
 SQL
 pgsql "-d peldeza" < stubs/SqlServerOnPostgres/compat.sql

@@ -65,6 +65,41 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void DoctorCallIsTimedInTheDepartmentReport()
+        {
+            string dep = NewId(), room = NewId(), day = DateTime.Now.ToString("yyyy-MM-dd ");
+            Assert.True(new DepartmentDAL().InserDept(new Department { DepartmentID = dep, DepartmentName = "Dept" }));
+            var dal = new QueueDAL();
+            var queue = NewQueue(dep, room, 1);
+            queue.CheckInTime = day + "08:00:00";
+            Assert.True(dal.InsertQueue(queue));
+
+            queue.StateID = 5;
+            queue.Treatmentbegintime = day + "08:05:00";
+            queue.TreatmentendTime = day + "08:15:00";
+            Assert.True(dal.UpdateQueue(queue));
+            var report = new HWGBIDAL().GetDepartment_AverageWaitTime_AverageVisitTime(
+                new NORTATRO.PELDEZA.Model.HWGBI.BIParameter { SearchStartDate = DateTime.Today, SearchLastDate = DateTime.Today, SearchDepID = new List<string> { dep } }).Single();
+            Assert.Equal(300, report.AverageWaitTime);
+            Assert.Equal(600, report.AverageVisitTime);
+            Assert.True(dal.DeleteQueues(new List<Queue> { queue }));
+            Assert.Empty(dal.GetQueueByRoomID(room, dep));
+        }
+
+        [Fact]
+        public void PharmacyScreenShowsNameAndNumberAsTheDepartmentSets()
+        {
+            string dep = NewId(), device = NewId();
+            Assert.True(new ConfigsDal().InsertDepConfig(new Configs { ParamCode = "1300005", ParamValue = "2", DepartmentID = dep, StopFlag = 0 }));
+            Assert.True(new MTerminalDAL().InsertMTerminalList(new List<MTerminal> { new MTerminal { MterID = NewId(), DeviceId = device, AddressID = dep, DeviceType = "2" } }));
+            var queue = NewQueue(dep, NewId(), 4);
+            queue.QueueOrderType = "E";
+            Assert.True(new QueueDAL().InsertQueue(queue));
+            var row = new ViewQueueDAL().PharmacyViewRedayPatiModelisall(device, "E").Single();
+            Assert.Equal("P4<font color='blue'>(4号)</font>", row.PatiInfoName);
+        }
+
+        [Fact]
         public void SerialLookupUsesTopConvertGetdate()
         {
             string dep = NewId();
