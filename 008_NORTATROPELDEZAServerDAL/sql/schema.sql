@@ -141,7 +141,8 @@ CREATE TABLE MRoom (
     IsColse INT,
     RefreshTime DATETIME,
     IsTreatmentValid INT,
-    IsBind INT
+    IsBind INT,
+    StopFlag INT
 );
 
 CREATE TABLE TreatmentResource (
@@ -516,7 +517,8 @@ CREATE TABLE ward_PatiInfo (
     nurseLevelColor NVARCHAR(200),
     inHospitalTime NVARCHAR(200),
     inHospitalId NVARCHAR(200),
-    chargeType NVARCHAR(200)
+    chargeType NVARCHAR(200),
+    order_no INT
 );
 
 CREATE TABLE CallQueue (

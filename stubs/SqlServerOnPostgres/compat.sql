@@ -66,3 +66,5 @@ CREATE SCHEMA IF NOT EXISTS sys;
 CREATE OR REPLACE VIEW sys.tables AS
   SELECT c.relname::text AS name, c.oid::int AS object_id FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
   WHERE n.nspname = 'public' AND c.relkind = 'r' AND c.relname <> 'tsql_procedures';
+GRANT USAGE ON SCHEMA sys TO PUBLIC;
+GRANT SELECT ON sys.tables TO PUBLIC;
