@@ -69,6 +69,11 @@ namespace SqlServerOnPostgres
                     for (i++; i < t.Count && U(t, i) != "END"; ) Statement(live);
                     i++;
                 }
+                else if (w == "CREATE" && (U(t, i + 1) == "PROC" || U(t, i + 1) == "PROCEDURE"))
+                {
+                    if (live) CreateProc(t.GetRange(i, t.Count - i));
+                    i = t.Count;
+                }
                 else
                 {
                     int s = i++, depth = 0, cases = 0;
@@ -92,7 +97,6 @@ namespace SqlServerOnPostgres
                 string w = U(s, 0);
                 if (w == "EXEC" || w == "EXECUTE") Exec(s);
                 else if (output.Count == 0 && s.Count > 1 && (s[1][0] == '@' || s[1][0] == '\'') && !starts.Contains(w)) Exec(new[] { "EXEC" }.Concat(s).ToList());
-                else if (w == "CREATE" && (U(s, 1) == "PROC" || U(s, 1) == "PROCEDURE")) CreateProc(s);
                 else output.Add(Rewrite(s));
             }
 
@@ -113,7 +117,8 @@ namespace SqlServerOnPostgres
                 new Batch { t = Lex(string.Join(" ", body)), test = test, proc = proc, output = output }.Run();
             }
 
-            /// <summary>CREATE PROCEDURE name @a type [= default], ... AS body: stored for EXEC to expand.</summary>
+            /// <summary>CREATE PROCEDURE name @a type [= default], ... AS body (the rest of the batch): stored for
+            /// EXEC to expand.</summary>
             void CreateProc(List<string> s)
             {
                 int k = 3, depth = 0;
