@@ -124,7 +124,7 @@ namespace SqlServerOnPostgres
 
         bool Test(string condition)
         {
-            inner.CommandText = "SELECT CASE WHEN " + condition + " THEN 1 ELSE 0 END";
+            inner.CommandText = Untie("SELECT CASE WHEN " + condition + " THEN 1 ELSE 0 END");
             return Convert.ToInt32(inner.ExecuteScalar()) == 1;
         }
 
