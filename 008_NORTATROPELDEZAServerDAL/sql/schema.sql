@@ -75,7 +75,10 @@ CREATE TABLE Employee (
     DoctorPosition NVARCHAR(200),
     DoctorCompany NVARCHAR(200),
     doctorJob NVARCHAR(200),
-    Profession NVARCHAR(200)
+    Profession NVARCHAR(200),
+    DoctorNameEn NVARCHAR(200),
+    DepartmentNameEn NVARCHAR(200),
+    DoctorTitleEn NVARCHAR(200)
 );
 
 CREATE TABLE Department (
@@ -104,7 +107,8 @@ CREATE TABLE Room (
     LEDRoomNo NVARCHAR(200),
     RoomIntroduction NVARCHAR(MAX),
     CallItem INT,
-    RoomRowno NVARCHAR(50)
+    RoomRowno NVARCHAR(50),
+    RoomNameEn NVARCHAR(200)
 );
 
 CREATE TABLE MTerminal (
@@ -142,7 +146,8 @@ CREATE TABLE MRoom (
     RefreshTime DATETIME,
     IsTreatmentValid INT,
     IsBind INT,
-    StopFlag INT
+    StopFlag INT,
+    IP NVARCHAR(50)
 );
 
 CREATE TABLE TreatmentResource (
@@ -699,6 +704,21 @@ JOIN Queue q ON q.DepartmentID = mt.DepartmentID AND (ISNULL(mt.AddressID, '') =
 WHERE q.IsDelete = 0 AND q.ValidDate = CONVERT(VARCHAR(10), GETDATE(), 120)
 GO
 
+-- The same rows as the integrated screens group them: ModelID -1 for the department's shared queue
+-- (IsOrdinary 1), else the room's mode (1 by doctor, 2 by room).
+CREATE VIEW V_DeviceQueueData AS
+SELECT q.DeviceId, q.DepartmentID AS DeptId, q.DepartmentName AS DeptName, q.DoctorName AS DocName, q.RoomName,
+       CAST(q.EmergencyLevel AS NVARCHAR(10)) AS Priority, q.RoomID AS ColId,
+       CASE WHEN q.IsOrdinary = 1 THEN '-1' ELSE CAST(r.ModelID AS NVARCHAR(10)) END AS ModelID,
+       CAST(q.IsOrdinary AS NVARCHAR(10)) AS IsOrdinary, q.StateID, q.DoctorID, q.RoomID, q.CallDoctorID, q.CallRoomID,
+       r.RoomNameEn, e.DoctorTitle, q.CheckInTime, q.PatiInfoID, q.PatiInfoName, q.PrintQueueNO, q.QueueNO, q.SourceID,
+       q.QueueOrderType, ROW_NUMBER() OVER (PARTITION BY q.DeviceId ORDER BY q.DepartmentID, q.StateID DESC, q.EmergencyLevel DESC, q.QueueNO) AS Seq
+FROM V_DeviceQueue q
+LEFT JOIN Room r ON r.RoomID = q.RoomID
+LEFT JOIN Employee e ON e.DoctorID = q.DoctorID AND e.DepartmentID = q.DepartmentID
+WHERE q.StateID IN (1, 2, 5)
+GO
+
 -- Stored procedures: each one query over its parameters, with the columns its caller maps.
 CREATE PROCEDURE sp_GetMaxPrintQueueNo @DepID NVARCHAR(50)
 AS
@@ -718,15 +738,15 @@ SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdZH @DeviceId NVARCHAR(50)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdYJZH @DeviceId NVARCHAR(50)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId AND QueueOrderType = 'B' ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdZHByDeptID @DeviceId NVARCHAR(50), @Depts NVARCHAR(MAX)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId AND CHARINDEX(',' + DeptId + ',', ',' + @Depts + ',') > 0 ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId AND CHARINDEX(',' + DeptId + ',', ',' + @Depts + ',') > 0 ORDER BY Seq
 GO
 CREATE PROCEDURE sp_GetQueueInfoByDeviceId @DeviceId NVARCHAR(50)
 AS
