@@ -3,7 +3,8 @@
 -- (table name = model class name, key = the model's [Description("Primary:...")]); the stored
 -- procedures that the DAL EXECs, each one query over its parameters; the Configs rows that the code
 -- reads. No patients or staff. Tables made by the code at run time (Queue_History, LogInfo_base and
--- LogInfo_yyyyMM, QueueLogInfo_yyyyMM[dd] from QueueLogInfo_base, the Web* sync tables) are not here.
+-- LogInfo_yyyyMM, QueueLogInfo_yyyyMM[dd] from QueueLogInfo_base, StatisticalQueue_yyyyMM from
+-- StatisticalQueue_base, the Web* sync tables) are not here.
 -- Batches are separated by GO lines.
 
 CREATE TABLE Queue (
@@ -540,6 +541,65 @@ CREATE TABLE CallQueue (
     CallSpaceTime INT,
     Note NVARCHAR(200),
     BK1 NVARCHAR(200)
+);
+
+CREATE TABLE SuperColseRoom (
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    StateID INT,
+    Note NVARCHAR(200)
+);
+
+CREATE TABLE QueueSign (
+    SerialNumber NVARCHAR(50) PRIMARY KEY,
+    SystolicPressure NVARCHAR(50),
+    DiastolicPressure NVARCHAR(50),
+    Pulse NVARCHAR(50),
+    AxillaryTemperature NVARCHAR(50),
+    OralTemperature NVARCHAR(50),
+    FrontalTemperature NVARCHAR(50),
+    Temperature NVARCHAR(50)
+);
+
+CREATE TABLE InterfaceLog (
+    ID NVARCHAR(50) PRIMARY KEY,
+    InputParam NVARCHAR(MAX),
+    OutPram NVARCHAR(MAX),
+    bigingTime NVARCHAR(50),
+    Msg NVARCHAR(MAX),
+    SerialNumber NVARCHAR(200),
+    InvokingLog NVARCHAR(MAX),
+    IsSuccess NVARCHAR(50)
+);
+
+CREATE TABLE StatisticalQueue_base (
+    ID NVARCHAR(50),
+    QueuePatiInfoID NVARCHAR(200),
+    PatiInfoName NVARCHAR(200),
+    SerialNumber NVARCHAR(200),
+    QueueOrderType NVARCHAR(200),
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    CheckInTime DATETIME,
+    PassNumberTime DATETIME,
+    ReferralTime DATETIME,
+    ReturnVisitTime DATETIME,
+    RecordingTime DATETIME,
+    EndTime DATETIME,
+    CallTime DATETIME,
+    QueueOperationType NVARCHAR(200),
+    WaitingTime INT,
+    WaitingTimeShow NVARCHAR(200),
+    VisitTime INT,
+    VisitTimeShow NVARCHAR(200)
 );
 GO
 
