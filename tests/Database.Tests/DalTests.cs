@@ -100,7 +100,7 @@ namespace Database.Tests
         }
 
         [Fact]
-        public void SerialLookupUsesTopConvertGetdate()
+        public void NextSerialReadsTodaysHighestNumber()
         {
             string dep = NewId();
             var dal = new SerialDAL();
