@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="NORTATRO.PELDEZA.Server.Responder.PELDEZA.PELDEZAResponderHandler" %>
