@@ -3,9 +3,8 @@ using System.Linq;
 using System.Reflection;
 using System.Web;
 using System.Web.Services;
-using NLog;
-using Newtonsoft.Json;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
+using NORTATRO.PELDEZA.Server.Common;
 
 namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 {
@@ -17,8 +16,6 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     public class PELDEZAService : WebService
     {
-        private static Logger nlog = LogManager.GetCurrentClassLogger();
-
         [WebMethod]
         public string DoPeldezaMethod(string ClassName, string MethodName, string jsonStr)
         {
@@ -67,8 +64,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
             catch (Exception e)
             {
                 Exception error = e is TargetInvocationException ? e.InnerException : e;
-                nlog.Error(className + "." + methodName + "(): " + error);
-                return JsonConvert.SerializeObject(new TReslut<object> { IsSuccess = false, Msg = error.Message });
+                Log.Error(className + "." + methodName + "(): " + error);
+                return new JsonHelper().GetJSON(new TReslut<string> { IsSuccess = false, Msg = error.Message });
             }
         }
     }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Server.DAL;
-using NORTATRO.PELDEZA.Server.Common.Log;
 using NORTATRO.PELDEZA.Server.CallInterface;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.Exchange.QueueData.StyleH;
