@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using NORTATRO.Model.Exchange.QueueData.StyleF;
 namespace NORTATRO.PELDEZA.Model{
 	/// <summary>
-	/// Patient comes from the NORTATRO.Model.Exchange.QueueData.StyleF namespace, not PatientModel
+	/// Patient is the one of the NORTATRO.Model.Exchange.QueueData.StyleF namespace, not PatientModel
 	/// like the other pharmacy views.
 	/// </summary>
 	public class PharmacyStyleDModel{
 		public String windowName;
-		public List<Patient> patients;
+		public List<NORTATRO.Model.Exchange.QueueData.StyleF.Patient> patients;
 
 		public String getwindowName() {
 			return this.windowName;
@@ -16,10 +16,10 @@ namespace NORTATRO.PELDEZA.Model{
 		public void setwindowName(String windowName) {
 			this.windowName = windowName;
 		}
-		public List<Patient> getPatients() {
+		public List<NORTATRO.Model.Exchange.QueueData.StyleF.Patient> getPatients() {
 			return this.patients;
 		}
-		public void setPatients(List<Patient> patients) {
+		public void setPatients(List<NORTATRO.Model.Exchange.QueueData.StyleF.Patient> patients) {
 			this.patients = patients;
 		}
 	}

@@ -10,6 +10,7 @@ using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Server.Responder.Base.Responder;
 using NORTATRO.Model.Exchange.QueueData.StyleF;
 using RendaDex.Media.Web.BehindCode.Utility;
+using Patient = NORTATRO.Model.Exchange.QueueData.StyleF.Patient;
 namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 {
     /// <summary>

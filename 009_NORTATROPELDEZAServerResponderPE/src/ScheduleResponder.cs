@@ -1,5 +1,3 @@
-using RendaDex.Media.Model.Args;
-using RendaDex.Media.Model.Fsm;
 using RendaDex.Media.Model.Web;
 using RendaDex.Media.Serialization;
 using NORTATRO.PELDEZA.Model;

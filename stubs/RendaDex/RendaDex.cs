@@ -1,5 +1,5 @@
 // Stand-in for RendaDex.Media, another product's library that the server's responders, the BLL and the
-// DAL use: only the members they call (the answer model of the responders, JSON text, the media
+// DAL use: only the members they call (the answer model of the responders, JSON text, a web setting, the media
 // server's player and user models, the ward screens' inpatient and bed models).
 using System;
 using System.Collections;
@@ -38,6 +38,18 @@ namespace RendaDex.Media.Serialization
         public static T DeserializeObject<T>(string json)
         {
             return JsonConvert.DeserializeObject<T>(json);
+        }
+    }
+}
+
+namespace RendaDex.Media.Web.BehindCode.Utility
+{
+    public static class WebConfiguration
+    {
+        /// <summary>药房队列的 QueueOrderType（appSettings DrugIsAorBorE）</summary>
+        public static string DrugIsAorBorE
+        {
+            get { return ConfigurationManager.AppSettings["DrugIsAorBorE"]; }
         }
     }
 }
