@@ -50,6 +50,10 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// </summary>
         public static string QueueInputBLL = "NORTATRO.PELDEZA.Server.BLL.QueueInputBLL";
         /// <summary>
+        /// 手术排班
+        /// </summary>
+        public static string OperationScheduleBLL = "NORTATRO.PELDEZA.Server.BLL.OperationScheduleBLL";
+        /// <summary>
         /// 医生视图
         /// </summary>
         public static string DoctorBLL = "NORTATRO.PELDEZA.Server.BLL.CommonBLL.DoctorBLL";

@@ -22,10 +22,8 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// <returns></returns>
         public List<OperationSchedule> GetViewOperationScheduleListByDepartmentID(OperationSchedule param)
         {
-            // These schedule calls are routed to QueueInputBLL, not to a schedule-specific BLL, so
-            // the server method names must exist there.
             TReslut<OperationSchedule>
-            TReslut = JsonHelper.ParseFormByJson<TReslut<OperationSchedule>>(ser.DoPeldezaMethod(BllList.QueueInputBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
+            TReslut = JsonHelper.ParseFormByJson<TReslut<OperationSchedule>>(ser.DoPeldezaMethod(BllList.OperationScheduleBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
             if (!TReslut.IsSuccess)
             {
                 throw new Exception(TReslut.Msg);
@@ -43,7 +41,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
 
             // Advancing and rolling back send the same payload; the method name alone decides the
             // direction. The Reslut is returned without a check.
-            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.QueueInputBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.OperationScheduleBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
             
         }
 
@@ -53,7 +51,7 @@ namespace NORTATRO.PELDEZA.Client.BFL
         /// <returns></returns>
         public Reslut ModifyOperationScheduleByDotorOrderLastStep(OperationSchedule param)
         {
-            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.QueueInputBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
+            return JsonHelper.ParseFormByJson<Reslut>(ser.DoPeldezaMethod(BllList.OperationScheduleBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<OperationSchedule>(param)));
         }
     }
 }

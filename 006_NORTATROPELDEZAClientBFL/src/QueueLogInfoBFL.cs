@@ -25,9 +25,9 @@ namespace NORTATRO.PELDEZA.Client.BFL
         ///</summary>
         public List<QueueLogInfo> GetQueueLogTableNameAll(Param model)
         {
-            // The server method is chosen by this method's name, and a failed reply becomes an
+            // The server method is QueueLogBLL.GetQueueLogInfo, and a failed reply becomes an
             // exception with the server message.
-            TReslut<QueueLogInfo> tReslut = JsonHelper.ParseFormByJson<TReslut<QueueLogInfo>>(ser.DoPeldezaMethod(BllList.QueueLogBLL, MethodBase.GetCurrentMethod().Name, JsonHelper.GetJSON<Param>(model)));
+            TReslut<QueueLogInfo> tReslut = JsonHelper.ParseFormByJson<TReslut<QueueLogInfo>>(ser.DoPeldezaMethod(BllList.QueueLogBLL, "GetQueueLogInfo", JsonHelper.GetJSON<Param>(model)));
             if (!tReslut.IsSuccess)
             {
                 throw new Exception(tReslut.Msg);

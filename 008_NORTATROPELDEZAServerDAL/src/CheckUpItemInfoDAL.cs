@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.CheckUpSelf;
+using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Server.Common;
 
 namespace NORTATRO.PELDEZA.Server.DAL
@@ -32,6 +33,27 @@ namespace NORTATRO.PELDEZA.Server.DAL
             {
                 throw e;
             }
+        }
+
+        /// <summary>
+        /// 科室的检查项目
+        /// </summary>
+        public List<CheckUpItem> GetCheckUpItemByDepID(string DepID)
+        {
+            DynamicParameters param = new DynamicParameters();
+            param.Add("@DepID", DepID);
+            return DB.ExecuteSql_ToList<CheckUpItem>("sql", "SELECT * FROM CheckUpItem WHERE DepID = @DepID ORDER BY ItemID", param);
+        }
+
+        /// <summary>
+        /// 科室的一个检查项目
+        /// </summary>
+        public List<CheckUpItem> GetCheckUpItem(string DepID, string ItemID)
+        {
+            DynamicParameters param = new DynamicParameters();
+            param.Add("@DepID", DepID);
+            param.Add("@ItemID", ItemID);
+            return DB.ExecuteSql_ToList<CheckUpItem>("sql", "SELECT * FROM CheckUpItem WHERE DepID = @DepID AND ItemID = @ItemID", param);
         }
     }
 }

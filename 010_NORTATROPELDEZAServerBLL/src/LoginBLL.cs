@@ -314,6 +314,16 @@ namespace NORTATRO.PELDEZA.Server.BLL
 
         }
         /// <summary>
+        /// 会话是否仍在线（心跳未超时）：答复 JSON 布尔值
+        /// </summary>
+        public void synchronizationLogin(string jsonStr, out string OutJson)
+        {
+            Param oParam = oJson.ParseFormByJson<Param>(jsonStr);
+            ClearClientConnection();
+            OutJson = oJson.GetJSON<bool>(!string.IsNullOrEmpty(oParam.SessionID) && keyValues.ContainsKey(oParam.SessionID));
+        }
+
+        /// <summary>
         /// 通过计算时间 清除在线连接
         /// </summary>
         /// <returns></returns>

@@ -403,6 +403,27 @@ namespace NORTATRO.PELDEZA.Server.BLL
 
         #region 操作
         /// <summary>
+        /// 护士站—报到（客户端不带操作记录：以队列行作记录）
+        /// </summary>
+        public void HNuresCheckIn(string jsonStr, out string OutJson)
+        {
+            var queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            CheckIn(jsonStr, oJson.GetJSON<HelpModel>(new HelpModel
+            {
+                PatiInfoID = queue.PatiInfoID,
+                SerialNumber = queue.SerialNumber,
+                PatiName = queue.PatiInfoName,
+                DepartmentID = queue.DepartmentID,
+                DepartmentName = queue.DepartmentName,
+                RoomID = queue.RoomID,
+                RoomName = queue.RoomName,
+                DoctorID = queue.DoctorID,
+                DoctorName = queue.DoctorName,
+                OperationType = OperationType.Check.ToString()
+            }), out OutJson);
+        }
+
+        /// <summary>
         /// 护士站—报到
         /// </summary>
         public void CheckIn(string jsonStr, string HelpStr, out string OutJson)

@@ -38,6 +38,7 @@ namespace NORTATRO.PELDEZA.Model.DB
     /// Exam item definition; fields without initialisers default to null, while IsBeforeMeal starts
     /// at 0 instead of null.
     /// </summary>
+    [System.ComponentModel.Description("Primary:ItemID,DepID")]
     public class CheckUpItem
     {
         private string _itemID = null;

@@ -781,7 +781,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         /// </summary>
         /// <param name="call">医生呼叫实体</param>
         /// <returns>队列集合</returns>
-        private List<Queue> GetQueue(CallJson call)
+        public List<Queue> GetQueue(CallJson call)
         {
             try
             {

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using NORTATRO.PELDEZA.Server.BLL.Common;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Model.View;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Server.CallInterface;
-using NORTATRO.PELDEZA.Model.Print;
-using NORTATRO.PELDEZA.Model.Enum;
 
 
 
@@ -37,23 +34,15 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 // Every other operation type returns false without writing anything.
                 switch (type)
                 {
-                    case OperationType.签到:
-                        break;
-                    case OperationType.治疗:
-                        break;
-                    case OperationType.治疗签到:
+                    case OperationType.AgainJump:
+                    case OperationType.ReturnVisit:
                         iReturn = TreatmentCheckInJump(queueList, queue);
                         break;
-                    case OperationType.抢号:
-                        break;
-                    case OperationType.重复取号:
-                        break;
-                    case OperationType.退号:
-                        break;
-                    case OperationType.过号返回:
+                    case OperationType.PassReturn:
+                    case OperationType.Pass:
                         iReturn = PassReturnJump(queueList, queue);
                         break;
-                    case OperationType.转诊治疗:
+                    case OperationType.Referral:
                         iReturn = TransferTreatmentJump(queueList, queue);
                         break;
                 }
@@ -504,19 +493,19 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 // Any flag not listed returns false and saves nothing.
                 switch (flag)
                 {
-                    case SpecialPatientFlag.绿色通道:
+                    case SpecialPatientFlag.GreenChannel:
                         iReturn = GreenChannelJump(queueList, queue);
                         break;
-                    case SpecialPatientFlag.急诊:
+                    case SpecialPatientFlag.Emergency:
                         iReturn = EmergencyJump(queueList, queue);
                         break;
-                    case SpecialPatientFlag.老人:
+                    case SpecialPatientFlag.Old:
                         iReturn = OldManJump(queueList, queue);
                         break;
-                    case SpecialPatientFlag.军人:
+                    case SpecialPatientFlag.Soldier:
                         iReturn = SoldierJump(queueList, queue);
                         break;
-                    case SpecialPatientFlag.需要换药:
+                    case SpecialPatientFlag.FullBladder:
                         iReturn = FullBladderJump(queueList, queue);
                         break;
                 }

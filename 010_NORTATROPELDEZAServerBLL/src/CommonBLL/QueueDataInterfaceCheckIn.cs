@@ -8,7 +8,6 @@ using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Server.Common;
 using System.Data.Common;
 using NORTATRO.PELDEZA.Model.DB;
-using NORTATRO.PELDEZA.Server.DAL.SQLServer;
 using NORTATRO.PELDEZA.Model.Self;
 
 namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL

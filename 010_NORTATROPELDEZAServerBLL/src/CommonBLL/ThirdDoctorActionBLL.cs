@@ -13,8 +13,6 @@ using NORTATRO.PELDEZA.Model.Responder;
 using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.Exchange;
-using NORTATRO.PELDEZA.Model.Dto;
-using NORTATRO.PELDEZA.Model.Common;
 using NORTATRO.PELDEZA.Model.Call;
 
 namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL

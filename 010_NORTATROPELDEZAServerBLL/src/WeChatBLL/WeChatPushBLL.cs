@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.WeChat.DB;
-using NORTATRO.PELDEZA.Model.WeChat.WeChatPush;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Server.DAL.WeChatDAL;

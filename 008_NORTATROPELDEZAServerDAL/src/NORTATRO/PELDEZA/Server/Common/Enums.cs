@@ -8,7 +8,7 @@ namespace NORTATRO.PELDEZA.Server.Common
         CALL, Pass, PASS, PassReturn, AgainJump, Referral, ReturnVisit, Check,
         BeginTreatment, EndTreatment, FINISH, CallCallIn, CallLogin, CallLoginOut,
         DoctorLogin, OutDoctor, OperationRoomSignOut, User_Signin, User_Signout,
-        开诊, 停诊
+        开诊, 停诊, PreCall, Regression
     }
 
     /// <summary>
@@ -16,7 +16,23 @@ namespace NORTATRO.PELDEZA.Server.Common
     /// </summary>
     public enum SpecialPatientFlag
     {
-        Emergency, Old, Soldier
+        Emergency, Old, Soldier, GreenChannel, FullBladder
+    }
+
+    /// <summary>
+    /// 是否（队列的 IsOrdinary 等 0/1 标志）
+    /// </summary>
+    public enum KeyValues
+    {
+        FALSE = 0, TRUE = 1
+    }
+
+    /// <summary>
+    /// 排队模式（与叫号的 ModelId 同值）
+    /// </summary>
+    public enum QueueModelFlag
+    {
+        按医生分队列 = 1, 按诊室分队列 = 2, 科室公用不分队列 = 3, 男优先 = 4, 女优先 = 5
     }
 
     public static class Constants
