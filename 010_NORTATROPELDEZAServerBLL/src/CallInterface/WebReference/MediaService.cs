@@ -9,12 +9,19 @@ namespace NORTATRO.PELDEZA.Server.CallInterface.WebReference
     /// 地址由调用方从配置 0100001 设入 Url。
     /// </summary>
     [WebServiceBinding(Name = "MediaServiceSoap", Namespace = "http://tempuri.org/")]
-    public class MediaService : SoapHttpClientProtocol
+    public class MediaService : MediaServiceClient<SecurityHeader>
+    {
+    }
+
+    /// <summary>
+    /// 媒体服务器 SOAP 代理的操作；THeader 为代理所在 Web 引用的身份头类型
+    /// </summary>
+    public class MediaServiceClient<THeader> : SoapHttpClientProtocol where THeader : SoapHeader
     {
         /// <summary>
         /// 随每个请求发送的身份头
         /// </summary>
-        public SecurityHeader SecurityHeaderValue { get; set; }
+        public THeader SecurityHeaderValue { get; set; }
 
         /// <summary>
         /// 取媒体服务器登记的全部播放终端（ResponseModel 的 JSON，Second 为终端列表）

@@ -5,36 +5,11 @@ using System.Xml.Serialization;
 namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA.WebReference
 {
     /// <summary>
-    /// 媒体服务器（MediaService，播放终端的管理主机）的 SOAP 客户端代理；
-    /// 地址由调用方从配置 0100001 设入 Url。病区对讲（WardPatiInfoResponder）的 Web 引用，与 CallInterface.WebReference 同一服务。
+    /// 病区对讲（WardPatiInfoResponder）的 Web 引用：与 CallInterface.WebReference 同一媒体服务器
     /// </summary>
     [WebServiceBinding(Name = "MediaServiceSoap", Namespace = "http://tempuri.org/")]
-    public class MediaService : SoapHttpClientProtocol
+    public class MediaService : CallInterface.WebReference.MediaServiceClient<SecurityHeader>
     {
-        /// <summary>
-        /// 随每个请求发送的身份头
-        /// </summary>
-        public SecurityHeader SecurityHeaderValue { get; set; }
-
-        /// <summary>
-        /// 取媒体服务器登记的全部播放终端（ResponseModel 的 JSON，Second 为终端列表）
-        /// </summary>
-        [SoapHeader("SecurityHeaderValue")]
-        [SoapDocumentMethod("http://tempuri.org/GetAllPlayers", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
-        public string GetAllPlayers()
-        {
-            return (string)Invoke("GetAllPlayers", new object[0])[0];
-        }
-
-        /// <summary>
-        /// 向一台终端推送一条数据（type 数据类型，subType 子类型，isCall 是否呼叫，callTimes 呼叫次数，content 内容）
-        /// </summary>
-        [SoapHeader("SecurityHeaderValue")]
-        [SoapDocumentMethod("http://tempuri.org/SendExchangeQueueType", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/", Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
-        public string SendExchangeQueueType(string deviceId, int type, int subType, int isCall, int callTimes, string content)
-        {
-            return (string)Invoke("SendExchangeQueueType", new object[] { deviceId, type, subType, isCall, callTimes, content })[0];
-        }
     }
 
     /// <summary>
