@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Dapper;
+using NORTATRO.PELDEZA.Client.BFL.PELDEZAService;
+using NORTATRO.PELDEZA.Server.Common;
+using SqlServerOnPostgres;
+
+namespace Server.Web.Tests
+{
+    /// <summary>
+    /// Serves 009's web application with the IIS stand-in (stubs/WebHost) on port 8029, on the databases that db.sh made.
+    /// The tests reach the database through the SQL Server stand-in directly: under Mono, System.Web's configuration
+    /// takes over ConfigurationManager in a process that is no web application, so the test's own settings can't be read.
+    /// </summary>
+    public class ServerFixture : IDisposable
+    {
+        public const string Url = "http://127.0.0.1:8029/Services/";
+        private const string Database = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
+        private readonly Process host;
+
+        public ServerFixture()
+        {
+            string repo = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "server.sh")))
+                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
+            string webHost = Path.Combine(repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
+            string web = Path.Combine(repo, "009_NORTATROPELDEZAServerResponderPE", "web");
+            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + web + "\" /Services http://127.0.0.1:8029/") { UseShellExecute = false });
+            for (int i = 0; ; i++)
+            {
+                try { Get("PELDEZAService.asmx"); return; }
+                catch (WebException) when (i < 120) { Thread.Sleep(500); }
+            }
+        }
+
+        /// <summary>The client's SOAP proxy, pointed at this server.</summary>
+        public static PELDEZAService Service()
+        {
+            return new PELDEZAService { Url = Url + "PELDEZAService.asmx" };
+        }
+
+        public static string Get(string path)
+        {
+            using (WebClient web = new WebClient { Encoding = Encoding.UTF8 })
+                return web.DownloadString(Url + path);
+        }
+
+        public static T Sql<T>(Func<IDbConnection, T> work)
+        {
+            using (IDbConnection connection = TSqlFactory.Instance.CreateConnection())
+            {
+                connection.ConnectionString = Database;
+                connection.Open();
+                return work(connection);
+            }
+        }
+
+        /// <summary>Inserts a model's row as the DAL's DB.Insert does.</summary>
+        public static void Insert(object row)
+        {
+            DynamicParameters param = new DynamicParameters();
+            string sql = DB.InsertSql(row, param);
+            Sql(c => c.Execute(sql, param));
+        }
+
+        public static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 12); }
+
+        public void Dispose()
+        {
+            host.Kill();
+        }
+    }
+}
