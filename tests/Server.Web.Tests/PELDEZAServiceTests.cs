@@ -16,7 +16,8 @@ namespace Server.Web.Tests
     /// The clients' calls, as 006's BFL classes make them with their SOAP proxy, through PELDEZAService.asmx,
     /// its dispatcher and the BLL to the database.
     /// </summary>
-    public class PELDEZAServiceTests : IClassFixture<ServerFixture>
+    [Collection("server")]
+    public class PELDEZAServiceTests
     {
         [Fact]
         public void DoPeldezaMethod_AnswersTheDepartmentOfTheEmployee()

@@ -9,6 +9,7 @@ using Dapper;
 using NORTATRO.PELDEZA.Client.BFL.PELDEZAService;
 using NORTATRO.PELDEZA.Server.Common;
 using SqlServerOnPostgres;
+using Xunit;
 
 namespace Server.Web.Tests
 {
@@ -74,5 +75,10 @@ namespace Server.Web.Tests
         {
             host.Kill();
         }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
     }
 }

@@ -1,0 +1,52 @@
+using System;
+using Dapper;
+using NORTATRO.PELDEZA.Model;
+using Xunit;
+using static Server.Web.Tests.ServerFixture;
+
+namespace Server.Web.Tests
+{
+    /// <summary>
+    /// The display screens' requests to PELDEZAResponder.ashx, one per responderID family, on rows of their own.
+    /// </summary>
+    [Collection("server")]
+    public class ResponderTests
+    {
+        private readonly string device = NewId(), department = NewId(), room = NewId(), patient = "P" + NewId();
+
+        /// <summary>The screen bound to a room (LED number 1) of a department, and one patient of the room today.</summary>
+        private void Screen(int state, string queueOrderType)
+        {
+            Insert(new MTerminal { MterID = NewId(), DeviceId = device, DepartmentID = department, AddressID = room, AddressName = "Room " + room, DeviceType = "1" });
+            Insert(new Room { RoomID = room, DepartmentID = department, RoomName = "Room " + room, LEDRoomNo = "1" });
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Insert(new Queue { QueueID = NewId(), PatiInfoID = NewId(), PatiInfoName = patient, SerialNumber = NewId(), QueueNO = 1, PrintQueueNO = "1", DepartmentID = department, RoomID = room, RoomName = "Room " + room, StateID = state, IsDelete = 0, IsOrdinary = 0, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), CheckInTime = now, RegDate = now, AppointmentTime = now, QueueOrderType = queueOrderType });
+        }
+
+        /// <summary>Queue: the patients of the screen's rooms; Clinic: the room's waiting patients; Drug: the pharmacy's patients not yet checked in.</summary>
+        [Theory]
+        [InlineData("responderID=Queue&action=LoadAll&bypati=1", 1, "A")]
+        [InlineData("responderID=Clinic&action=waitPatis", 1, "A")]
+        [InlineData("responderID=Drug&action=ReadyPatients", 0, "E")]
+        public void TheScreenListsThePatientOfItsRoom(string request, int state, string queueOrderType)
+        {
+            Screen(state, queueOrderType);
+            string answer = Get("PELDEZAResponder.ashx?" + request + "&DeviceId=" + device);
+            Assert.Contains(patient, answer);
+            Assert.Contains("Room " + room, answer);
+        }
+
+        [Fact]
+        public void Schedule_Register_ShowsAStoppedClinicInPlaceOfItsCount()
+        {
+            string doctor = NewId();
+            Insert(new Employee { DoctorID = doctor, DepartmentID = department, DoctorName = "Doc " + doctor, Password = "1", EmployeeType = "1" });
+            Sql(c => c.Execute("INSERT INTO TreatmentResource (ResourceID, DepartmentID, DoctorID, DateID, WorkSessionID, StopFlag, RemainAmount, ShiftNo) VALUES (@doctor, @department, @doctor, @today, '1', 1, 5, '1')", new { doctor, department, today = DateTime.Today }));
+
+            string answer = Get("PELDEZAResponder.ashx?responderID=Schedule&action=Register&dept=" + department + "&DeviceId=" + device);
+
+            Assert.Contains("Doc " + doctor, answer);
+            Assert.Contains("停诊", answer);
+        }
+    }
+}
