@@ -24,14 +24,21 @@ namespace Server.Web.Tests
         private const string Database = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
         private readonly Process host;
 
+        /// <summary>The repository's folder (where server.sh is).</summary>
+        public static readonly string Repo = FindRepo(AppDomain.CurrentDomain.BaseDirectory);
+
+        /// <summary>The web application's folder.</summary>
+        public static readonly string WebFolder = Path.Combine(Repo, "009_NORTATROPELDEZAServerResponderPE", "web");
+
+        private static string FindRepo(string folder)
+        {
+            return File.Exists(Path.Combine(folder, "server.sh")) ? folder : FindRepo(Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar)));
+        }
+
         public ServerFixture()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(repo, "server.sh")))
-                repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            string webHost = Path.Combine(repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
-            string web = Path.Combine(repo, "009_NORTATROPELDEZAServerResponderPE", "web");
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + web + "\" /Services http://127.0.0.1:8029/") { UseShellExecute = false });
+            string webHost = Path.Combine(Repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
+            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + WebFolder + "\" /Services http://127.0.0.1:8029/") { UseShellExecute = false });
             for (int i = 0; ; i++)
             {
                 try { Get("PELDEZAService.asmx"); return; }
