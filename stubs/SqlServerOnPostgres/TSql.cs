@@ -69,6 +69,11 @@ namespace SqlServerOnPostgres
                     for (i++; i < t.Count && U(t, i) != "END"; ) Statement(live);
                     i++;
                 }
+                else if (w == "CREATE" && (U(t, i + 1) == "PROC" || U(t, i + 1) == "PROCEDURE"))
+                {
+                    if (live) CreateProc(t.GetRange(i, t.Count - i));
+                    i = t.Count;
+                }
                 else
                 {
                     int s = i++, depth = 0, cases = 0;
@@ -91,7 +96,7 @@ namespace SqlServerOnPostgres
             {
                 string w = U(s, 0);
                 if (w == "EXEC" || w == "EXECUTE") Exec(s);
-                else if (w == "CREATE" && (U(s, 1) == "PROC" || U(s, 1) == "PROCEDURE")) CreateProc(s);
+                else if (output.Count == 0 && s.Count > 1 && (s[1][0] == '@' || s[1][0] == '\'') && !starts.Contains(w)) Exec(new[] { "EXEC" }.Concat(s).ToList());
                 else output.Add(Rewrite(s));
             }
 
@@ -112,7 +117,8 @@ namespace SqlServerOnPostgres
                 new Batch { t = Lex(string.Join(" ", body)), test = test, proc = proc, output = output }.Run();
             }
 
-            /// <summary>CREATE PROCEDURE name @a type [= default], ... AS body: stored for EXEC to expand.</summary>
+            /// <summary>CREATE PROCEDURE name @a type [= default], ... AS body (the rest of the batch): stored for
+            /// EXEC to expand.</summary>
             void CreateProc(List<string> s)
             {
                 int k = 3, depth = 0;
@@ -156,12 +162,41 @@ namespace SqlServerOnPostgres
             return Regex.IsMatch(name, @"^[\p{L}_][\p{L}\p{N}_$]*$") ? name : "\"" + name + "\"";
         }
 
+        /// <summary>(SELECT a, b FROM … ORDER BY … FOR XML PATH('')) concatenates the rows: string_agg.</summary>
+        static List<string> ForXmlPath(List<string> t)
+        {
+            for (int f = t.FindIndex(x => x.ToUpperInvariant() == "FOR"); f >= 0; f = t.FindIndex(f + 1, x => x.ToUpperInvariant() == "FOR"))
+            {
+                if (U(t, f + 1) != "XML" || U(t, f + 2) != "PATH") continue;
+                int s = f - 1, from = -1, order = f;
+                for (int depth = 0; s > 0 && (depth > 0 || U(t, s) != "SELECT"); s--)
+                {
+                    depth += t[s] == ")" ? 1 : t[s] == "(" ? -1 : 0;
+                    if (depth == 0 && U(t, s) == "FROM") from = s;
+                    if (depth == 0 && U(t, s) == "ORDER" && U(t, s + 1) == "BY") order = s;
+                }
+                bool distinct = U(t, s + 1) == "DISTINCT";
+                var agg = new List<string> { "SELECT", "string_agg", "(", distinct ? "DISTINCT concat" : "concat", "(" };
+                agg.AddRange(t.GetRange(distinct ? s + 2 : s + 1, from - s - (distinct ? 2 : 1)));
+                agg.AddRange(new[] { ")", ",", "''" });
+                agg.AddRange(t.GetRange(order, f - order));
+                agg.Add(")");
+                agg.AddRange(t.GetRange(from, order - from));
+                int end = Close(t, f + 3);
+                t = t.Take(s).Concat(agg).Concat(t.Skip(end + 1)).ToList();
+                f = s;
+            }
+            return t;
+        }
+
         /// <summary>Rewrites one statement (or expression) token by token.</summary>
         public static string Rewrite(List<string> t)
         {
+            t = ForXmlPath(t);
             var o = new StringBuilder();
             var limits = new Dictionary<int, string>();
             var unions = new HashSet<int>();
+            var lists = new Dictionary<int, string>();
             int depth = 0, ordered = -1;
             for (int i = 0; i < t.Count; i++)
             {
@@ -170,6 +205,14 @@ namespace SqlServerOnPostgres
                 else if (x.StartsWith("N'")) x = x.Substring(1);
                 else if (u == "DBO" && U(t, i + 1) == ".") { i++; continue; }
                 else if (u == "WITH" && U(t, i + 1) == "(" && (hints.Contains(U(t, i + 2)) || U(t, i + 2) == "PAD_INDEX")) { i = Close(t, i + 1); continue; }
+                else if (u == "SELECT") lists[depth] = null;
+                else if (lists.ContainsKey(depth) && (x == "," || u == "FROM"))
+                {
+                    if (lists[depth] != null) o.Append(" AS ").Append(lists[depth]);
+                    lists[depth] = null;
+                    if (u == "FROM") lists.Remove(depth);
+                }
+                else if (lists.ContainsKey(depth) && U(t, i + 1) == "=" && (prev == "," || prev == "SELECT" || prev == "DISTINCT") && Regex.IsMatch(x, @"^\w+$")) { lists[depth] = x; i++; continue; }
                 else if (u == "UNION") unions.Add(depth);
                 else if (unions.Contains(depth) && prev == "ORDER") ordered = depth;
                 else if (ordered == depth && U(t, i + 1) == "." && Regex.IsMatch(x, @"^\w+$")) { i++; continue; }
@@ -197,7 +240,7 @@ namespace SqlServerOnPostgres
                         else x = "CAST(" + e + " AS " + type + ")";
                     }
                 }
-                else if (dateParts.Contains(u) && U(t, i + 1) == "(") { x = u + "('" + t[i + 2].ToLowerInvariant() + "'"; i += 2; }
+                else if (dateParts.Contains(u) && U(t, i + 1) == "(") { x = u + "('" + t[i + 2].ToLowerInvariant() + "'"; i += 2; depth++; }
                 else if (u == "ISNULL" && U(t, i + 1) == "(") x = "COALESCE";
                 else if (u == "LIKE") { x = "ILIKE"; if (i + 1 < t.Count && t[i + 1].StartsWith("'")) { i++; x += " " + t[i].Replace("[_]", "\\_").Replace("[%]", "\\%"); } }
                 else if (u == "IDENTITY" && U(t, i + 1) == "(") { i = Close(t, i + 1); x = "GENERATED BY DEFAULT AS IDENTITY"; }
@@ -211,6 +254,7 @@ namespace SqlServerOnPostgres
                     string n;
                     if (limits.TryGetValue(depth, out n)) { o.Append(" LIMIT ").Append(n); limits.Remove(depth); }
                     unions.Remove(depth);
+                    lists.Remove(depth);
                     if (ordered == depth) ordered = -1;
                     depth--;
                 }
