@@ -17,6 +17,8 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
     {
         private CallBLL callInterface = new CallBLL();
 
+        private QueueDAL oQueueDal = new QueueDAL();
+
         /// <summary>
         /// 叫号：callQueue 里的患者及其在 queue 中同一患者的排队行一起改为就诊中
         /// </summary>
@@ -37,7 +39,11 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
                     q.CallRoomID = LogInfo.OperationLogin_RoomID ?? q.CallRoomID;
                 }
 
-                list.AddRange(Save(upQueues, LogInfo, OperationType.CALL, true));
+                // 同一患者的几行一起改，只呼叫一次
+                if (DB.ExecuteUpdate("sql", upQueues))
+                {
+                    list.AddRange(Send(item, LogInfo, OperationType.CALL, true));
+                }
             }
 
             return list;
@@ -52,25 +58,28 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
             foreach (Queue item in queue)
             {
                 item.CallRoomID = LogInfo.OperationLogin_RoomID ?? item.CallRoomID;
-                Log(item, LogInfo, OperationType.PreCall);
-                list.AddRange(callInterface.Call(item, OperationType.PreCall, true));
+                list.AddRange(Send(item, LogInfo, OperationType.PreCall, true));
             }
 
             return list;
         }
 
         /// <summary>
-        /// 诊结：就诊中的患者改为已诊
+        /// 诊结：就诊中的患者改为已诊（QueueDAL.TreatmentEnd 只改状态和诊结时间）
         /// </summary>
         public List<CallOrderJson> TreatmentEnd(List<Queue> queue, HelpModel LogInfo)
         {
+            List<CallOrderJson> list = new List<CallOrderJson>();
             foreach (Queue item in queue)
             {
-                item.StateID = 6;
-                item.TreatmentendTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                if (oQueueDal.TreatmentEnd(item.SerialNumber))
+                {
+                    item.StateID = 6;
+                    list.AddRange(Send(item, LogInfo, OperationType.FINISH, false));
+                }
             }
 
-            return Save(queue, LogInfo, OperationType.FINISH, false);
+            return list;
         }
 
         /// <summary>
@@ -115,23 +124,29 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         }
 
         /// <summary>
-        /// 写回队列行，记日志，生成每行的呼叫指令
+        /// 写回队列行，再逐行记日志、生成呼叫指令
         /// </summary>
         private List<CallOrderJson> Save(List<Queue> queue, HelpModel LogInfo, OperationType type, bool isPlay)
         {
             List<CallOrderJson> list = new List<CallOrderJson>();
-            if (queue.Count == 0 || !DB.ExecuteUpdate("sql", queue))
+            if (queue.Count > 0 && DB.ExecuteUpdate("sql", queue))
             {
-                return list;
-            }
-
-            foreach (Queue item in queue)
-            {
-                Log(item, LogInfo, type);
-                list.AddRange(callInterface.Call(item, type, isPlay));
+                foreach (Queue item in queue)
+                {
+                    list.AddRange(Send(item, LogInfo, type, isPlay));
+                }
             }
 
             return list;
+        }
+
+        /// <summary>
+        /// 记一行的操作日志，生成它的呼叫指令
+        /// </summary>
+        private List<CallOrderJson> Send(Queue item, HelpModel LogInfo, OperationType type, bool isPlay)
+        {
+            Log(item, LogInfo, type);
+            return callInterface.Call(item, type, isPlay);
         }
 
         /// <summary>
