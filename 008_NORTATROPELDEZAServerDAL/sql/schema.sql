@@ -75,7 +75,10 @@ CREATE TABLE Employee (
     DoctorPosition NVARCHAR(200),
     DoctorCompany NVARCHAR(200),
     doctorJob NVARCHAR(200),
-    Profession NVARCHAR(200)
+    Profession NVARCHAR(200),
+    DoctorNameEn NVARCHAR(200),
+    DepartmentNameEn NVARCHAR(200),
+    DoctorTitleEn NVARCHAR(200)
 );
 
 CREATE TABLE Department (
@@ -104,7 +107,8 @@ CREATE TABLE Room (
     LEDRoomNo NVARCHAR(200),
     RoomIntroduction NVARCHAR(MAX),
     CallItem INT,
-    RoomRowno NVARCHAR(50)
+    RoomRowno NVARCHAR(50),
+    RoomNameEn NVARCHAR(200)
 );
 
 CREATE TABLE MTerminal (
@@ -141,7 +145,8 @@ CREATE TABLE MRoom (
     IsColse INT,
     RefreshTime DATETIME,
     IsTreatmentValid INT,
-    IsBind INT
+    IsBind INT,
+    IP NVARCHAR(200)
 );
 
 CREATE TABLE TreatmentResource (
@@ -469,6 +474,61 @@ CREATE TABLE QueueLogInfo_base (
     TransferTreatment_RoomName NVARCHAR(200),
     TransferTreatment_DoctorID NVARCHAR(200),
     TransferTreatment_DoctorName NVARCHAR(200)
+);
+
+CREATE TABLE StatisticalQueue_base (
+    ID NVARCHAR(50),
+    QueuePatiInfoID NVARCHAR(200),
+    PatiInfoName NVARCHAR(200),
+    SerialNumber NVARCHAR(200),
+    QueueOrderType NVARCHAR(200),
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    CheckInTime DATETIME,
+    PassNumberTime DATETIME,
+    ReferralTime DATETIME,
+    ReturnVisitTime DATETIME,
+    RecordingTime DATETIME,
+    EndTime DATETIME,
+    CallTime DATETIME,
+    QueueOperationType NVARCHAR(200)
+);
+
+CREATE TABLE InterfaceLog (
+    ID NVARCHAR(50),
+    InputParam NVARCHAR(MAX),
+    OutPram NVARCHAR(MAX),
+    bigingTime NVARCHAR(50),
+    Msg NVARCHAR(MAX),
+    SerialNumber NVARCHAR(200),
+    InvokingLog NVARCHAR(MAX),
+    IsSuccess NVARCHAR(10)
+);
+
+CREATE TABLE QueueSign (
+    SerialNumber NVARCHAR(200) PRIMARY KEY,
+    SystolicPressure NVARCHAR(50),
+    DiastolicPressure NVARCHAR(50),
+    Pulse NVARCHAR(50),
+    AxillaryTemperature NVARCHAR(50),
+    OralTemperature NVARCHAR(50),
+    FrontalTemperature NVARCHAR(50),
+    Temperature NVARCHAR(50)
+);
+
+CREATE TABLE SuperColseRoom (
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    StateID INT,
+    Note NVARCHAR(200)
 );
 
 CREATE TABLE Serial (

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.BLL;
+using NORTATRO.PELDEZA.Model.Exchange;
+using NORTATRO.PELDEZA.Server.BLL;
+using NORTATRO.PELDEZA.Server.BLL.CommonBLL;
+using NORTATRO.PELDEZA.Server.CallInterface;
+using NORTATRO.PELDEZA.Server.Common;
+using NORTATRO.PELDEZA.Server.DAL;
+using Xunit;
+
+namespace BLL.Tests
+{
+    /// <summary>
+    /// The nurse and doctor jobs through the BLL entry points, with the JSON the client sends, on the
+    /// database that db.sh makes. Each test uses a department, doctor and patients of its own.
+    /// </summary>
+    public class CallTests
+    {
+        private readonly JsonHelper json = new JsonHelper();
+        private readonly QueueDAL queues = new QueueDAL();
+        private readonly string dep = NewId(), doctor = NewId(), room = NewId();
+
+        private static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 12); }
+
+        private Queue Patient(int no, int state)
+        {
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Queue queue = new Queue
+            {
+                QueueID = NewId(), PatiInfoID = NewId(), PatiInfoName = "P" + no, SerialNumber = NewId(), QueueNO = no,
+                PrintQueueNO = no.ToString(), DepartmentID = dep, DoctorID = doctor, StateID = state, IsDelete = 0,
+                IsOrdinary = 0, EmergencyLevel = 0, ValidDate = now, CheckInTime = now, RegDate = now, QueueOrderType = "A",
+            };
+            Assert.True(queues.InsertQueue(queue));
+            return queue;
+        }
+
+        private string Help()
+        {
+            return json.GetJSON<HelpModel>(new HelpModel
+            {
+                OperationID = doctor, OperationName = "Doc", OperationLogin_DepID = dep, OperationLogin_RoomID = room, QueueType = 1
+            });
+        }
+
+        private void Succeeds(string outJson)
+        {
+            Reslut reslut = json.ParseFormByJson<Reslut>(outJson);
+            Assert.True(reslut.IsSuccess, reslut.Msg);
+        }
+
+        [Fact]
+        public void DoctorCallsTheNextPatient()
+        {
+            Queue first = Patient(1, 1), second = Patient(2, 1);
+            string outJson;
+            new DoctorBLL().Call(json.GetJSON<Queue>(new Queue { DepartmentID = dep }), Help(), out outJson);
+
+            Succeeds(outJson);
+            Queue called = queues.GetQueueBySerialNumber(first.SerialNumber);
+            Assert.Equal(5, called.StateID);
+            Assert.Equal(doctor, called.CallDoctorID);
+            Assert.Equal(room, called.CallRoomID);
+            Assert.Equal(1, queues.GetQueueBySerialNumber(second.SerialNumber).StateID);
+        }
+
+        [Fact]
+        public void ACallOrderComesBackOncePerPatientWithTheRoomAndTheVoiceText()
+        {
+            Queue row = Patient(1, 1), sameRow = Patient(2, 1);
+            sameRow.PatiInfoID = row.PatiInfoID;
+            Assert.True(queues.UpdateQueue(sameRow));
+            HelpModel help = json.ParseFormByJson<HelpModel>(Help());
+            List<Queue> waiting = new List<Queue> { row, sameRow };
+
+            CallOrderJson order = new DoctorHelpBLL().Call(waiting, new List<Queue> { row }, help).Single();
+
+            Assert.Equal("CALL", order.CallJson1);
+            Assert.Equal(room, order.CallJson3);
+            Assert.Contains(row.SerialNumber, order.CallJson5);
+            Assert.Equal("请1号P1到就诊", order.CallJson7);
+            Assert.Equal(5, queues.GetQueueBySerialNumber(sameRow.SerialNumber).StateID);
+        }
+
+        [Fact]
+        public void DoctorPassesThenEndsTreatment()
+        {
+            Queue passed = Patient(1, 5), ended = Patient(2, 5);
+            string outJson;
+            new DoctorBLL().Pass(json.GetJSON<List<Queue>>(new List<Queue> { passed }), Help(), out outJson);
+            Succeeds(outJson);
+            new DoctorBLL().TreatmentEnd(json.GetJSON<List<Queue>>(new List<Queue> { ended }), Help(), out outJson);
+            Succeeds(outJson);
+
+            Queue row = queues.GetQueueBySerialNumber(passed.SerialNumber);
+            Assert.Equal(2, row.StateID);
+            Assert.Equal(1, row.PassCount);
+            row = queues.GetQueueBySerialNumber(ended.SerialNumber);
+            Assert.Equal(6, row.StateID);
+            Assert.False(string.IsNullOrEmpty(row.TreatmentendTime));
+        }
+
+        [Fact]
+        public void DoctorCallWithNoOneWaitingFails()
+        {
+            string outJson;
+            new DoctorBLL().Call(json.GetJSON<Queue>(new Queue { DepartmentID = dep }), Help(), out outJson);
+            Assert.False(json.ParseFormByJson<Reslut>(outJson).IsSuccess);
+        }
+
+        [Fact]
+        public void NurseChecksAPatientInBehindTheWaitingOnes()
+        {
+            Patient(1, 1);
+            Queue arrived = Patient(0, 0);
+            string outJson;
+            new NurseBLL().CheckIn(json.GetJSON<Queue>(arrived), Help(), out outJson);
+
+            Succeeds(outJson);
+            Queue row = queues.GetQueueBySerialNumber(arrived.SerialNumber);
+            Assert.Equal(1, row.StateID);
+            Assert.Equal(2, row.QueueNO);
+        }
+    }
+}
