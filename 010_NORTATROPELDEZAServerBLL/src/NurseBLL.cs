@@ -408,19 +408,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
         public void HNuresCheckIn(string jsonStr, out string OutJson)
         {
             var queue = oJson.ParseFormByJson<Queue>(jsonStr);
-            CheckIn(jsonStr, oJson.GetJSON<HelpModel>(new HelpModel
-            {
-                PatiInfoID = queue.PatiInfoID,
-                SerialNumber = queue.SerialNumber,
-                PatiName = queue.PatiInfoName,
-                DepartmentID = queue.DepartmentID,
-                DepartmentName = queue.DepartmentName,
-                RoomID = queue.RoomID,
-                RoomName = queue.RoomName,
-                DoctorID = queue.DoctorID,
-                DoctorName = queue.DoctorName,
-                OperationType = OperationType.Check.ToString()
-            }), out OutJson);
+            CheckIn(jsonStr, oJson.GetJSON<HelpModel>(DoctorHelpBLL.QueueLog(queue, new HelpModel(), OperationType.Check)), out OutJson);
         }
 
         /// <summary>

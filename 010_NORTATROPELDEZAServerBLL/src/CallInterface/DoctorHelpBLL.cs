@@ -145,16 +145,16 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         /// </summary>
         private List<CallOrderJson> Send(Queue item, HelpModel LogInfo, OperationType type, bool isPlay)
         {
-            Log(item, LogInfo, type);
+            new QueueLogInfoDAL().InsertQueueLogInfo(QueueLog(item, LogInfo, type));
             return callInterface.Call(item, type, isPlay);
         }
 
         /// <summary>
-        /// 记队列操作日志（QueueLogInfo）
+        /// 队列操作日志（QueueLogInfo）的一条：队列行的患者、科室、诊室、医生，加操作人和操作类型
         /// </summary>
-        private static void Log(Queue item, HelpModel LogInfo, OperationType type)
+        public static HelpModel QueueLog(Queue item, HelpModel LogInfo, OperationType type)
         {
-            new QueueLogInfoDAL().InsertQueueLogInfo(new HelpModel
+            return new HelpModel
             {
                 PatiInfoID = item.PatiInfoID,
                 SerialNumber = item.SerialNumber,
@@ -174,7 +174,7 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
                 OperationLogin_RoomName = LogInfo.OperationLogin_RoomName,
                 OperationBeforeQueueNo = item.QueueNO,
                 OperationAfterQueueNo = item.QueueNO
-            });
+            };
         }
     }
 }
