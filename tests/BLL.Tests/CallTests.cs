@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.BLL;
+using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.Exchange;
+using NORTATRO.PELDEZA.Model.PELDEZAService;
 using NORTATRO.PELDEZA.Server.BLL;
 using NORTATRO.PELDEZA.Server.BLL.CommonBLL;
 using NORTATRO.PELDEZA.Server.CallInterface;
@@ -123,6 +125,34 @@ namespace BLL.Tests
             Queue row = queues.GetQueueBySerialNumber(arrived.SerialNumber);
             Assert.Equal(1, row.StateID);
             Assert.Equal(2, row.QueueNO);
+        }
+
+        [Fact]
+        public void NurseReturnsAPassedPatientToTheQueue()
+        {
+            Queue passed = Patient(1, 2);
+            string outJson;
+            new NurseBLL().PassReturn(json.GetJSON<List<Queue>>(new List<Queue> { passed }), json.GetJSON<List<HelpModel>>(new List<HelpModel>()), out outJson);
+
+            Succeeds(outJson);
+            Assert.Equal(1, queues.GetQueueBySerialNumber(passed.SerialNumber).StateID);
+        }
+
+        [Fact]
+        public void CheckUpItemsAreAddedFoundAndDeletedByDepartment()
+        {
+            string items = json.GetJSON<List<CheckUpItem>>(new List<CheckUpItem> { new CheckUpItem { ItemID = "B01", DepID = dep, ItemName = "B-scan" } });
+            CheckUpItemMaintainBLL bll = new CheckUpItemMaintainBLL();
+            string outJson;
+            bll.InsertCheckUpItem(items, out outJson);
+            Succeeds(outJson);
+            bll.GetCheckUpItemByDepID(dep, out outJson);
+            Assert.Equal("B-scan", json.ParseFormByJson<TReslut<CheckUpItem>>(outJson).TList.Single().ItemName);
+
+            bll.DeleteCheckUpItem(items, out outJson);
+            Succeeds(outJson);
+            bll.GetCheckUpItemByDepID(dep, out outJson);
+            Assert.Empty(json.ParseFormByJson<TReslut<CheckUpItem>>(outJson).TList);
         }
     }
 }
