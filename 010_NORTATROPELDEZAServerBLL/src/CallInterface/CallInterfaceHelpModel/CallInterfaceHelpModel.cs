@@ -3,11 +3,11 @@ using System.Collections.Generic;
 namespace NORTATRO.PELDEZA.Server.CallInterface.CallInterfaceHelpModel
 {
     /// <summary>
-    /// 安卓呼叫器接口的返回结果
+    /// 安卓呼叫器接口的返回结果；如 TReslut，未标失败即为成功
     /// </summary>
     public class AndroidTReslutModel<T>
     {
-        public bool IsSuccess { get; set; }
+        public bool IsSuccess { get; set; } = true;
 
         public string Msg { get; set; }
 
