@@ -1,6 +1,7 @@
 using System;
 using Dapper;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Server.Common;
 using Xunit;
 using static Server.Web.Tests.ServerFixture;
 
@@ -23,11 +24,11 @@ namespace Server.Web.Tests
             Insert(new Queue { QueueID = NewId(), PatiInfoID = NewId(), PatiInfoName = patient, SerialNumber = NewId(), QueueNO = 1, PrintQueueNO = "1", DepartmentID = department, RoomID = room, RoomName = "Room " + room, StateID = state, IsDelete = 0, IsOrdinary = 0, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), CheckInTime = now, RegDate = now, AppointmentTime = now, QueueOrderType = queueOrderType });
         }
 
-        /// <summary>Queue: the patients of the screen's rooms; Clinic: the room's waiting patients; Drug: the pharmacy's patients not yet checked in.</summary>
+        /// <summary>Queue: the patients of the screen's rooms; Clinic: the room's waiting patients; Drug: the pharmacy's patients ready to collect.</summary>
         [Theory]
         [InlineData("responderID=Queue&action=LoadAll&bypati=1", 1, "A")]
         [InlineData("responderID=Clinic&action=waitPatis", 1, "A")]
-        [InlineData("responderID=Drug&action=ReadyPatients", 0, "E")]
+        [InlineData("responderID=Drug&action=ReadyPatients", (int)EPatientStatus.预备领药, "E")]
         public void TheScreenListsThePatientOfItsRoom(string request, int state, string queueOrderType)
         {
             Screen(state, queueOrderType);
