@@ -20,8 +20,9 @@ namespace WebHost
             string vpath = args.Length > 1 ? args[1] : "/Services";
             string prefix = args.Length > 2 ? args[2] : "http://127.0.0.1:8019/";
             // ASP.NET loads the Host class inside the application's domain from the application's bin folder.
-            string self = typeof(Program).Assembly.Location;
-            File.Copy(self, Path.Combine(dir, "bin", Path.GetFileName(self)), true);
+            string self = typeof(Program).Assembly.Location, copy = Path.Combine(dir, "bin", Path.GetFileName(self));
+            if (!File.Exists(copy) || !File.ReadAllBytes(copy).SequenceEqual(File.ReadAllBytes(self)))
+                File.Copy(self, copy, true);
             Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), vpath, dir);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);

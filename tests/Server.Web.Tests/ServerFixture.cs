@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Dapper;
@@ -14,13 +15,14 @@ using Xunit;
 namespace Server.Web.Tests
 {
     /// <summary>
-    /// Serves 009's web application with the IIS stand-in (stubs/WebHost) on port 8029, on the databases that db.sh made.
+    /// Serves 009's web application with the IIS stand-in (stubs/WebHost) on a free port, on the databases that db.sh made.
     /// The tests reach the database through the SQL Server stand-in directly: under Mono, System.Web's configuration
     /// takes over ConfigurationManager in a process that is no web application, so the test's own settings can't be read.
     /// </summary>
     public class ServerFixture : IDisposable
     {
-        public const string Url = "http://127.0.0.1:8029/Services/";
+        /// <summary>The web application's address, on a port that was free.</summary>
+        public static readonly string Url = "http://127.0.0.1:" + FreePort() + "/Services/";
         private const string Database = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
         private readonly Process host;
 
@@ -30,6 +32,15 @@ namespace Server.Web.Tests
         /// <summary>The web application's folder.</summary>
         public static readonly string WebFolder = Path.Combine(Repo, "009_NORTATROPELDEZAServerResponderPE", "web");
 
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         private static string FindRepo(string folder)
         {
             return File.Exists(Path.Combine(folder, "server.sh")) ? folder : FindRepo(Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar)));
@@ -38,7 +49,7 @@ namespace Server.Web.Tests
         public ServerFixture()
         {
             string webHost = Path.Combine(Repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + WebFolder + "\" /Services http://127.0.0.1:8029/") { UseShellExecute = false });
+            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + WebFolder + "\" /Services " + Url.Replace("Services/", "")) { UseShellExecute = false });
             for (int i = 0; ; i++)
             {
                 try { Get("PELDEZAService.asmx"); return; }
