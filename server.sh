@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the server: builds it, starts its databases (db.sh) and serves the web application
+# Starts the server: builds it, makes and starts its databases (db.sh) and serves the web application
 # 009_NORTATROPELDEZAServerResponderPE/web with the IIS stand-in stubs/WebHost at http://localhost:8019/Services/.
 #   bash server.sh          in the foreground (Ctrl-C stops it)
 #   bash server.sh start    in the background (log: 009_NORTATROPELDEZAServerResponderPE/web/server.log), returns once it answers
