@@ -403,6 +403,15 @@ namespace NORTATRO.PELDEZA.Server.BLL
 
         #region 操作
         /// <summary>
+        /// 护士站—报到（客户端不带操作记录：以队列行作记录）
+        /// </summary>
+        public void HNuresCheckIn(string jsonStr, out string OutJson)
+        {
+            var queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            CheckIn(jsonStr, oJson.GetJSON<HelpModel>(DoctorHelpBLL.QueueLog(queue, new HelpModel(), OperationType.Check)), out OutJson);
+        }
+
+        /// <summary>
         /// 护士站—报到
         /// </summary>
         public void CheckIn(string jsonStr, string HelpStr, out string OutJson)
