@@ -58,6 +58,8 @@ namespace BLL.Tests
         public void DoctorCallsTheNextPatient()
         {
             Queue first = Patient(1, 1), second = Patient(2, 1);
+            first.IsAppointment = 1;
+            Assert.True(queues.UpdateQueue(first));
             string outJson;
             new DoctorBLL().Call(json.GetJSON<Queue>(new Queue { DepartmentID = dep }), Help(), out outJson);
 
@@ -66,6 +68,7 @@ namespace BLL.Tests
             Assert.Equal(5, called.StateID);
             Assert.Equal(doctor, called.CallDoctorID);
             Assert.Equal(room, called.CallRoomID);
+            Assert.Equal(1, called.IsAppointment);
             Assert.Equal(1, queues.GetQueueBySerialNumber(second.SerialNumber).StateID);
         }
 

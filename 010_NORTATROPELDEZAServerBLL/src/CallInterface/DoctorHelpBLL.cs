@@ -20,7 +20,7 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         private QueueDAL oQueueDal = new QueueDAL();
 
         /// <summary>
-        /// 叫号：callQueue 里的患者及其在 queue 中同一患者的排队行一起改为就诊中
+        /// 叫号：callQueue 里的患者及其在 queue 中同一患者的排队行一起改为就诊中，每个患者呼叫一次
         /// </summary>
         public List<CallOrderJson> Call(List<Queue> queue, List<Queue> callQueue, HelpModel LogInfo)
         {
@@ -30,20 +30,14 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
             {
                 List<Queue> upQueues = queue.Where(a => a.PatiInfoID == item.PatiInfoID && a.StateID == 1 && a.SerialNumber != item.SerialNumber).ToList();
                 upQueues.Insert(0, item);
-                foreach (Queue q in upQueues)
+                list.AddRange(Save(upQueues, LogInfo, OperationType.CALL, true, q =>
                 {
                     q.StateID = 5;
                     q.CallCount = (q.CallCount ?? 0) + 1;
                     q.Treatmentbegintime = now;
                     q.CallDoctorID = LogInfo.OperationID ?? q.CallDoctorID;
                     q.CallRoomID = LogInfo.OperationLogin_RoomID ?? q.CallRoomID;
-                }
-
-                // 同一患者的几行一起改，只呼叫一次
-                if (DB.ExecuteUpdate("sql", upQueues))
-                {
-                    list.AddRange(Send(item, LogInfo, OperationType.CALL, true));
-                }
+                }).Take(1));
             }
 
             return list;
@@ -87,12 +81,7 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         /// </summary>
         public List<CallOrderJson> CallAgain(List<Queue> queue, HelpModel LogInfo)
         {
-            foreach (Queue item in queue)
-            {
-                item.CallCount = (item.CallCount ?? 0) + 1;
-            }
-
-            return Save(queue, LogInfo, OperationType.CALL, true);
+            return Save(queue, LogInfo, OperationType.CALL, true, q => q.CallCount = (q.CallCount ?? 0) + 1);
         }
 
         /// <summary>
@@ -100,12 +89,7 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         /// </summary>
         public List<CallOrderJson> Regression(List<Queue> queue, HelpModel LogInfo)
         {
-            foreach (Queue item in queue)
-            {
-                item.StateID = 1;
-            }
-
-            return Save(queue, LogInfo, OperationType.Regression, false);
+            return Save(queue, LogInfo, OperationType.Regression, false, q => q.StateID = 1);
         }
 
         /// <summary>
@@ -113,27 +97,28 @@ namespace NORTATRO.PELDEZA.Server.CallInterface
         /// </summary>
         public List<CallOrderJson> Pass(List<Queue> queue, HelpModel LogInfo)
         {
-            foreach (Queue item in queue)
+            return Save(queue, LogInfo, OperationType.PASS, true, q =>
             {
-                item.StateID = 2;
-                item.PassCount = (item.PassCount ?? 0) + 1;
-                item.PassNumberTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            }
-
-            return Save(queue, LogInfo, OperationType.PASS, true);
+                q.StateID = 2;
+                q.PassCount = (q.PassCount ?? 0) + 1;
+                q.PassNumberTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            });
         }
 
         /// <summary>
-        /// 写回队列行，再逐行记日志、生成呼叫指令
+        /// 按流水号重读整行（列表查询只带部分列，整行写回会冲掉其余列），改动后写回，
+        /// 再逐行记日志、生成呼叫指令
         /// </summary>
-        private List<CallOrderJson> Save(List<Queue> queue, HelpModel LogInfo, OperationType type, bool isPlay)
+        private List<CallOrderJson> Save(List<Queue> queue, HelpModel LogInfo, OperationType type, bool isPlay, Action<Queue> change)
         {
+            List<Queue> rows = queue.Select(a => oQueueDal.GetQueueBySerialNumber(a.SerialNumber)).Where(a => a != null && a.SerialNumber != null).ToList();
+            rows.ForEach(change);
             List<CallOrderJson> list = new List<CallOrderJson>();
-            if (queue.Count > 0 && DB.ExecuteUpdate("sql", queue))
+            if (rows.Count > 0 && DB.ExecuteUpdate("sql", rows))
             {
-                foreach (Queue item in queue)
+                foreach (Queue row in rows)
                 {
-                    list.AddRange(Send(item, LogInfo, type, isPlay));
+                    list.AddRange(Send(row, LogInfo, type, isPlay));
                 }
             }
 
