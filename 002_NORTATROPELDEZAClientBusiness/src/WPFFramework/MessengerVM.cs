@@ -110,5 +110,13 @@ namespace NORTATRO.PELDEZA.Client.Business.WPFFramework
         {
             Send(register, param, key.ToString());
         }
+
+        /// <summary>
+        /// Typed form of the enum-key Send, as the window calls it.
+        /// </summary>
+        public void Send<T>(object register, T param, Enum key)
+        {
+            Send(register, (object)param, key.ToString());
+        }
     }
 }
