@@ -781,7 +781,9 @@ namespace NORTATRO.PELDEZA.Update
 
         private void frmRead_Load(object sender, EventArgs e)
         {
-            if (isUpdate())
+            // The service is called on a pool thread: Mono's WCF client, called synchronously on the UI thread,
+            // can wait forever for a reply that it posts to that thread.
+            if (System.Threading.Tasks.Task.Run(() => isUpdate()).Result)
             {
                 if (!backgroundWorker1.IsBusy)
                 {
