@@ -28,9 +28,9 @@ namespace Client.ViewModel.Tests
             Assert.Equal(new[] { "a1", "a2", "b2" }, got);
 
             // The window sends an enum key; registrations are made with its text.
-            Register(a, "a", QueueMessage.UpdateCurrentCall.ToString());
-            Register(b, "b", QueueMessage.UpdateCurrentCall.ToString());
-            MessengerVM.Default.Send<object>(b, 4, QueueMessage.UpdateCurrentCall);
+            Register(a, "a", QueueMessage.Call.ToString());
+            Register(b, "b", QueueMessage.Call.ToString());
+            MessengerVM.Default.Send<object>(b, 4, QueueMessage.Call);
             MessengerVM.Default.UnRegister(a);
             MessengerVM.Default.UnRegister(b);
             Assert.Equal(new[] { "a1", "a2", "b2", "b4" }, got);

@@ -110,7 +110,8 @@ namespace NORTATRO.PELDEZA.Client.Business.ViewModel
                                     q = new Queue();
                                 else
                                     q = this._queue.Where(a => a.StateID == 5 && a.CallDoctorID == _doctors[0].DoctorID).First();
-                                this.messenger.Send(this, q, QueueMessage.UpdateCurrentCall.ToString());
+                                // No token: the message is for the nurse call view model, not for this room.
+                                this.messenger.Send(null, q, QueueMessage.UpdateCurrentCall.ToString());
                             }
                         }
                     });
