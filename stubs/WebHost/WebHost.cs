@@ -26,6 +26,9 @@ namespace WebHost
             Host host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), vpath, dir);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
+            // The clients' configurations name the server as localhost.
+            if (prefix.Contains("//127.0.0.1:"))
+                listener.Prefixes.Add(prefix.Replace("//127.0.0.1:", "//localhost:"));
             listener.Start();
             Console.WriteLine("Serving " + dir + " at " + prefix.TrimEnd('/') + vpath);
             while (true)
