@@ -159,7 +159,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             // Fallback for a card that returns no queue records and starts with "1". The patient
             // is looked up by card and sent to an input dialog, and the method returns, so the
             // grid is not rebound in this case.
-            if (Config.IsWenShangReadCard() && queueList.Count() == 0 && seachText.StartsWith("1"))
+            if (Config.IsIxdaNexReadCard() && queueList.Count() == 0 && seachText.StartsWith("1"))
             {
                 Search_Data_exchange_pati model = oNBfl.GetPatiNameByCardID(seachText);
                 if (null == model)

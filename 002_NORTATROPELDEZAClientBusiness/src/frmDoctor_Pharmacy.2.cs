@@ -14,10 +14,6 @@ namespace NORTATRO.PELDEZA.Client.Business
 {
     public partial class frmDoctor_Pharmacy : MetroAppForm
     {
-        #region 字段
-
-        public OperationType operationType;
-        #endregion
         #region 右键所有操作
         /// <summary>
         /// With no patient currently called, this acts on the row selected on the active tab and

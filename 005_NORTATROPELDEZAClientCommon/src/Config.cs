@@ -35,6 +35,24 @@ namespace NORTATRO.PELDEZA.Client.Common
         //叫号系统屏幕显示等级
         public static int ShowQueueModel;
 
+        /// <summary>
+        /// ShowQueueModel 的取值：1医生号，2诊室号，3科室号
+        /// </summary>
+        public enum ShowQueueModelEnum
+        {
+            diShi = 1,
+            zhenShi = 2,
+            keShi = 3
+        }
+
+        /// <summary>
+        /// ShowQueueModel 按医生排队的取值
+        /// </summary>
+        public enum QueueModel
+        {
+            Doctor = ShowQueueModelEnum.diShi
+        }
+
         //登录界面显示叫号系统排队
         //‘0’表示不显示显示
         //‘1’表示显示

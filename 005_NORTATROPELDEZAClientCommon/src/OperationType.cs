@@ -45,6 +45,41 @@ namespace NORTATRO.PELDEZA.Client.Common
        /// <summary>
        /// 10 跳转
        /// </summary>
-       Jump=10
+       Jump=10,
+       // The members below are the names the windows pass on (as text in HelpModel.OperationType)
+       // or compare; the numbers carry no meaning beyond the enum.
+       报到,
+       接诊,
+       过号返回,
+       转诊,
+       预呼叫,
+       归队,
+       删除诊室,
+       人员维护删除,
+       科室维护删除,
+       /// <summary>
+       /// 批量预约叫号
+       /// </summary>
+       Time,
+       /// <summary>
+       /// 批量转诊
+       /// </summary>
+       Referral,
+       BatchCall,
+       BatchChange,
+       /// <summary>
+       /// 发药窗口刷卡后的选择：呼叫、取消、发药完成
+       /// </summary>
+       CALLAGAIN,
+       PASS,
+       QUEUEINPUT,
+       /// <summary>
+       /// 药房呼叫：frmDoctor_Pharmacy reads the choice that frmDoctor_Pharmacy_Card_Branch sets as CALLAGAIN
+       /// </summary>
+       HospitalBusi_PharmacyThread = CALLAGAIN,
+       /// <summary>
+       /// 药房发药完成：read for the choice set as QUEUEINPUT
+       /// </summary>
+       HospitalBusi_CfTakeThread = QUEUEINPUT
     }
 }

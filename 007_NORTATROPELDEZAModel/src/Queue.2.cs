@@ -132,6 +132,14 @@ namespace NORTATRO.PELDEZA.Model
             get { return _patiinfoname; }
         }
         /// <summary>
+        /// 患者卡号（发药窗口按卡号查找）
+        /// </summary>
+        public string PatiCardNo { get; set; }
+        /// <summary>
+        /// 医保卡号（发药窗口按卡号查找）
+        /// </summary>
+        public string PatiMediCardNo { get; set; }
+        /// <summary>
         /// SerialNumber
         /// </summary>
         public string SerialNumber

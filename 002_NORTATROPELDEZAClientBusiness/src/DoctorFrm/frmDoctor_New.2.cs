@@ -511,14 +511,5 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             // The queue lists are reloaded whether or not ending the visit succeeded.
             UpdateQueueInfo();
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
