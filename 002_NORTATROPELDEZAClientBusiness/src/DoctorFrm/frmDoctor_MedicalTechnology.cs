@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Business.Properties;
 using NORTATRO.PELDEZA.Client.Common;
-using NORTATRO.PELDEZA.Client.Business.Common;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Client.Business.CommFrm;
