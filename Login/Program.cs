@@ -50,7 +50,8 @@ namespace NORTATRO.PELDEZA.Client.Login
             {
                 return null;
             }
-            Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, entrance.LibraryName));
+            // The folder of Login.exe (in tests, of the test assembly, where the test host is elsewhere).
+            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, entrance.LibraryName));
             return (Form)assembly.CreateInstance(entrance.WindowsName, false);
         }
     }
