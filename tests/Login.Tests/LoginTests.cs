@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,6 +22,17 @@ namespace Login.Tests
         readonly Department dept;
         readonly Room room;
         readonly List<Employee> employees = new List<Employee>();
+
+        static LoginTests()
+        {
+            // Mono's test host reads no configuration file of the test assembly: the service URL is
+            // taken from Login.exe's own configuration, as the program reads it.
+            const string name = "NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService";
+            var config = ConfigurationManager.OpenExeConfiguration(typeof(FrmLogin).Assembly.Location);
+            var section = (ClientSettingsSection)config.GetSectionGroup("applicationSettings").Sections["NORTATRO.PELDEZA.Client.BFL.Properties.Settings"];
+            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings[name] = section.Settings.Get(name).Value.ValueXml.InnerText;
+        }
 
         public LoginTests()
         {
