@@ -104,6 +104,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 if (keyValues.Count() > Config.OnlineCount())
                 {
                     oRes.Msg = "当前正在使用的客户端数量已经超过注册数量了，如果需要继续登录，请联系管理员增加！";
+                    oRes.IsSuccess = false;
                     OutJson = oJson.GetJSON(oRes);
                     return;
 
@@ -113,6 +114,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 if (olst.Count() == 0)
                 {
                     oRes.Msg = "登录失败！未找到您的账号信息！";
+                    oRes.IsSuccess = false;
                     OutJson = oJson.GetJSON(oRes);
                     return;
                 }
@@ -120,6 +122,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 if (sPwd != oParam.PassWord)
                 {
                     oRes.Msg = "密码错误，请确认密码后重试！";
+                    oRes.IsSuccess = false;
                     OutJson = oJson.GetJSON(oRes);
                     return;
                 }
