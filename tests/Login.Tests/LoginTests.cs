@@ -21,7 +21,6 @@ namespace Login.Tests
         readonly string id = "T" + DateTime.Now.ToString("HHmmssfff");
         readonly Department dept;
         readonly Room room;
-        readonly List<Employee> employees = new List<Employee>();
 
         static LoginTests()
         {
@@ -45,9 +44,10 @@ namespace Login.Tests
 
         public void Dispose()
         {
-            new DoctorMaintainBFL().DeleteEmployeeList(employees);
-            new RoomMaintainBFL().DeleteRoomList(new List<Room> { room });
-            new DepartmentMaintainBFL().DeleteDeptList(new List<Department> { dept });
+            // The server deletes rows by their keys, which only the lists it gives back carry.
+            new DoctorMaintainBFL().DeleteEmployeeList(new DoctorMaintainBFL().GetEmployeeList().Where(e => e.DoctorID.StartsWith(id)).ToList());
+            new RoomMaintainBFL().DeleteRoomList(new RoomMaintainBFL().GetAllRoomList().Where(r => r.RoomID == id).ToList());
+            new DepartmentMaintainBFL().DeleteDeptList(new DepartmentMaintainBFL().GetDeptList().Where(d => d.DepartmentID == id).ToList());
         }
 
         [Theory]
@@ -57,7 +57,6 @@ namespace Login.Tests
         {
             Employee employee = new Employee { DoctorID = id + employeeType, DoctorName = "测试" + employeeType, DepartmentID = dept.DepartmentID, DepartmentName = dept.DepartmentName, EmployeeType = employeeType, Password = "pw" + id };
             Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { employee }).IsSuccess);
-            employees.Add(employee);
 
             using (FrmLogin login = new FrmLogin())
             {
