@@ -114,7 +114,7 @@ namespace NORTATRO.PELDEZA.Client.Business.WPFFramework
         /// <summary>
         /// Typed form of the enum-key Send, as the window calls it.
         /// </summary>
-        public void Send<T>(object register, T param, Enum key)
+        public void Send<T>(object register, T param, System.Enum key)
         {
             Send(register, (object)param, key.ToString());
         }

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NORTATRO.PELDEZA.Client.BFL;
+using NORTATRO.PELDEZA.Client.Login;
+using NORTATRO.PELDEZA.Model;
+using Server.Web.Tests;
+using Xunit;
+
+namespace Login.Tests
+{
+    /// <summary>
+    /// Login.exe against the server (started on a free port): the test adds a department with a room and
+    /// an employee through the client's maintenance calls and logs in with the login window's own controls.
+    /// No registered client count ships (Configs 0100003), so the server refuses every login and the window
+    /// shows its message; the windows themselves are opened behind that check by their own tests.
+    /// </summary>
+    public class LoginTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        readonly string id = "T" + ServerFixture.NewId();
+        readonly Department dept;
+        readonly Room room;
+
+        public LoginTests()
+        {
+            const string name = "NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService";
+            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings[name] = ServerFixture.Url + "PELDEZAService.asmx";
+            dept = new Department { DepartmentID = id, DepartmentName = "测试科室" + id, DepartmentType = "3" };
+            room = new Room { RoomID = id, RoomName = "测试诊室" + id, DepartmentID = id, DepartmentName = dept.DepartmentName, RoomNo = 1, ModelID = 2 };
+            Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { dept }).IsSuccess);
+            Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { room }).IsSuccess);
+        }
+
+        public void Dispose()
+        {
+            // The server deletes rows by their keys, which only the lists it gives back carry.
+            new DoctorMaintainBFL().DeleteEmployeeList(new DoctorMaintainBFL().GetEmployeeList().Where(e => e.DoctorID.StartsWith(id)).ToList());
+            new RoomMaintainBFL().DeleteRoomList(new RoomMaintainBFL().GetAllRoomList().Where(r => r.RoomID == id).ToList());
+            new DepartmentMaintainBFL().DeleteDeptList(new DepartmentMaintainBFL().GetDeptList().Where(d => d.DepartmentID == id).ToList());
+        }
+
+        [Fact]
+        public void Login_ShowsTheServersRefusalWhileNoClientCountIsRegistered()
+        {
+            Employee employee = new Employee { DoctorID = id + "01", DoctorName = "测试01", DepartmentID = dept.DepartmentID, DepartmentName = dept.DepartmentName, EmployeeType = "01", Password = "pw" + id };
+            Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { employee }).IsSuccess);
+
+            using (FrmLogin login = new FrmLogin())
+            {
+                List<string> messages = CloseMessageBoxes(login);
+                login.Show();
+                Field<TextBox>(login, "txtEmployeeID").Text = employee.DoctorID;
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<TextBox>(login, "txtEmployeeID"), new object[] { EventArgs.Empty });
+                Assert.Equal(dept.DepartmentName, ((NORTATRO.PELDEZA.Model.View.V_Employee_Department)Field<ComboBox>(login, "cboDepartment").SelectedItem).DepartmentName);
+                Field<ComboBox>(login, "cboRoom").SelectedValue = room.RoomID;
+                Field<TextBox>(login, "txtPassword").Text = employee.Password;
+                Field<Button>(login, "btnLogin").PerformClick();
+                for (int i = 0; i < 20 && messages.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                Assert.Contains(messages, m => m.Contains("超过注册数量"));
+            }
+        }
+
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// The login window reports failures in a message box; under Mono that is an open form, which is
+        /// closed here so that the test ends, and its text is kept for the assertion.
+        /// </summary>
+        static List<string> CloseMessageBoxes(Form login)
+        {
+            List<string> messages = new List<string>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != login && f.Modal).ToList())
+                {
+                    messages.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                    box.Close();
+                }
+            };
+            login.Disposed += (s, e) => timer.Dispose();
+            timer.Start();
+            return messages;
+        }
+    }
+}
