@@ -10,6 +10,8 @@ using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Server.Responder.Base.Responder;
 using NORTATRO.Model.Exchange.QueueData.StyleF;
 using RendaDex.Media.Web.BehindCode.Utility;
+using Patient = NORTATRO.Model.Exchange.QueueData.StyleF.Patient;
+using EPatientStatus = NORTATRO.PELDEZA.Server.Responder.Base.Responder.EPatientStatus;
 namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 {
     /// <summary>
