@@ -1,22 +1,16 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using NORTATRO.PELDEZA.Model.Common.ValueObject;
 using DevComponents.DotNetBar.Metro;
 using NORTATRO.PELDEZA.Client.BFL;
-using NORTATRO.PELDEZA.Client.Business.Receptionist;
 using DevComponents.DotNetBar;
-using NORTATRO.PELDEZA.Model.Enumerate;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Drive;
-using NORTATRO.PELDEZA.Client.BFL.Utility;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Data.Common;
-using NORTATRO.PELDEZA.Client.Common.ValueObject;
 using System.Runtime.InteropServices.ComTypes;
 using System.Net.NetworkInformation;
-using NORTATRO.PELDEZA.Client.BFL.SVCReference;
 using System.Security.Cryptography;
 
 namespace NORTATRO.PELDEZA.Client.Business

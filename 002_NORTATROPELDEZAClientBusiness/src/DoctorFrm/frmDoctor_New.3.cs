@@ -1,23 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using System.Windows.Forms;
-using NORTATRO.PELDEZA.Client.BFL.Public;
-using NORTATRO.PELDEZA.Client.Business.OutMzPatManageFrm;
-using NORTATRO.PELDEZA.Client.Business.Public;
-using NORTATRO.PELDEZA.Client.Common.Base;
-using NORTATRO.PELDEZA.Client.Common.Common;
-using NORTATRO.PELDEZA.Client.Common.Model;
 using System.Linq.Expressions;
-using NORTATRO.PELDEZA.Client.BFL.Dictionary;
-using NORTATRO.PELDEZA.Client.BFL.Lis;
-using NORTATRO.PELDEZA.Client.BFL.Report;
-using NORTATRO.PELDEZA.Client.BFL.Triage;
-using NORTATRO.PELDEZA.Client.Business.TriageFrm;
-using NORTATRO.PELDEZA.Client.Common.Enums;
-using NORTATRO.PELDEZA.Client.Common.StaticClass;
-using NORTATRO.PELDEZA.Client.Common.FrmHelper;
-using NORTATRO.PELDEZA.Client.Common.UI;
-using NORTATRO.PELDEZA.Client.Business.Medicines;
 
 namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
 {

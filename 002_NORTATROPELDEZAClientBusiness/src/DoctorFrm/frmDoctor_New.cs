@@ -15,7 +15,6 @@ using DevComponents.DotNetBar.Metro.ColorTables;
 using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Model.View;
 using DevComponents.DotNetBar.Controls;
-using NORTATRO.PELDEZA.RptManager.BLL;
 namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
 {
     public partial class frmDoctor_New : MetroAppForm
