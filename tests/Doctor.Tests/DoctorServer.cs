@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.Common;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using NORTATRO.PELDEZA.Client.BFL;
+using NORTATRO.PELDEZA.Client.Common;
+using SqlServerOnPostgres;
+
+namespace Doctor.Tests
+{
+    /// <summary>
+    /// The running server (009's web application under the IIS stand-in, on a free port of this
+    /// machine, over the databases that db.sh makes), the client's service URL pointed at it, and
+    /// the rows of one doctor's department and room that each test inserts.
+    /// </summary>
+    public sealed class DoctorServer : IDisposable
+    {
+        const string Db = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
+        readonly Process host;
+
+        public DoctorServer()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "PELDEZA.slnx"))) root = Path.GetDirectoryName(root);
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            var start = new ProcessStartInfo("mono", string.Join(" ", Path.Combine(root, "stubs/WebHost/bin/Debug/net48/WebHost.exe"),
+                Path.Combine(root, "009_NORTATROPELDEZAServerResponderPE/web"), "/Services", url)) { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            host = Process.Start(start);
+            // The service URL setting, as the client program's configuration gives it.
+            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = url + "Services/PELDEZAService.asmx";
+            for (int i = 0; ; i++)
+            {
+                try { using (new WebClient().OpenRead(url + "Services/PELDEZAService.asmx")) break; }
+                catch (WebException) { if (i == 120) throw; Thread.Sleep(500); }
+            }
+        }
+
+        public void Dispose()
+        {
+            host.Kill();
+        }
+
+        public static object Sql(string sql, params object[] values)
+        {
+            using (DbConnection connection = TSqlFactory.Instance.CreateConnection())
+            {
+                connection.ConnectionString = Db;
+                connection.Open();
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = sql;
+                for (int i = 0; i < values.Length; i++)
+                {
+                    DbParameter p = command.CreateParameter();
+                    p.ParameterName = "@p" + i;
+                    p.Value = values[i];
+                    command.Parameters.Add(p);
+                }
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A department with two rooms and one doctor, logged in (the Config values that Login.exe fills
+    /// after a successful login) in the first room; patients are queued in it.
+    /// </summary>
+    public sealed class Clinic
+    {
+        public readonly string Dep = NewId(), Room = NewId(), Room2 = NewId(), Doctor = NewId();
+
+        static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 12); }
+
+        public Clinic()
+        {
+            DoctorServer.Sql("INSERT INTO Department (DepartmentID, DepartmentName, DepartmentType) VALUES (@p0, @p1, '2')", Dep, "内科" + Dep);
+            foreach (var room in new[] { Room, Room2 })
+                DoctorServer.Sql("INSERT INTO Room (RoomID, RoomName, DepartmentID, DepartmentName, StopFlag) VALUES (@p0, @p1, @p2, @p3, 0)", room, "诊室" + room, Dep, "内科" + Dep);
+            DoctorServer.Sql("INSERT INTO Employee (DoctorID, DoctorName, DepartmentID, DepartmentName, EmployeeType, Password) VALUES (@p0, '王医生', @p1, @p2, '01', '1')", Doctor, Dep, "内科" + Dep);
+            Config.SessionID = NewId();
+            Config.LoginID = Doctor;
+            Config.LoginName = "王医生";
+            Config.LoginDepID = Dep;
+            Config.LoginDepName = "内科" + Dep;
+            Config.LoginDepType = 2;
+            Config.Title = "主任医师";
+            Config.EmployeeType = "01";
+            Config.LoginRoomId = Room;
+            Config.LoginRoomName = "诊室" + Room;
+            Config.IsShowOrdinary = false;
+            Config.ShowQueueModel = (int)Config.ShowQueueModelEnum.zhenShi;
+        }
+
+        /// <summary>
+        /// A patient checked in (StateID 1) today in the doctor's room; returns its serial number.
+        /// </summary>
+        public string Patient(string name, int no)
+        {
+            string serial = NewId();
+            DoctorServer.Sql(@"INSERT INTO Queue (QueueID, PatiInfoID, PatiInfoName, SerialNumber, QueueNO, PrintQueueNO, DepartmentID, RoomID,
+                StateID, IsDelete, IsOrdinary, EmergencyLevel, ValidDate, CheckInTime, RegDate, QueueOrderType, CallCount, PassCount)
+                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, 1, 0, 0, 0, CONVERT(Date, GETDATE()), @p8, @p8, 'A', 0, 0)",
+                NewId(), NewId(), name, serial, no, no.ToString(), Dep, Room, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            return serial;
+        }
+
+        public int State(string serial)
+        {
+            return Convert.ToInt32(DoctorServer.Sql("SELECT StateID FROM Queue WHERE SerialNumber = @p0", serial));
+        }
+
+        public string RoomOf(string serial)
+        {
+            return (string)DoctorServer.Sql("SELECT RoomID FROM Queue WHERE SerialNumber = @p0", serial);
+        }
+
+        /// <summary>
+        /// Runs a window's handler (a private method named as in its designer) and answers the
+        /// message boxes it shows with OK; returns their texts.
+        /// </summary>
+        public static List<string> Click(Form window, string handler)
+        {
+            var shown = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try
+            {
+                window.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return shown;
+        }
+    }
+}

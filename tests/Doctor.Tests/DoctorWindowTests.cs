@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NORTATRO.PELDEZA.Client.Business;
+using NORTATRO.PELDEZA.Client.Business.DoctorFrm;
+using NORTATRO.PELDEZA.Model;
+using Xunit;
+
+namespace Doctor.Tests
+{
+    /// <summary>
+    /// The doctor windows, created as Login.exe creates the one the server names (behind the
+    /// registration check: the Config values are set as a login sets them), driven through their
+    /// own handlers against the running server; the queue's state is read back from the database.
+    /// </summary>
+    public class DoctorWindowTests : IClassFixture<DoctorServer>
+    {
+        static T Field<T>(Form window, string name)
+        {
+            return (T)window.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+        }
+
+        static string[] Names(Form window, string grid)
+        {
+            return Field<DataGridView>(window, grid).Rows.Cast<DataGridViewRow>().Select(r => ((Queue)r.DataBoundItem).PatiInfoName).ToArray();
+        }
+
+        [Fact]
+        public void OutpatientListsCallsCallsAgainPassesAndEndsTheRoomsQueue()
+        {
+            var clinic = new Clinic();
+            string first = clinic.Patient("张三", 1), second = clinic.Patient("李四", 2);
+            var window = new frmDoctor_Outpatient();
+            window.Show();
+            Assert.Equal(new[] { "张三", "李四" }, Names(window, "dgCheckIn"));
+
+            Assert.Empty(Clinic.Click(window, "btnCall_Click"));
+            Assert.Equal(5, clinic.State(first));
+            Assert.Equal(1, clinic.State(second));
+            Assert.Equal(new[] { "李四" }, Names(window, "dgCheckIn"));
+
+            Assert.Empty(Clinic.Click(window, "btnCallAgain_Click"));
+            Assert.Equal(1, Convert.ToInt32(DoctorServer.Sql("SELECT CallCount FROM Queue WHERE SerialNumber = @p0", first)));
+
+            Assert.Empty(Clinic.Click(window, "btnPass_Click"));
+            Assert.Equal(2, clinic.State(first));
+            Assert.Equal(new[] { "张三" }, Names(window, "dgQueuePass"));
+
+            Assert.Empty(Clinic.Click(window, "btnCall_Click"));
+            Assert.Empty(Clinic.Click(window, "btnTreatmentEnd_Click"));
+            Assert.Equal(6, clinic.State(second));
+            Assert.Equal(new[] { "李四" }, Names(window, "dgQueueOld"));
+
+            // nobody waits: the server refuses the call and the window shows its message
+            var shown = Clinic.Click(window, "btnCall_Click");
+            Assert.Single(shown);
+            Assert.Equal(2, clinic.State(first));
+            Assert.Equal(6, clinic.State(second));
+            window.Hide();
+        }
+
+        [Fact]
+        public void OutpatientRefersTheCalledPatientToTheRoomConfiguredForItsRoom()
+        {
+            var clinic = new Clinic();
+            string patient = clinic.Patient("王五", 1);
+            DoctorServer.Sql("INSERT INTO Referra (ID, referralID, toReferralID, referraltype, toDepartmentID, createTime) VALUES (@p0, @p1, @p2, '1', @p3, GETDATE())",
+                Guid.NewGuid().ToString("N"), clinic.Room, clinic.Room2, clinic.Dep);
+            var window = new frmDoctor_Outpatient();
+            window.Show();
+            Clinic.Click(window, "btnCall_Click");
+            Assert.Equal(5, clinic.State(patient));
+
+            Assert.Empty(Clinic.Click(window, "btnTransferTreatment_Click"));
+            Assert.Equal(clinic.Room2, clinic.RoomOf(patient));
+            Assert.Empty(Names(window, "dgCheckIn"));
+            window.Hide();
+        }
+
+        [Fact]
+        public void NewWindowListsAndCallsTheNextPatient()
+        {
+            var clinic = new Clinic();
+            string patient = clinic.Patient("赵六", 1);
+            var window = new frmDoctor_New();
+            window.Show();
+            Assert.Equal(new[] { "赵六" }, Names(window, "dgCheckIn"));
+
+            Assert.Empty(Clinic.Click(window, "btnCall_Click"));
+            Assert.Equal(5, clinic.State(patient));
+            // the window refreshes in the background and shows the called patient
+            for (int i = 0; i < 100 && Field<Label>(window, "lblPatiName").Text != "赵六"; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal("赵六", Field<Label>(window, "lblPatiName").Text);
+            window.Hide();
+        }
+    }
+}
