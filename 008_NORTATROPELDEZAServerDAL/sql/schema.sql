@@ -623,7 +623,7 @@ GO
 -- client count) and 0100004 (the admin password term) come with the licence, not with the schema.
 INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, StopFlag, DepartmentID, DepartmentName) VALUES
 ('0100000', '01', N'系统', N'', N'', 0, '', ''),
-('0100001', '01', N'MediaServiceURL', N'', N'', 0, '', ''),
+('0100001', '01', N'MediaServiceURL', N'http://127.0.0.1:8019/Services/MediaService.asmx', N'http://127.0.0.1:8019/Services/MediaService.asmx', 0, '', ''),
 ('0100002', '01', N'ImageServerURL', N'', N'', 0, '', ''),
 ('0100005', '01', N'LoginIntervalTermPassword', N'90', N'90', 0, '', ''),
 ('0100006', '01', N'LogInfoTableCreateType', N'1', N'1', 0, '', ''),
