@@ -57,7 +57,9 @@ CREATE TABLE Queue (
     Times NVARCHAR(200),
     EmergencyRecord NVARCHAR(200),
     ExaminationItemName NVARCHAR(200),
-    DoctorName NVARCHAR(200)
+    DoctorName NVARCHAR(200),
+    PatiCardNo NVARCHAR(200),
+    PatiMediCardNo NVARCHAR(200)
 );
 
 CREATE TABLE Employee (
@@ -737,6 +739,23 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('2200012', '22', N'AgainJumpIsCheckByMint', N'0', N'0', 0, '', ''),
 ('2200013', '22', N'AgainJumpmint', N'0', N'0', 0, '', ''),
 ('2200014', '22', N'NoLoginIsAgainJump', N'0', N'0', 0, '', '')
+GO
+
+-- The settings that the doctor windows read (the client's Config): queue refresh every 10 s,
+-- ordinary queue and transfer buttons shown, no idle logout, pre-call of the chosen patient, no call
+-- regression, no fixed referral, no pass offered after repeated calls.
+INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, StopFlag, DepartmentID, DepartmentName) VALUES
+('0200005', '02', N'LoginQueueType', N'0', N'0', 0, '', ''),
+('0200006', '02', N'IsShowTransferTreatment', N'0', N'0', 0, '', ''),
+('0200013', '02', N'DoctoFrmRefreshInterval', N'10', N'10', 0, '', ''),
+('0200017', '02', N'DoctorMiniFrmIsMin', N'0', N'0', 0, '', ''),
+('0200022', '02', N'LoginMouse', N'0', N'0', 0, '', ''),
+('1000006', '10', N'IsOpenDesignatedReferral', N'0', N'0', 0, '', ''),
+('1600005', '16', N'PreCallModel', N'0', N'0', 0, '', ''),
+('1600010', '16', N'IsCallRegression', N'0', N'0', 0, '', ''),
+('1900000', '19', N'重呼', N'', N'', 0, '', ''),
+('1900007', '19', N'CallAgainPass', N'1', N'1', 0, '', ''),
+('1900008', '19', N'CallAgainPasscs', N'3', N'3', 0, '', '')
 GO
 
 -- The rooms of today's queue that a display device (MTerminal.DeviceId) shows: its departments, or

@@ -38,6 +38,11 @@ namespace Doctor.Tests
                 Path.Combine(root, "009_NORTATROPELDEZAServerResponderPE/web"), "/Services", url)) { UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             host = Process.Start(start);
+            // The doctor windows' settings as schema.sql ships them (the database on a shared
+            // machine may have been made from another schema).
+            foreach (var setting in new[] { "0200005=0", "0200006=0", "0200013=10", "0200022=0", "1000006=0", "1600005=0", "1600010=0" })
+                Sql("INSERT INTO Configs (ParamCode, ParamValue, DefaultValue, StopFlag, DepartmentID) SELECT @p0, @p1, @p1, 0, '' WHERE NOT EXISTS (SELECT 1 FROM Configs WHERE ParamCode = @p0)",
+                    setting.Split('=')[0], setting.Split('=')[1]);
             // The service URL setting, as the client program's configuration gives it.
             var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = url + "Services/PELDEZAService.asmx";

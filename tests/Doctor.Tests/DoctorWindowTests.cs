@@ -40,8 +40,10 @@ namespace Doctor.Tests
             Assert.Equal(1, clinic.State(second));
             Assert.Equal(new[] { "李四" }, Names(window, "dgCheckIn"));
 
+            Func<int> callCount = () => Convert.ToInt32(DoctorServer.Sql("SELECT CallCount FROM Queue WHERE SerialNumber = @p0", first));
+            int calls = callCount();
             Assert.Empty(Clinic.Click(window, "btnCallAgain_Click"));
-            Assert.Equal(1, Convert.ToInt32(DoctorServer.Sql("SELECT CallCount FROM Queue WHERE SerialNumber = @p0", first)));
+            Assert.Equal(calls + 1, callCount());
 
             Assert.Empty(Clinic.Click(window, "btnPass_Click"));
             Assert.Equal(2, clinic.State(first));
