@@ -8,66 +8,35 @@ using System.Xml.Serialization;
 using DevComponents.DotNetBar.Controls;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
-using NORTATRO.PELDEZA.Model.BLL;
 using NORTATRO.PELDEZA.Model.View;
 
 namespace NORTATRO.PELDEZA.Client.Business
 {
     /// <summary>
     /// 门诊医生工作站：按钮与表格事件（叫号、预叫、重呼、过号、诊结、转诊、停诊/开诊、检索、表格设置）。
-    /// 与 DoctorFrm/frmDoctor_New.cs 同名的处理同其做法，表格多一个“全部”与“检索结果”。
+    /// 叫号操作经由 DoctorCalls（同 DoctorFrm/frmDoctor_New.cs 的做法），表格多一个“全部”与“检索结果”。
     /// </summary>
     public partial class frmDoctor_Outpatient
     {
-        /// <summary>
-        /// 排队类型：勾选“全诊室队列”时为全部，否则按配置的排队模式
-        /// </summary>
-        private int? QueueTypeNow
-        {
-            get { return rdIsOrdinary.Checked ? (int)QueueType.all : Config.ShowQueueModel; }
-        }
+        DoctorCalls calls;
 
         /// <summary>
-        /// 操作日志：登录人与排队类型
+        /// 叫号操作：本医生、本科室本诊室，勾选“全诊室队列”时为全部排队类型，否则按配置的排队模式
         /// </summary>
-        private HelpModel Operator()
+        private DoctorCalls Calls
         {
-            return new HelpModel
+            get
             {
-                OperationID = Config.LoginID,
-                OperationName = Config.LoginName,
-                OperationLogin_DepID = Config.LoginDepID,
-                OperationLogin_DepName = Config.LoginDepName,
-                OperationLogin_RoomID = Config.LoginRoomId,
-                OperationLogin_RoomName = Config.LoginRoomName,
-                QueueType = QueueTypeNow,
-            };
-        }
-
-        /// <summary>
-        /// 本医生本诊室的叫号患者（不指定患者时由服务端选下一位）
-        /// </summary>
-        private Queue CallerQueue(Queue queue)
-        {
-            queue.DepartmentID = queue.DepartmentID ?? Config.LoginDepID;
-            queue.CallDoctorID = Config.LoginID;
-            queue.DoctorName = Config.LoginName;
-            queue.CallRoomID = Config.LoginRoomId;
-            queue.RoomName = Config.LoginRoomName;
-            queue.IsOrdinary = QueueTypeNow;
-            return queue;
-        }
-
-        /// <summary>
-        /// 执行结果：失败时提示，成功时刷新队列
-        /// </summary>
-        private void Done(Reslut reslut)
-        {
-            if (!reslut.IsSuccess)
-            {
-                Msg.Show(reslut.Msg);
+                return calls ?? (calls = new DoctorCalls(() => new Param
+                {
+                    EmployeeID = Config.LoginID,
+                    DepartmentID = Config.LoginDepID,
+                    DepartmentName = Config.LoginDepName,
+                    RoomID = Config.LoginRoomId,
+                    RoomName = Config.LoginRoomName,
+                    QueueType = rdIsOrdinary.Checked ? (int)QueueType.all : Config.ShowQueueModel,
+                }, () => queueList, () => CallList, GetSelectQueue, UpdateQueueInfo));
             }
-            UpdateQueueInfo();
         }
 
         /// <summary>
@@ -85,158 +54,14 @@ namespace NORTATRO.PELDEZA.Client.Business
             return queueList.FirstOrDefault(a => selectSerNo != null && a.SerialNumber == selectSerNo.ToString());
         }
 
-        /// <summary>
-        /// 正在呼叫的患者，没有时为确认后的选中患者
-        /// </summary>
-        private List<Queue> CalledOrSelected(string operation)
-        {
-            if (CallList.Count > 0)
-            {
-                return CallList.ToList();
-            }
-            Queue selectQueue = GetSelectQueue();
-            if (null == selectQueue)
-            {
-                Msg.Show(string.Format("没有选择到可以{0}的患者！", operation));
-                return null;
-            }
-            if (DialogResult.OK != Msg.Show(string.Format("是否对患者:{0}进行{1}？", selectQueue.PatiInfoName, operation)))
-            {
-                return null;
-            }
-            return queueList.Where(a => a.SerialNumber == selectQueue.SerialNumber).ToList();
-        }
-
         #region 业务
 
-        /// <summary>
-        /// 顺序叫号
-        /// </summary>
-        private void btnCall_Click(object sender, EventArgs e)
-        {
-            Done(oDBfl.Call(CallerQueue(new Queue()), Operator()));
-        }
-
-        /// <summary>
-        /// 双击叫号：呼叫选中的患者
-        /// </summary>
-        private void Call()
-        {
-            Queue selectQueue = GetSelectQueue();
-            if (null == selectQueue)
-            {
-                Msg.Show("没有选择到可以呼叫的患者！");
-                return;
-            }
-            Done(oDBfl.Call(CallerQueue(selectQueue), Operator()));
-        }
-
-        /// <summary>
-        /// 预呼叫（开启呼叫归队验证时为归队）
-        /// </summary>
-        private void btnAppointmentCall_Click(object sender, EventArgs e)
-        {
-            if (Config.IsCallRegression(Config.LoginDepID) != 0)
-            {
-                if (CallList.Count == 0)
-                {
-                    Msg.Show("当前没有呼叫患者无法归队！");
-                    return;
-                }
-                Done(oDBfl.Regression(CallList, Operator()));
-                return;
-            }
-            Queue selectQueue = new Queue();
-            if (Config.PreCallModel(Config.LoginDepID) == 0)
-            {
-                selectQueue = GetSelectQueue();
-                if (null == selectQueue)
-                {
-                    Msg.Show("没有勾选到可以操作的患者，请确认后重试！");
-                    return;
-                }
-            }
-            Done(oDBfl.PreQueue(CallerQueue(selectQueue), Operator()));
-        }
-
-        /// <summary>
-        /// 重呼
-        /// </summary>
-        private void btnCallAgain_Click(object sender, EventArgs e)
-        {
-            if (CallList.Count == 0)
-            {
-                Msg.Show("当前没有呼叫患者无法重呼！");
-                return;
-            }
-            Reslut reslut = oDBfl.CallAgain(CallList[0], Operator());
-            if (!reslut.IsSuccess)
-            {
-                Msg.Show(reslut.Msg);
-            }
-        }
-
-        /// <summary>
-        /// 诊结
-        /// </summary>
-        private void btnTreatmentEnd_Click(object sender, EventArgs e)
-        {
-            List<Queue> endList = CalledOrSelected("诊结");
-            if (endList != null)
-            {
-                Done(oDBfl.TreatmentEnd(endList, Operator()));
-            }
-        }
-
-        /// <summary>
-        /// 过号
-        /// </summary>
-        private void btnPass_Click(object sender, EventArgs e)
-        {
-            List<Queue> passList = CalledOrSelected("过号");
-            if (passList != null)
-            {
-                Done(oDBfl.Pass(passList, Operator()));
-            }
-        }
-
-        /// <summary>
-        /// 转诊：正在呼叫的患者转入本诊室配置的转诊地址（一个时直接转入，多个时选择）
-        /// </summary>
-        private void btnTransferTreatment_Click(object sender, EventArgs e)
-        {
-            if (CallList.Count == 0)
-            {
-                Msg.Show("当前没有呼叫患者无法转诊！");
-                return;
-            }
-            List<V_ReferralInfo> list = oDBfl.GetV_ReferralInfoByRoomID(new Param() { RoomID = Config.LoginRoomId });
-            if (list.Count == 0)
-            {
-                Msg.Show("您没有配置转诊地址！");
-                return;
-            }
-            if (list.Count > 1)
-            {
-                frmReferralInfo frm = new frmReferralInfo();
-                frm.ReferralInfoList.AddRange(list);
-                frm.CallList.AddRange(CallList);
-                frm.ShowDialog();
-                UpdateQueueInfo();
-                return;
-            }
-            ReferralHelpModel model = new ReferralHelpModel();
-            model.queueList.AddRange(CallList);
-            model.ReferralInfo = list[0];
-            HelpModel help = OperationHelp.For(CallList[0], OperationType.转诊);
-            help.TransferTreatment_DepID = list[0].toDepartmentID;
-            help.TransferTreatment_DepName = list[0].toDepartmentName;
-            help.TransferTreatment_RoomID = list[0].referraltype == "1" ? list[0].toReferralID : null;
-            help.TransferTreatment_RoomName = list[0].referraltype == "1" ? list[0].toReferralName : null;
-            help.TransferTreatment_DoctorID = list[0].referraltype == "2" ? list[0].toReferralID : null;
-            help.TransferTreatment_DoctorName = list[0].referraltype == "2" ? list[0].toReferralName : null;
-            Done(oDBfl.Referral(model, help));
-        }
+        private void btnCall_Click(object sender, EventArgs e) { Calls.CallNext(); }
+        private void btnAppointmentCall_Click(object sender, EventArgs e) { Calls.PreCall(); }
+        private void btnCallAgain_Click(object sender, EventArgs e) { Calls.CallAgain(); }
+        private void btnTreatmentEnd_Click(object sender, EventArgs e) { Calls.TreatmentEnd(); }
+        private void btnPass_Click(object sender, EventArgs e) { Calls.Pass(); }
+        private void btnTransferTreatment_Click(object sender, EventArgs e) { Calls.Referral(); }
 
         /// <summary>
         /// 批量转诊：开启指定转诊时同转诊，否则为批量窗体
@@ -245,7 +70,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         {
             if (CallList.Count > 0 && Config.IsOpenDesignatedReferral(Config.LoginDepID))
             {
-                btnTransferTreatment_Click(sender, e);
+                Calls.Referral();
             }
             else
             {
@@ -291,20 +116,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         /// <summary>
         /// 开诊
         /// </summary>
-        private void btnStart_Click(object sender, EventArgs e)
-        {
-            oDBfl.OpenVisit(new Queue
-            {
-                DepartmentID = Config.LoginDepID,
-                DepartmentName = Config.LoginDepName,
-                DoctorID = Config.ShowQueueModel == (int)Config.QueueModel.Doctor ? Config.LoginID : null,
-                RoomID = Config.ShowQueueModel == (int)Config.QueueModel.Doctor ? null : Config.LoginRoomId,
-                CallDoctorID = Config.LoginID,
-                CallRoomID = Config.LoginRoomId,
-                DoctorName = Config.LoginName,
-                RoomName = Config.LoginRoomName,
-            });
-        }
+        private void btnStart_Click(object sender, EventArgs e) { Calls.OpenVisit(); }
 
         private void btnRemind_Click(object sender, EventArgs e)
         {
@@ -353,7 +165,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         {
             if (e.RowIndex != -1)
             {
-                Call();
+                Calls.CallSelected();
             }
         }
         private void dgQueueAll_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }

@@ -109,15 +109,16 @@ namespace Doctor.Tests
         }
 
         /// <summary>
-        /// A patient checked in (StateID 1) today in the doctor's room; returns its serial number.
+        /// A patient of the doctor checked in (StateID 1) today in the doctor's room; returns its serial
+        /// number.
         /// </summary>
         public string Patient(string name, int no)
         {
             string serial = NewId();
-            DoctorServer.Sql(@"INSERT INTO Queue (QueueID, PatiInfoID, PatiInfoName, SerialNumber, QueueNO, PrintQueueNO, DepartmentID, RoomID,
+            DoctorServer.Sql(@"INSERT INTO Queue (QueueID, PatiInfoID, PatiInfoName, SerialNumber, QueueNO, PrintQueueNO, DepartmentID, RoomID, DoctorID,
                 StateID, IsDelete, IsOrdinary, EmergencyLevel, ValidDate, CheckInTime, RegDate, QueueOrderType, CallCount, PassCount)
-                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, 1, 0, 0, 0, CONVERT(Date, GETDATE()), @p8, @p8, 'A', 0, 0)",
-                NewId(), NewId(), name, serial, no, no.ToString(), Dep, Room, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p9, 1, 0, 0, 0, CONVERT(Date, GETDATE()), @p8, @p8, 'A', 0, 0)",
+                NewId(), NewId(), name, serial, no, no.ToString(), Dep, Room, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Doctor);
             return serial;
         }
 

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Business.DoctorFrm;
+using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
 using Xunit;
 
@@ -77,6 +78,25 @@ namespace Doctor.Tests
             Assert.Empty(Clinic.Click(window, "btnTransferTreatment_Click"));
             Assert.Equal(clinic.Room2, clinic.RoomOf(patient));
             Assert.Empty(Names(window, "dgCheckIn"));
+            window.Hide();
+        }
+
+        [Theory]
+        [InlineData(typeof(frmDoctor_MedicalTechnology))]
+        [InlineData(typeof(frmDoctor_Clinic_Mini))]
+        [InlineData(typeof(frmDoctor_BingCall))]
+        public void OtherDoctorWindowsListAndCallTheNextPatient(Type type)
+        {
+            var clinic = new Clinic();
+            // an outpatient department: the mini window shows the doctor's queue
+            Config.LoginDepType = 1;
+            string patient = clinic.Patient("孙七", 1);
+            var window = (Form)Activator.CreateInstance(type);
+            window.Show();
+            Assert.Equal(new[] { "孙七" }, Names(window, "dgCheckIn"));
+
+            Assert.Empty(Clinic.Click(window, "btnCall_Click"));
+            Assert.Equal(5, clinic.State(patient));
             window.Hide();
         }
 

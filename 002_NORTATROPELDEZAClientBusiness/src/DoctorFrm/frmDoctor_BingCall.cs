@@ -7,9 +7,6 @@ using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Client.Business.Properties;
-using NORTATRO.PELDEZA.Client.Business.老患者预约;
-using NORTATRO.PELDEZA.Client.Business.部分通用类;
-using Util;
 
 
 namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm

@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NORTATRO.PELDEZA.Client.BFL;
+using NORTATRO.PELDEZA.Client.Common;
+using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.BLL;
+using NORTATRO.PELDEZA.Model.View;
+
+namespace NORTATRO.PELDEZA.Client.Business
+{
+    /// <summary>
+    /// 医生窗口的叫号操作（DoctorBFL）：顺序叫号、选中叫号、预叫/归队、重呼、过号、诊结、转诊、开诊。
+    /// frmDoctor_Outpatient 与 DoctorFrm.frmDoctor_BingCall 的按钮经由此处；队列范围（科室、诊室、医生、
+    /// 排队类型）、队列、正在呼叫的患者与选中的患者由窗口给出，操作失败时提示服务端的信息，之后刷新窗口。
+    /// </summary>
+    internal sealed class DoctorCalls
+    {
+        readonly DoctorBFL oDBfl = new DoctorBFL();
+        readonly Func<Param> scope;
+        readonly Func<List<Queue>> queueList;
+        readonly Func<List<Queue>> callList;
+        readonly Func<Queue> selected;
+        readonly Action refresh;
+
+        internal DoctorCalls(Func<Param> scope, Func<List<Queue>> queueList, Func<List<Queue>> callList, Func<Queue> selected, Action refresh)
+        {
+            this.scope = scope;
+            this.queueList = queueList;
+            this.callList = callList;
+            this.selected = selected;
+            this.refresh = refresh;
+        }
+
+        /// <summary>
+        /// 操作日志：登录人与队列范围
+        /// </summary>
+        private HelpModel Operator()
+        {
+            Param p = scope();
+            return new HelpModel
+            {
+                OperationID = p.EmployeeID,
+                OperationName = Config.LoginName,
+                OperationLogin_DepID = p.DepartmentID,
+                OperationLogin_DepName = p.DepartmentName,
+                OperationLogin_RoomID = p.RoomID,
+                OperationLogin_RoomName = p.RoomName,
+                QueueType = p.QueueType,
+            };
+        }
+
+        /// <summary>
+        /// 本医生的叫号患者（不指定患者时由服务端选下一位）
+        /// </summary>
+        private Queue Caller(Queue queue)
+        {
+            Param p = scope();
+            queue.DepartmentID = queue.DepartmentID ?? p.DepartmentID;
+            queue.CallDoctorID = Config.LoginID;
+            queue.DoctorName = Config.LoginName;
+            queue.CallRoomID = Config.LoginRoomId;
+            queue.RoomName = Config.LoginRoomName;
+            queue.IsOrdinary = p.QueueType;
+            return queue;
+        }
+
+        private void Done(Reslut reslut)
+        {
+            if (!reslut.IsSuccess)
+            {
+                Msg.Show(reslut.Msg);
+            }
+            refresh();
+        }
+
+        /// <summary>
+        /// 正在呼叫的患者，没有时为确认后的选中患者
+        /// </summary>
+        private List<Queue> CalledOrSelected(string operation)
+        {
+            if (callList().Count > 0)
+            {
+                return callList().ToList();
+            }
+            Queue selectQueue = selected();
+            if (null == selectQueue)
+            {
+                Msg.Show(string.Format("没有选择到可以{0}的患者！", operation));
+                return null;
+            }
+            if (System.Windows.Forms.DialogResult.OK != Msg.Show(string.Format("是否对患者:{0}进行{1}？", selectQueue.PatiInfoName, operation)))
+            {
+                return null;
+            }
+            return queueList().Where(a => a.SerialNumber == selectQueue.SerialNumber).ToList();
+        }
+
+        /// <summary>
+        /// 顺序叫号
+        /// </summary>
+        internal void CallNext()
+        {
+            Done(oDBfl.Call(Caller(new Queue()), Operator()));
+        }
+
+        /// <summary>
+        /// 双击叫号：呼叫选中的患者
+        /// </summary>
+        internal void CallSelected()
+        {
+            Queue selectQueue = selected();
+            if (null == selectQueue)
+            {
+                Msg.Show("没有选择到可以呼叫的患者！");
+                return;
+            }
+            Done(oDBfl.Call(Caller(selectQueue), Operator()));
+        }
+
+        /// <summary>
+        /// 预呼叫（开启呼叫归队验证时为归队）
+        /// </summary>
+        internal void PreCall()
+        {
+            string depId = scope().DepartmentID;
+            if (Config.IsCallRegression(depId) != 0)
+            {
+                if (callList().Count == 0)
+                {
+                    Msg.Show("当前没有呼叫患者无法归队！");
+                    return;
+                }
+                Done(oDBfl.Regression(callList(), Operator()));
+                return;
+            }
+            Queue selectQueue = new Queue();
+            if (Config.PreCallModel(depId) == 0)
+            {
+                selectQueue = selected();
+                if (null == selectQueue)
+                {
+                    Msg.Show("没有勾选到可以操作的患者，请确认后重试！");
+                    return;
+                }
+            }
+            Done(oDBfl.PreQueue(Caller(selectQueue), Operator()));
+        }
+
+        /// <summary>
+        /// 重呼
+        /// </summary>
+        internal void CallAgain()
+        {
+            if (callList().Count == 0)
+            {
+                Msg.Show("当前没有呼叫患者无法重呼！");
+                return;
+            }
+            Reslut reslut = oDBfl.CallAgain(callList()[0], Operator());
+            if (!reslut.IsSuccess)
+            {
+                Msg.Show(reslut.Msg);
+            }
+        }
+
+        internal void TreatmentEnd()
+        {
+            List<Queue> endList = CalledOrSelected("诊结");
+            if (endList != null)
+            {
+                Done(oDBfl.TreatmentEnd(endList, Operator()));
+            }
+        }
+
+        internal void Pass()
+        {
+            List<Queue> passList = CalledOrSelected("过号");
+            if (passList != null)
+            {
+                Done(oDBfl.Pass(passList, Operator()));
+            }
+        }
+
+        /// <summary>
+        /// 转诊：正在呼叫的患者转入本诊室配置的转诊地址（一个时直接转入，多个时选择）
+        /// </summary>
+        internal void Referral()
+        {
+            List<Queue> called = callList();
+            if (called.Count == 0)
+            {
+                Msg.Show("当前没有呼叫患者无法转诊！");
+                return;
+            }
+            List<V_ReferralInfo> list = oDBfl.GetV_ReferralInfoByRoomID(new Param() { RoomID = Config.LoginRoomId });
+            if (list.Count == 0)
+            {
+                Msg.Show("您没有配置转诊地址！");
+                return;
+            }
+            if (list.Count > 1)
+            {
+                frmReferralInfo frm = new frmReferralInfo();
+                frm.ReferralInfoList.AddRange(list);
+                frm.CallList.AddRange(called);
+                frm.ShowDialog();
+                refresh();
+                return;
+            }
+            V_ReferralInfo info = list[0];
+            ReferralHelpModel model = new ReferralHelpModel();
+            model.queueList.AddRange(called);
+            model.ReferralInfo = info;
+            HelpModel help = OperationHelp.For(called[0], OperationType.转诊);
+            help.TransferTreatment_DepID = info.toDepartmentID;
+            help.TransferTreatment_DepName = info.toDepartmentName;
+            help.TransferTreatment_RoomID = info.referraltype == "1" ? info.toReferralID : null;
+            help.TransferTreatment_RoomName = info.referraltype == "1" ? info.toReferralName : null;
+            help.TransferTreatment_DoctorID = info.referraltype == "2" ? info.toReferralID : null;
+            help.TransferTreatment_DoctorName = info.referraltype == "2" ? info.toReferralName : null;
+            Done(oDBfl.Referral(model, help));
+        }
+
+        /// <summary>
+        /// 开诊：本医生（按医生排队时）或本诊室开始接诊
+        /// </summary>
+        internal void OpenVisit()
+        {
+            bool byDoctor = Config.ShowQueueModel == (int)Config.QueueModel.Doctor;
+            oDBfl.OpenVisit(new Queue
+            {
+                DepartmentID = Config.LoginDepID,
+                DepartmentName = Config.LoginDepName,
+                DoctorID = byDoctor ? Config.LoginID : null,
+                RoomID = byDoctor ? null : Config.LoginRoomId,
+                CallDoctorID = Config.LoginID,
+                CallRoomID = Config.LoginRoomId,
+                DoctorName = Config.LoginName,
+                RoomName = Config.LoginRoomName,
+            });
+        }
+    }
+}
