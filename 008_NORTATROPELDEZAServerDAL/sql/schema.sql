@@ -636,7 +636,7 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('0200000', '02', N'医生站、护士站、登录', N'', N'', 0, '', ''),
 ('0200007', '02', N'IsSexDiscrimination', N'0', N'0', 0, '', ''),
 ('0200014', '02', N'NurseJumpBtnTxt', N'插队', N'插队', 0, '', ''),
-('0200023', '02', N'LoginDoctorFrm', N'', N'', 0, '', ''),
+('0200023', '02', N'LoginDoctorFrm', N'NORTATRO.PELDEZA.Client.Business.frmDoctor_Outpatient', N'NORTATRO.PELDEZA.Client.Business.frmDoctor_Outpatient', 0, '', ''),
 ('0200024', '02', N'loginClose', N'0', N'0', 0, '', ''),
 ('0400000', '04', N'显示屏', N'', N'', 0, '', ''),
 ('0400003', '04', N'ScreenRsrctypeFilter', N'0', N'0', 0, '', ''),
