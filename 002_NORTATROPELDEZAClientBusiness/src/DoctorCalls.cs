@@ -119,6 +119,17 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
+        /// 双击表格的行叫号（表头的行号为 -1，不叫号）
+        /// </summary>
+        internal void CallRow(int rowIndex)
+        {
+            if (rowIndex != -1)
+            {
+                CallSelected();
+            }
+        }
+
+        /// <summary>
         /// 预呼叫（开启呼叫归队验证时为归队）
         /// </summary>
         internal void PreCall()
@@ -220,6 +231,34 @@ namespace NORTATRO.PELDEZA.Client.Business
             help.TransferTreatment_DoctorID = info.referraltype == "2" ? info.toReferralID : null;
             help.TransferTreatment_DoctorName = info.referraltype == "2" ? info.toReferralName : null;
             Done(oDBfl.Referral(model, help));
+        }
+
+        /// <summary>
+        /// 表格当前行的患者（按序号列在队列中查找），没有当前行时为 null
+        /// </summary>
+        internal static Queue RowQueue(List<Queue> queueList, System.Windows.Forms.DataGridView grid, string serialNumberColumn)
+        {
+            object serial = grid.CurrentRow == null ? null : grid.CurrentRow.Cells[serialNumberColumn].Value;
+            return serial == null ? null : queueList.FirstOrDefault(a => a.SerialNumber == serial.ToString());
+        }
+
+        /// <summary>
+        /// 关闭窗口时：诊室终端显示医生已离开，清除本次登录并退出
+        /// </summary>
+        internal static void CloseRoom()
+        {
+            new DoctorBFL().CloseDoctor(new Queue { RoomID = Config.LoginRoomId });
+            CloseHelp.Close();
+        }
+
+        /// <summary>
+        /// 重新登录：不再自动登录，启动登录程序并关闭窗口
+        /// </summary>
+        internal static void ReLogin(System.Windows.Forms.Form window)
+        {
+            LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
+            System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\Login.exe");
+            window.Close();
         }
 
         /// <summary>

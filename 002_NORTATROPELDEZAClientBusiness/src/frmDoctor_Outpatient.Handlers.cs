@@ -46,12 +46,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         {
             DataGridViewX[] grids = { dgQueueAll, dgCheckIn, dgQueueOld, dgQueuePass, dgSeach };
             int index = stcQueue.SelectedTabIndex;
-            if (index < 0 || index >= grids.Length || grids[index].CurrentRow == null)
-            {
-                return null;
-            }
-            object selectSerNo = grids[index].CurrentRow.Cells["ColSerialNumber" + (index + 1)].Value;
-            return queueList.FirstOrDefault(a => selectSerNo != null && a.SerialNumber == selectSerNo.ToString());
+            return index < 0 || index >= grids.Length ? null : DoctorCalls.RowQueue(queueList, grids[index], "ColSerialNumber" + (index + 1));
         }
 
         #region 业务
@@ -159,20 +154,13 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
-        /// 双击患者叫号（表头除外）
+        /// 双击患者叫号
         /// </summary>
-        private void dgQueue_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex != -1)
-            {
-                Calls.CallSelected();
-            }
-        }
-        private void dgQueueAll_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgCheckIn_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgQueueOld_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgQueuePass_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgSeach_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
+        private void dgQueueAll_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { Calls.CallRow(e.RowIndex); }
+        private void dgCheckIn_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { Calls.CallRow(e.RowIndex); }
+        private void dgQueueOld_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { Calls.CallRow(e.RowIndex); }
+        private void dgQueuePass_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { Calls.CallRow(e.RowIndex); }
+        private void dgSeach_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { Calls.CallRow(e.RowIndex); }
 
         /// <summary>
         /// 检索：按姓名、排队号或患者号在队列中查找，结果显示在“检索结果”页

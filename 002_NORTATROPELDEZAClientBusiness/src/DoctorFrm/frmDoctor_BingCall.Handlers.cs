@@ -128,8 +128,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
 
         private void frmDoctor_BingCall_FormClosing(object sender, FormClosingEventArgs e)
         {
-            oDBfl.CloseDoctor(new Queue { RoomID = Config.LoginRoomId });
-            CloseHelp.Close();
+            DoctorCalls.CloseRoom();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -139,9 +138,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
 
         private void btnReLogin_Click(object sender, EventArgs e)
         {
-            LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
-            this.Close();
+            DoctorCalls.ReLogin(this);
         }
 
         #endregion
@@ -207,12 +204,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         {
             DataGridViewX[] grids = { dgCheckIn, dgQueueOld, dgQueuePass };
             int index = stcQueue.SelectedTabIndex;
-            if (index < 0 || index >= grids.Length || grids[index].CurrentRow == null)
-            {
-                return null;
-            }
-            object selectSerNo = grids[index].CurrentRow.Cells["ColSerialNumber" + (index + 2)].Value;
-            return queueList.FirstOrDefault(a => selectSerNo != null && a.SerialNumber == selectSerNo.ToString());
+            return index < 0 || index >= grids.Length ? null : DoctorCalls.RowQueue(queueList, grids[index], "ColSerialNumber" + (index + 2));
         }
 
         private void btnCall_Click(object sender, EventArgs e) { calls.CallNext(); }
@@ -238,18 +230,11 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         }
 
         /// <summary>
-        /// 双击患者叫号（表头除外）
+        /// 双击患者叫号
         /// </summary>
-        private void dgQueue_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex != -1)
-            {
-                calls.CallSelected();
-            }
-        }
-        private void dgCheckIn_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgQueueOld_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
-        private void dgQueuePass_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { dgQueue_CellDoubleClick(sender, e); }
+        private void dgCheckIn_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { calls.CallRow(e.RowIndex); }
+        private void dgQueueOld_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { calls.CallRow(e.RowIndex); }
+        private void dgQueuePass_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { calls.CallRow(e.RowIndex); }
 
         /// <summary>
         /// 单击选中患者（叫号取当前行）

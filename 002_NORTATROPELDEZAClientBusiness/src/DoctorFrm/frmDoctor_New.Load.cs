@@ -166,8 +166,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// </summary>
         private void frmDoctor_New_FormClosing(object sender, FormClosingEventArgs e)
         {
-            oDBfl.CloseDoctor(new Queue { RoomID = Config.LoginRoomId });
-            CloseHelp.Close();
+            DoctorCalls.CloseRoom();
         }
 
         /// <summary>
@@ -183,9 +182,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// </summary>
         private void btnReLogin1_Click(object sender, EventArgs e)
         {
-            LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
-            this.Close();
+            DoctorCalls.ReLogin(this);
         }
     }
 }
