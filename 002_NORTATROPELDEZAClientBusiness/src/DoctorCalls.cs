@@ -219,7 +219,14 @@ namespace NORTATRO.PELDEZA.Client.Business
                 refresh();
                 return;
             }
-            V_ReferralInfo info = list[0];
+            Done(Refer(called, list[0]));
+        }
+
+        /// <summary>
+        /// 患者转入转诊地址（referraltype 0 科室，1 诊室，2 医生），操作日志记原科室诊室医生与转入处
+        /// </summary>
+        internal static Reslut Refer(List<Queue> called, V_ReferralInfo info)
+        {
             ReferralHelpModel model = new ReferralHelpModel();
             model.queueList.AddRange(called);
             model.ReferralInfo = info;
@@ -230,7 +237,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             help.TransferTreatment_RoomName = info.referraltype == "1" ? info.toReferralName : null;
             help.TransferTreatment_DoctorID = info.referraltype == "2" ? info.toReferralID : null;
             help.TransferTreatment_DoctorName = info.referraltype == "2" ? info.toReferralName : null;
-            Done(oDBfl.Referral(model, help));
+            return new DoctorBFL().Referral(model, help);
         }
 
         /// <summary>

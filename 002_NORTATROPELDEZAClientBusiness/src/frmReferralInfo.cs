@@ -14,8 +14,6 @@ namespace NORTATRO.PELDEZA.Client.Business
     /// </summary>
     public partial class frmReferralInfo : Form
     {
-        DoctorBFL oDBfl = new DoctorBFL();
-
         /// <summary>
         /// 要转出的患者
         /// </summary>
@@ -50,18 +48,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             {
                 return;
             }
-            V_ReferralInfo info = ReferralInfoList[lstReferral.SelectedIndex];
-            ReferralHelpModel model = new ReferralHelpModel();
-            model.queueList.AddRange(CallList);
-            model.ReferralInfo = info;
-            HelpModel help = OperationHelp.For(CallList[0], OperationType.转诊);
-            help.TransferTreatment_DepID = info.toDepartmentID;
-            help.TransferTreatment_DepName = info.toDepartmentName;
-            help.TransferTreatment_RoomID = info.referraltype == "1" ? info.toReferralID : null;
-            help.TransferTreatment_RoomName = info.referraltype == "1" ? info.toReferralName : null;
-            help.TransferTreatment_DoctorID = info.referraltype == "2" ? info.toReferralID : null;
-            help.TransferTreatment_DoctorName = info.referraltype == "2" ? info.toReferralName : null;
-            Reslut reslut = oDBfl.Referral(model, help);
+            Reslut reslut = DoctorCalls.Refer(CallList, ReferralInfoList[lstReferral.SelectedIndex]);
             if (!reslut.IsSuccess)
             {
                 Msg.Show(reslut.Msg);
