@@ -294,10 +294,12 @@ namespace NORTATRO.PELDEZA.Client.Business
                 doctor.RemoveChild(old);
             }
             XmlElement node = xmlDoc.CreateElement(name);
-            using (XmlWriter writer = node.CreateNavigator().AppendChild())
+            System.Text.StringBuilder xml = new System.Text.StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true }))
             {
                 TableConfigSerializer.Serialize(writer, rows);
             }
+            node.InnerXml = xml.ToString();
             doctor.AppendChild(node);
             xmlDoc.Save(Application.StartupPath + @"\witLocal.xml");
             Msg.Show("表格设置已保存，重新打开窗口后生效！");
