@@ -101,6 +101,30 @@ namespace Doctor.Tests
         }
 
         [Fact]
+        public void BingCallCallsFromTheRoomBoundToTheDoctor()
+        {
+            var clinic = new Clinic();
+            string patient = clinic.Patient("周八", 1);
+            DoctorServer.Sql("UPDATE Queue SET RoomID = @p0 WHERE SerialNumber = @p1", clinic.Room2, patient);
+            DoctorServer.Sql("INSERT INTO DoctorBingCall (BingID, DoctorID, RoomID, CallDepID, CallRoomID) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                Guid.NewGuid().ToString("N"), clinic.Doctor, clinic.Room, clinic.Dep, clinic.Room2);
+            var window = new frmDoctor_BingCall();
+            window.Show();
+            Assert.Empty(Names(window, "dgCheckIn"));
+
+            // the 号源 panel, opened by pointing at it, lists the bound room; choosing it shows and
+            // calls that room's queue
+            Clinic.Click(window, "btnOpenCallItem_MouseEnter");
+            var item = Field<Control>(window, "panelEx11").Controls.OfType<Button>().Single();
+            Assert.Equal("诊室" + clinic.Room2, item.Text);
+            item.PerformClick();
+            Assert.Equal(new[] { "周八" }, Names(window, "dgCheckIn"));
+            Assert.Empty(Clinic.Click(window, "btnCall_Click"));
+            Assert.Equal(5, clinic.State(patient));
+            window.Hide();
+        }
+
+        [Fact]
         public void NewWindowListsAndCallsTheNextPatient()
         {
             var clinic = new Clinic();
