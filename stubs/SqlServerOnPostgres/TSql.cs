@@ -240,6 +240,15 @@ namespace SqlServerOnPostgres
                         else x = "CAST(" + e + " AS " + type + ")";
                     }
                 }
+                else if (u == "OPENQUERY" && U(t, i + 1) == "(")
+                {
+                    // OPENQUERY(server, 'query'): the linked server's tables stand in schema <server>
+                    var q = Lex(t[i + 4].Substring(1, t[i + 4].Length - 2).Replace("''", "'"));
+                    int f = q.FindIndex(y => y.ToUpperInvariant() == "FROM") + 1;
+                    q[f] = Ident(t[i + 2]) + ".\"" + q[f].ToLowerInvariant() + "\"";
+                    x = prev == "UPDATE" || prev == "INTO" ? q[f] : "(" + Rewrite(q) + ") AS " + Ident(t[i + 2]);
+                    i = Close(t, i + 1);
+                }
                 else if (dateParts.Contains(u) && U(t, i + 1) == "(") { x = u + "('" + t[i + 2].ToLowerInvariant() + "'"; i += 2; depth++; }
                 else if (u == "ISNULL" && U(t, i + 1) == "(") x = "COALESCE";
                 else if (u == "LIKE") { x = "ILIKE"; if (i + 1 < t.Count && t[i + 1].StartsWith("'")) { i++; x += " " + t[i].Replace("[_]", "\\_").Replace("[%]", "\\%"); } }

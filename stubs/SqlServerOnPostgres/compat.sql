@@ -68,3 +68,11 @@ CREATE OR REPLACE VIEW sys.tables AS
   WHERE n.nspname = 'public' AND c.relkind = 'r' AND c.relname <> 'tsql_procedures';
 GRANT USAGE ON SCHEMA sys TO PUBLIC;
 GRANT SELECT ON sys.tables TO PUBLIC;
+
+-- The linked server DRUG (the pharmacy's system, an outside system that PharmacySelfCheckInDAL reaches
+-- through OPENQUERY): a plain stand-in, its tables in schema drug (TSql.cs rewrites OPENQUERY to them).
+CREATE SCHEMA IF NOT EXISTS drug AUTHORIZATION peldeza;
+CREATE TABLE IF NOT EXISTS drug."window" (Windows_No varchar(20), Group_No varchar(20), MachineNo varchar(20), Open_Flg int);
+CREATE TABLE IF NOT EXISTS drug."prescription_mmz" (patientid varchar(50), ProcFlg varchar(10), MACHINENO varchar(20), GROUP_NO varchar(20), WINDOWS_NO varchar(20));
+ALTER TABLE drug."window" OWNER TO peldeza;
+ALTER TABLE drug."prescription_mmz" OWNER TO peldeza;
