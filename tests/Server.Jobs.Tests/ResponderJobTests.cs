@@ -1,6 +1,7 @@
 using System;
 using Dapper;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.HWGBI;
 using NORTATRO.PELDEZA.Model.Self;
 using NORTATRO.PELDEZA.Server.Common;
 using Xunit;
@@ -28,6 +29,86 @@ namespace Server.Jobs.Tests
             var queue = new Queue { QueueID = NewId(), PatiInfoID = patient, PatiInfoName = "Name " + patient, SerialNumber = NewId(), QueueNO = 1, PrintQueueNO = "1", DepartmentID = department, DepartmentName = "Dept", RoomID = room, RoomName = "Room " + room, StateID = 0, IsDelete = 0, IsOrdinary = 1, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), RegDate = now, AppointmentTime = now, QueueOrderType = "A" };
             Insert(queue);
             return queue;
+        }
+
+        /// <summary>The admin page adds a department's own value of a hospital setting once, and refuses a second one.</summary>
+        [Fact]
+        public void Configs_AddsTheDepartmentsSettingOnce()
+        {
+            string insert = "responderID=Configs&action=InsertDepConfig&ParamCode=0100002&DepName=Dept&ParamValue=x&DepID=" + department;
+
+            Assert.Contains("新增成功", Responder(insert));
+            Assert.Contains("已存在该科室的配置", Responder(insert));
+            Assert.Contains(department, Responder("responderID=Configs&action=GetDepConfigByParamCode&ParamCode=0100002"));
+            Assert.Equal("x", Sql(c => c.QueryFirst<string>("SELECT ParamValue FROM Configs WHERE ParamCode = '0100002' AND DepartmentID = @department", new { department })));
+        }
+
+        [Fact]
+        public void Employee_AddsThePersonOnceAndListsItByDepartment()
+        {
+            string add = "responderID=Employee&action=addPerson&data=" + Uri.EscapeDataString("{\"DoctorID\":\"" + patient + "\",\"DoctorName\":\"Doc " + patient + "\",\"DepartmentID\":\"" + department + "\",\"EmployeeType\":\"01\",\"Password\":\"1\",\"photostr\":\"\"}");
+
+            Assert.Contains("添加成功", Responder(add));
+            Assert.Contains("当前医生已存在当前科室", Responder(add));
+            Assert.Contains("Doc " + patient, Responder("responderID=Employee&action=getAllPerson&departmentId=" + department));
+        }
+
+        [Fact]
+        public void Terminal_BindsTheDeviceToTheRoom()
+        {
+            string device = NewId();
+            Sql(c => c.Execute("INSERT INTO Terminal (TDID, DeviceId, DeviceCode) VALUES (@device, @device, '2')", new { device }));
+            Insert(new Room { RoomID = room, DepartmentID = department, RoomName = "Room " + room });
+
+            Assert.Contains("绑定成功", Responder("responderID=Terminal&action=BindMTerminal&DeviceId=" + device + "&RoomID=" + room));
+            Assert.Equal(department, Sql(c => c.QueryFirst<string>("SELECT DepartmentID FROM MTerminal WHERE DeviceId = @device AND AddressID = @room", new { device, room })));
+        }
+
+        /// <summary>BI: today's visits of the department, and the templates that the admin adds.</summary>
+        [Fact]
+        public void BI_CountsTodaysVisitsAndStoresTheTemplate()
+        {
+            Insert(new Department { DepartmentID = department, DepartmentName = "Dept " + department });
+            Registered();
+            var search = new BIParameter { SearchStartDate = DateTime.Today, SearchLastDate = DateTime.Now };
+            search.SearchDepID.Add(department);
+
+            string visits = Responder("responderID=HWGBIBLL&action=GetDepartment_VisitSum_LateVisitSum&dataJson=" + Uri.EscapeDataString(new JsonHelper().GetJSON(search)));
+            Assert.Contains("\"dt1\":1", visits);
+            Assert.Contains("看诊人数", visits);
+            Assert.Contains("新增模板成功", Responder("responderID=HWGBIBLL&action=TemplateUser&OperationID=InserBITemplate&dataJson=" + Uri.EscapeDataString("{\"TemplateName\":\"T" + department + "\"}")));
+            Assert.Contains("T" + department, Responder("responderID=HWGBIBLL&action=TemplateUser&OperationID=GetAllBITemplate"));
+        }
+
+        /// <summary>The inpatient screens of a ward terminal: the room's patients checked in lately (InPati) and the ward's beds (ward).</summary>
+        [Fact]
+        public void InpatientScreens_ListTheirPatients()
+        {
+            string device = NewId();
+            Insert(new MTerminal { MterID = NewId(), DeviceId = device, DepartmentID = department, AddressID = room, DeviceType = "1" });
+            Queue queue = Registered();
+            Sql(c => c.Execute("UPDATE Queue SET CheckInTime = GETDATE() WHERE SerialNumber = @SerialNumber", queue));
+            Sql(c => c.Execute("INSERT INTO ward_PatiInfo (bed, wardCode, patientName) VALUES ('12', @department, @patient)", new { department, patient }));
+
+            Assert.Single(JsonHelper.DeserializeObject<Newtonsoft.Json.Linq.JObject>(Responder("responderID=InPati&action=styleA&DeviceId=" + device))["patients"]);
+            Assert.Contains(patient, Responder("responderID=ward&action=wardPatiInfo&DeviceId=" + device));
+        }
+
+        /// <summary>The Android call terminal opens the doctor's clinic in the room (refusing a wrong password) and calls the next patient.</summary>
+        [Fact]
+        public void AndroidCall_OpensTheClinicAndCallsTheNextPatient()
+        {
+            string doctor = NewId(), login = "responderID=AndroidCall&action=androidCallLogin&doctorID=" + doctor + "&deptID=" + department + "&roomID=" + room + "&deptName=Dept&doctorName=Doc&roomName=Room&passWord=";
+            Insert(new Employee { DoctorID = doctor, DepartmentID = department, DoctorName = "Doc", Password = "1", EmployeeType = "01" });
+            Insert(new Room { RoomID = room, DepartmentID = department, RoomName = "Room " + room });
+            Queue queue = Registered();
+            Sql(c => c.Execute("UPDATE Queue SET StateID = 1, CheckInTime = GETDATE() WHERE SerialNumber = @SerialNumber", queue));
+
+            Assert.Contains("密码错误", Responder(login + "2"));
+            Assert.Contains("\"IsSuccess\":true", Responder(login + "1"));
+            Assert.Equal(room, Sql(c => c.QueryFirst<string>("SELECT RoomID FROM MRoom WHERE DoctorID = @doctor", new { doctor })));
+            Responder("responderID=AndroidCall&action=call&param=" + Uri.EscapeDataString("{\"RoomId\":\"" + room + "\",\"DoctorId\":\"" + doctor + "\",\"BtnState\":\"Call\",\"ModelId\":3}"));
+            Assert.Equal(5, Sql(c => c.QueryFirst<int>("SELECT StateID FROM Queue WHERE SerialNumber = @SerialNumber", queue)));
         }
 
         [Fact]

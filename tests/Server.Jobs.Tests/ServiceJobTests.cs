@@ -93,6 +93,44 @@ namespace Server.Jobs.Tests
             Assert.Contains("<ErrCode>0</ErrCode", answer);
             Assert.Equal(5, StateOf(serial));
             Assert.Contains("诊室信息不存在", Call("CommonBLL.ThirdCallInterfaceBLL", "DoCall", string.Format(message, NewId())));
+            string month = DateTime.Now.ToString("yyyyMM");
+            var logQuery = new Param { EmployeeID = doctor, DateTimeBeginString = month, DateTimeEndString = month, DateTimeBegin = DateTime.Today.ToString("yyyy-MM-dd"), DateTimeEnd = DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            Assert.Contains(serial, Call("QueueLogBLL", "GetQueueLogInfo", json.GetJSON<Param>(logQuery)));
+        }
+
+        /// <summary>The statistics of the department: its queue rows (StatisticBLL) and its month's call records (StatisticalInformationBLL).</summary>
+        [Fact]
+        public void Statistics_ListTheDepartmentsQueueAndCallRecords()
+        {
+            string serial = Clinic(6), table = "StatisticalQueue_" + DateTime.Now.ToString("yyyyMM");
+            Sql(c => c.Execute("IF OBJECT_ID ('" + table + "') IS NULL SELECT * INTO " + table + " FROM StatisticalQueue_base WHERE 1<>1"));
+            Sql(c => c.Execute("INSERT INTO " + table + " (ID, SerialNumber, DepartmentID, DepartmentName, QueueOperationType, RecordingTime) VALUES (@serial, @serial, @department, @name, 'Checking', GETDATE())", new { serial, department, name = "Dept " + department }));
+            var byDepartment = new ViewQueue { StartTime = DateTime.Today, EndTime = DateTime.Today.AddDays(1), DepartmentID = department };
+
+            Assert.Contains(serial, Call("StatisticBLL", "GetStatisticDataByDeptOrRoom", json.GetJSON<ViewQueue>(byDepartment)));
+            Assert.Contains(serial, Call("StatisticalInformationBLL", "statisticalQueues", "{\"begindate\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\",\"enddate\":\"" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "\",\"DepartmentName\":\"Dept " + department + "\"}"));
+        }
+
+        /// <summary>A patient with a before-meal check-up item waiting in its department gets the suspended queue back.</summary>
+        [Fact]
+        public void PhyexamBeforeMeal_RestoresTheSuspendedQueue()
+        {
+            Clinic(1);
+            string suspended = NewId(), item = NewId();
+            Sql(c => c.Execute("INSERT INTO CheckUpItem (ItemID, ItemName, IsBeforeMeal, DepID) VALUES (@item, 'Blood', 1, @department); INSERT INTO PatiAndItem (PatiID, DepID, ItemID) VALUES (@patient, @department, @item)", new { item, department, patient }));
+            Insert(new Queue { QueueID = NewId(), PatiInfoID = patient, PatiInfoName = "Name", SerialNumber = suspended, QueueNO = 2, PrintQueueNO = "2", DepartmentID = NewId(), StateID = 7, IsDelete = 0, IsOrdinary = 1, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), RegDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), QueueOrderType = "B" });
+
+            Service().DoPeldezaMethodNoParam("NORTATRO.PELDEZA.Server.BLL.PhyexamBeforeMealBLL", "BeforeMealRestQueue");
+
+            for (int i = 0; i < 50 && StateOf(suspended) == 7; i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(1, StateOf(suspended));
+        }
+
+        /// <summary>The web application's start (Global.asax) makes the queue history's table.</summary>
+        [Fact]
+        public void QueueHistory_TheServersStartMakesItsTable()
+        {
+            Assert.Equal(0, Sql(c => c.QueryFirst<int>("SELECT COUNT(*) FROM Queue_History WHERE QueueID = @department", new { department })));
         }
 
         [Fact]
