@@ -44,14 +44,19 @@ namespace Server.Jobs.Tests
             return serial;
         }
 
+        /// <summary>Self check-in at the pharmacy: the patient gets the least busy window, and the pharmacy system's
+        /// prescription (the linked server DRUG) is given that window; the drug state screen then calls the patient.</summary>
         [Fact]
-        public void Pharmacy_ReadsTheWindowFromTheLinkedServer_AndCallsTheWaitingPatient()
+        public void Pharmacy_SelfCheckInAssignsTheWindowOnTheLinkedServer_AndTheDrugStateIsCalled()
         {
-            string window = NewId();
-            Sql(c => c.Execute("INSERT INTO OPENQUERY(DRUG, 'select * from window') (Windows_No, Group_No, MachineNo, Open_Flg) VALUES (@window, 'G1', 'M1', 1)", new { window }));
+            Insert(new Room { RoomID = room, DepartmentID = department, RoomName = "Window " + room, ModelID = 2, StopFlag = 0 });
+            Sql(c => c.Execute("INSERT INTO OPENQUERY(DRUG, 'select * from window') (Windows_No, Group_No, MachineNo, Open_Flg) VALUES (@room, 'G1', 'M1', 1)", new { room }));
+            Sql(c => c.Execute("INSERT INTO OPENQUERY(DRUG, 'select * from Prescription_mmz') (patientid, ProcFlg) VALUES (@patient, '99')", new { patient }));
+            Insert(new Queue { QueueID = NewId(), PatiInfoID = patient, PatiInfoName = "Name", SerialNumber = NewId(), QueueNO = 1, PrintQueueNO = "1", DepartmentID = department, StateID = 0, IsDelete = 0, IsOrdinary = 0, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), RegDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), QueueOrderType = "E" });
             Sql(c => c.Execute("INSERT INTO DrugState (PatiId, StateId, RoomId) VALUES (@patient, 1, @room)", new { patient, room }));
 
-            Assert.Equal("Windows_No:" + window + ",Group_No:G1,MachineNo:M1", Call("PharmacySelf.PharmacySelfCheckInBLL", "GetWindow", window));
+            Assert.Contains("签到成功", Call("SelfBLL", "PharmacySelfCheckIn", "{\"PatiInfoID\":\"" + patient + "\"}"));
+            Assert.Equal(room, Sql(c => c.QueryFirst<string>("SELECT WINDOWS_NO FROM OPENQUERY(DRUG, 'select * from Prescription_mmz') WHERE patientid = @patient AND ProcFlg = '0'", new { patient })));
             Assert.Equal("没有查询到信息", Call("PharmacySelf.PharmacySelfCheckInBLL", "GetWindow", NewId()));
             Assert.Contains(patient, Service().DoPeldezaMethodNoParam("NORTATRO.PELDEZA.Server.BLL.PharmacySelfBLL.DrugStateBLL", "Get"));
             Call("PharmacySelfBLL.DrugStateBLL", "Call", patient);
