@@ -2,7 +2,8 @@
 # Databases for the server and the tests on this machine (127.0.0.1): installs PostgreSQL and MariaDB
 # when missing, starts them, and creates them anew from the scripts: PostgreSQL database "peldeza"
 # (role peldeza) from stubs/SqlServerOnPostgres/compat.sql, then 008's sql/schema.sql through the
-# SQL Server stand-in; MariaDB database "peldeza" (user peldeza) from 008's sql/mysql.sql.
+# SQL Server stand-in, and the same as "peldeza_bi" for the "BIsql" connection (the statistics'
+# archive); MariaDB database "peldeza" (user peldeza) from 008's sql/mysql.sql.
 # Needs the stand-in built (build.sh does that first). Rerunning drops and recreates both.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -17,15 +18,17 @@ ver=$(ls /usr/lib/postgresql | sort -n | tail -1)
 pg_lsclusters -h | grep -q "^$ver main" || pg_createcluster "$ver" main >/dev/null
 pg_ctlcluster "$ver" main start >/dev/null 2>&1 || true
 pgsql() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
-pgsql <<'SQL'
-DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'peldeza') THEN CREATE ROLE peldeza LOGIN PASSWORD 'peldeza'; END IF; END $$;
-DROP DATABASE IF EXISTS peldeza WITH (FORCE);
-CREATE DATABASE peldeza OWNER peldeza;
+for db in peldeza peldeza_bi; do
+pgsql <<SQL
+DO \$\$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'peldeza') THEN CREATE ROLE peldeza LOGIN PASSWORD 'peldeza'; END IF; END \$\$;
+DROP DATABASE IF EXISTS $db WITH (FORCE);
+CREATE DATABASE $db OWNER peldeza;
 SQL
-pgsql "-d peldeza" < stubs/SqlServerOnPostgres/compat.sql
-pgsql "-d peldeza -c 'ALTER TABLE tsql_procedures OWNER TO peldeza'"
+pgsql "-d $db" < stubs/SqlServerOnPostgres/compat.sql
+pgsql "-d $db -c 'ALTER TABLE tsql_procedures OWNER TO peldeza'"
 mono stubs/SqlServerOnPostgres/bin/Debug/net48/SqlServerOnPostgres.exe \
-  "Host=127.0.0.1;Database=peldeza;Username=peldeza;Password=peldeza" 008_NORTATROPELDEZAServerDAL/sql/schema.sql
+  "Host=127.0.0.1;Database=$db;Username=peldeza;Password=peldeza" 008_NORTATROPELDEZAServerDAL/sql/schema.sql
+done
 
 if ! mariadb-admin ping --silent 2>/dev/null; then
   mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld

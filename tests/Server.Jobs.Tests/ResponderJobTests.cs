@@ -64,7 +64,7 @@ namespace Server.Jobs.Tests
             Assert.Equal(department, Sql(c => c.QueryFirst<string>("SELECT DepartmentID FROM MTerminal WHERE DeviceId = @device AND AddressID = @room", new { device, room })));
         }
 
-        /// <summary>BI: today's visits of the department, and the templates that the admin adds.</summary>
+        /// <summary>BI: today's visits of the department (num names the columns dt1, dt2 that hold them), and the templates that the admin adds.</summary>
         [Fact]
         public void BI_CountsTodaysVisitsAndStoresTheTemplate()
         {
@@ -75,7 +75,7 @@ namespace Server.Jobs.Tests
 
             string visits = Responder("responderID=HWGBIBLL&action=GetDepartment_VisitSum_LateVisitSum&dataJson=" + Uri.EscapeDataString(new JsonHelper().GetJSON(search)));
             Assert.Contains("\"dt1\":1", visits);
-            Assert.Contains("看诊人数", visits);
+            Assert.Contains("\"num\":[1,2],\"numName\":[\"看诊人数\",\"迟到人数\"]", visits);
             Assert.Contains("新增模板成功", Responder("responderID=HWGBIBLL&action=TemplateUser&OperationID=InserBITemplate&dataJson=" + Uri.EscapeDataString("{\"TemplateName\":\"T" + department + "\"}")));
             Assert.Contains("T" + department, Responder("responderID=HWGBIBLL&action=TemplateUser&OperationID=GetAllBITemplate"));
         }
