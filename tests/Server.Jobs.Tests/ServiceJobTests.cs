@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Xml.Linq;
 using Dapper;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.WeChat;
@@ -175,7 +178,8 @@ namespace Server.Jobs.Tests
         [Fact]
         public void MessageSending_SendsTheChatToTheCallTerminals()
         {
-            using (UdpClient terminals = new UdpClient(new IPEndPoint(IPAddress.Loopback, 8020)))
+            string channel = XDocument.Load(Path.Combine(WebFolder, "Web.config")).Descendants("add").Single(a => (string)a.Attribute("key") == "CallSocketServer").Attribute("value").Value;
+            using (UdpClient terminals = new UdpClient(new IPEndPoint(IPAddress.Parse(channel.Split(':')[0]), int.Parse(channel.Split(':')[1]))))
             {
                 terminals.Client.ReceiveTimeout = 10000;
                 Assert.Contains("\"IsSuccess\":true", Call("MessageSendingBLL", "MessageSending", "{\"TopicID\":\"" + doctor + "\",\"TopicStr\":\"hello\"}"));
