@@ -19,5 +19,5 @@ for c in stubs/CardReaders/*.c; do gcc -shared -fPIC -O2 -o "stubs/CardReaders/b
 dotnet build PELDEZA.slnx -nologo -v q
 if [ "${1:-}" = test ]; then
   bash db.sh
-  xvfb-run -a dotnet test PELDEZA.slnx --no-build -nologo
+  xvfb-run -a dotnet test PELDEZA.slnx --no-build -nologo -m:1
 fi
