@@ -18,5 +18,6 @@ mkdir -p stubs/CardReaders/bin
 for c in stubs/CardReaders/*.c; do gcc -shared -fPIC -O2 -o "stubs/CardReaders/bin/lib$(basename "$c" .c).so" "$c"; done
 dotnet build PELDEZA.slnx -nologo -v q
 if [ "${1:-}" = test ]; then
+  bash db.sh
   xvfb-run -a dotnet test PELDEZA.slnx --no-build -nologo
 fi
