@@ -789,5 +789,21 @@ namespace NORTATRO.PELDEZA.Client.Common
                 throw ex;
             }
         }
+
+        /// <summary>
+        /// 体检：客户查询中显示打印排队号（而非队列位置）的科室ID
+        /// </summary>
+        public static string NumberOfPeopleAllocatedDEPID()
+        {
+            try
+            {
+                ConfigsBFL configsBFL = new ConfigsBFL();
+                return configsBFL.GetStrConfig("2100003", "");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
     }
 }

@@ -90,6 +90,31 @@ namespace NORTATRO.PELDEZA.Model
             get { return _departmentNo; }
             set { _departmentNo = value; }
         }
+
+        /// <summary>是否抽血科室</summary>
+        public int IsDrawbllod { get; set; }
+        /// <summary>抽血是否分性别</summary>
+        public int IsSexDrawbllod { get; set; }
+        /// <summary>1 启用，其余 禁用</summary>
+        public int StopFlag { get; set; }
+        /// <summary>是否使用等待时间</summary>
+        public int IsUseWaitTime { get; set; }
+        /// <summary>等待时间</summary>
+        public int WaitTime { get; set; }
+        /// <summary>是否使用附加时间</summary>
+        public int IsAdditionalTime { get; set; }
+        /// <summary>附加时间</summary>
+        public int AdditionalTime { get; set; }
+        /// <summary>检查项目</summary>
+        public string CheckItem { get; set; }
+        /// <summary>注意事项</summary>
+        public string attention { get; set; }
+        /// <summary>提示</summary>
+        public string Tips { get; set; }
+        /// <summary>排序标识</summary>
+        public int OrderFalg { get; set; }
+        /// <summary>按日期排序标识</summary>
+        public int DateOrderFalg { get; set; }
     }
     #endregion
 }

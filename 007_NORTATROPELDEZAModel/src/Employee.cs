@@ -174,5 +174,10 @@ namespace NORTATRO.PELDEZA.Model
             get { return _doctorTitleEn; }
             set { _doctorTitleEn = value; }
         }
+
+        /// <summary>是否管理员</summary>
+        public int IsAdmin { get; set; }
+        /// <summary>是否诊室管理员</summary>
+        public int IsRoomAdmin { get; set; }
     }
 }

@@ -246,6 +246,11 @@ namespace NORTATRO.PELDEZA.Model
         }
 
         /// <summary>
+        /// 患者姓名
+        /// </summary>
+        public string PatiInfoName { get; set; }
+
+        /// <summary>
         /// 搜索栏类型
         /// </summary>
         private string seachText;

@@ -132,6 +132,10 @@ namespace NORTATRO.PELDEZA.Model
             get { return _patiinfoname; }
         }
         /// <summary>
+        /// 体检系统的病人ID（客户查询）
+        /// </summary>
+        public string PATIENTID { get; set; }
+        /// <summary>
         /// 患者卡号（发药窗口按卡号查找）
         /// </summary>
         public string PatiCardNo { get; set; }

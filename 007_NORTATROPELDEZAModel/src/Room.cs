@@ -180,5 +180,20 @@ namespace NORTATRO.PELDEZA.Model
                 get { return _roomNameEn; }
                 set { _roomNameEn = value; }
             }
+
+            /// <summary>是否分配护士：0 不分配，1 分配</summary>
+            public int DistributionFlag { get; set; }
+            /// <summary>性别：0 男，1 女，2 男女</summary>
+            public int SexFlag { get; set; }
+            /// <summary>区域：0 4楼和5楼，1 4楼，2 5楼，3 2楼</summary>
+            public int RegionFlag { get; set; }
+            /// <summary>限制排号人数开关：1 限制，0 不限制</summary>
+            public int IsLimitsNumber { get; set; }
+            /// <summary>限制排号人数</summary>
+            public int LimitsNumber { get; set; }
+            /// <summary>最大人数开关：1 限制，0 不限制</summary>
+            public int IsMaxNumber { get; set; }
+            /// <summary>最大人数</summary>
+            public int MaxNumber { get; set; }
 		}
 }

@@ -296,6 +296,16 @@ namespace NORTATRO.PELDEZA.Model.BLL
         /// 转诊医生名称
         /// </summary>
         public string TransferTreatment_DoctorName { get; set; }
+
+        /// <summary>
+        /// 日志类型：0 功能点日志，1 操作日志
+        /// </summary>
+        public int LogType { get; set; }
+
+        /// <summary>
+        /// 操作描述
+        /// </summary>
+        public string OperationDescribe { get; set; }
         #endregion
 
     }
