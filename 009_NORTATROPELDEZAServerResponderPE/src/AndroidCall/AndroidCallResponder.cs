@@ -4,6 +4,7 @@ using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Server.CallInterface;
+using CallInterfaceHelpModel = NORTATRO.PELDEZA.Server.CallInterface.CallInterfaceHelpModel;
 using System.Reflection;
 using NORTATRO.PELDEZA.Model.Call;
 using RendaDex.Media.Serialization;
