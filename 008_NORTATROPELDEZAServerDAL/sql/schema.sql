@@ -11,6 +11,9 @@ CREATE TABLE Queue (
     IsAppointment INT,
     RevisitState INT,
     QueueID NVARCHAR(50) PRIMARY KEY,
+    PATIENTID NVARCHAR(200),
+    PatiCardNo NVARCHAR(200),
+    PatiMediCardNo NVARCHAR(200),
     PatiInfoID NVARCHAR(200),
     PatiInfoName NVARCHAR(200),
     SerialNumber NVARCHAR(200),
@@ -61,6 +64,11 @@ CREATE TABLE Queue (
 
 CREATE TABLE Employee (
     ID INT IDENTITY(1,1) PRIMARY KEY,
+    IsAdmin INT,
+    IsRoomAdmin INT,
+    DoctorNameEn NVARCHAR(200),
+    DepartmentNameEn NVARCHAR(200),
+    DoctorTitleEn NVARCHAR(200),
     DoctorID NVARCHAR(200),
     DoctorName NVARCHAR(200),
     DoctorSex NVARCHAR(200),
@@ -80,6 +88,18 @@ CREATE TABLE Employee (
 
 CREATE TABLE Department (
     ID INT IDENTITY(1,1) PRIMARY KEY,
+    IsDrawbllod INT,
+    IsSexDrawbllod INT,
+    StopFlag INT,
+    IsUseWaitTime INT,
+    WaitTime INT,
+    IsAdditionalTime INT,
+    AdditionalTime INT,
+    CheckItem NVARCHAR(200),
+    attention NVARCHAR(200),
+    Tips NVARCHAR(200),
+    OrderFalg INT,
+    DateOrderFalg INT,
     DepartmentID NVARCHAR(200),
     DepartmentName NVARCHAR(200),
     DepartIntroduction NVARCHAR(MAX),
@@ -90,6 +110,14 @@ CREATE TABLE Department (
 
 CREATE TABLE Room (
     ID INT IDENTITY(1,1) PRIMARY KEY,
+    DistributionFlag INT,
+    SexFlag INT,
+    RegionFlag INT,
+    IsLimitsNumber INT,
+    LimitsNumber INT,
+    IsMaxNumber INT,
+    MaxNumber INT,
+    RoomNameEn NVARCHAR(200),
     RoomID NVARCHAR(200),
     RoomNo INT,
     DepartmentID NVARCHAR(200),
@@ -408,6 +436,13 @@ CREATE TABLE CallDepConfig (
     NextDepID NVARCHAR(200)
 );
 
+-- the check-up items that a nurse binds to a room (frmItemRoom)
+CREATE TABLE ItemRoomSpecialBind (
+    ItemID NVARCHAR(200),
+    DepID NVARCHAR(200),
+    RoomID NVARCHAR(200)
+);
+
 CREATE TABLE CheckUpItem (
     ItemID NVARCHAR(200),
     ItemName NVARCHAR(200),
@@ -657,6 +692,7 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('2100000', '21', N'体检', N'', N'', 0, '', ''),
 ('2100001', '21', N'PhayexamWalktime', N'0', N'0', 0, '', ''),
 ('2100002', '21', N'PhyexamCallNOpenWaitTime', N'0', N'0', 0, '', ''),
+('2100003', '21', N'NumberOfPeopleAllocatedDEPID', N'', N'', 0, '', ''),
 ('2200000', '22', N'自助机', N'', N'', 0, '', ''),
 ('2200001', '22', N'CheckInGenerateQueueNo', N'0', N'0', 0, '', ''),
 ('2200002', '22', N'CheckInGenerateQueueNoTime', N'0', N'0', 0, '', ''),

@@ -199,6 +199,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
         }
 
+
+        /// <summary>
+        /// 科室维护的操作日志
+        /// </summary>
+        public void RecordDepartmentLog(string jsonStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Log("记录", jsonStr);
+        }
     }
     #endregion
 

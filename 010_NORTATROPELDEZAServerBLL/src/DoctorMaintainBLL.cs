@@ -352,6 +352,22 @@ namespace NORTATRO.PELDEZA.Server.BLL
             else
                 return "无该文件或文件夹:" + fileFullPath;
         }
+
+        /// <summary>
+        /// 按人员ID删除人员（各科室的记录）及其护士科室权限（入参为人员ID本身）
+        /// </summary>
+        public void DeleteEmployeeByDoctorID(string jsonStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Execute("删除人员", "DELETE FROM MNurse WHERE NurseID = @DoctorID; DELETE FROM Employee WHERE DoctorID = @DoctorID", new { DoctorID = jsonStr });
+        }
+
+        /// <summary>
+        /// 人员维护的操作日志
+        /// </summary>
+        public void RecordEmployeeLog(string jsonStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Log("记录", jsonStr);
+        }
     }
     #endregion
 

@@ -2195,5 +2195,65 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
             OutJson = oJson.GetJSON(Res);
         }
+
+        #region 客户查询
+        /// <summary>
+        /// 取消全部检查：客户未诊毕的项目都记为前台取消并结束（6），不再排队
+        /// </summary>
+        public void CancelQueueALL(string jsonStr, string HelpStr, out string OutJson)
+        {
+            Param param = oJson.ParseFormByJson<Param>(jsonStr);
+            OutJson = OperationRecord.Execute("取消全部检查", "UPDATE Queue SET StateID = 6, Note = N'前台取消' WHERE PatiInfoID = @PatiInfoID AND StateID <> 6",
+                new { param.PatiInfoID }, HelpStr, new Queue { PatiInfoID = param.PatiInfoID, PatiInfoName = param.PatiInfoName }, "取消全部检查");
+        }
+
+        /// <summary>
+        /// 取消单项检查：该项目记为前台取消并结束（6）
+        /// </summary>
+        public void CancelQueueSingle(string jsonStr, string HelpStr, out string OutJson)
+        {
+            Queue queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            OutJson = OperationRecord.Execute("取消检查", "UPDATE Queue SET StateID = 6, Note = N'前台取消' WHERE QueueID = @QueueID", new { queue.QueueID }, HelpStr, queue, "取消单项检查");
+        }
+
+        /// <summary>
+        /// 项目所在科室是否有接收该客户性别的开诊诊室（StopFlag 0 开诊；SexFlag 0 男，1 女，2 男女）
+        /// </summary>
+        public void GetRoomOpenStateByDepIDandSex(string jsonStr, out string OutJson)
+        {
+            Queue queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            Reslut reslut = new Reslut();
+            try
+            {
+                int sex = queue.PatiSex == "男" ? 0 : queue.PatiSex == "女" ? 1 : 2;
+                reslut.IsSuccess = DB.ExecuteSql_First<int>("sql", "SELECT COUNT(1) FROM Room WHERE DepartmentID = @DepartmentID AND StopFlag = 0 AND (SexFlag = 2 OR SexFlag = @Sex OR @Sex = 2)",
+                    new { queue.DepartmentID, Sex = sex }) > 0;
+                reslut.Msg = reslut.IsSuccess ? "" : "“" + queue.DepartmentName + "”没有开诊的诊室，请确认后重试！";
+            }
+            catch (Exception ex)
+            {
+                Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
+                reslut.Msg = "出错了！请联系管理员后重试！";
+            }
+            OutJson = oJson.GetJSON(reslut);
+        }
+
+        /// <summary>
+        /// 憋尿归队：憋尿中（8）的项目按客户端给出的状态回到队列
+        /// </summary>
+        public void VrineReturn(string jsonStr, string HelpStr, out string OutJson)
+        {
+            Queue queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            OutJson = OperationRecord.Execute("憋尿归队", "UPDATE Queue SET StateID = @StateID WHERE QueueID = @QueueID AND StateID = 8", new { queue.StateID, queue.QueueID }, HelpStr, queue, "憋尿归队");
+        }
+
+        /// <summary>
+        /// 指定项目的操作日志
+        /// </summary>
+        public void ZhiDingItemLog(string jsonStr, string HelpStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Log("指定项目", HelpStr, oJson.ParseFormByJson<Queue>(jsonStr), "指定项目");
+        }
+        #endregion
     }
 }

@@ -115,5 +115,54 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
 
         }
+
+        #region 项目诊室绑定
+        /// <summary>
+        /// 科室的检查项目，已绑定到该诊室的打勾（答复 List&lt;CheckUpItemModel&gt;）
+        /// </summary>
+        public void GetCheckUpItemModel(string jsonStr, out string OutJson)
+        {
+            Param param = oJson.ParseFormByJson<Param>(jsonStr);
+            try
+            {
+                OutJson = oJson.GetJSON(DB.ExecuteSql_ToList<CheckUpItemModel>("sql", @"SELECT c.ItemID, c.ItemName, c.DepID, @RoomID AS RoomID,
+                    CASE WHEN b.ItemID IS NULL THEN 0 ELSE 1 END AS ischeck
+                    FROM CheckUpItem c LEFT JOIN ItemRoomSpecialBind b ON b.ItemID = c.ItemID AND b.DepID = c.DepID AND b.RoomID = @RoomID
+                    WHERE c.DepID = @DepartmentID ORDER BY c.ItemID", new { param.RoomID, param.DepartmentID }));
+            }
+            catch (Exception ex)
+            {
+                Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
+                OutJson = oJson.GetJSON(new List<CheckUpItemModel>());
+            }
+        }
+
+        /// <summary>
+        /// 删除诊室的全部项目绑定（保存前先删，没有绑定也算成功）
+        /// </summary>
+        public void DeleteItemRoomSpecialBind(string jsonStr, out string OutJson)
+        {
+            Param param = oJson.ParseFormByJson<Param>(jsonStr);
+            Reslut reslut = new Reslut();
+            try
+            {
+                reslut.IsSuccess = DB.ExecuteSql("sql", "DELETE FROM ItemRoomSpecialBind WHERE RoomID = @RoomID AND DepID = @DepartmentID", new { param.RoomID, param.DepartmentID }) >= 0;
+            }
+            catch (Exception ex)
+            {
+                Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
+            }
+            OutJson = oJson.GetJSON(reslut);
+        }
+
+        /// <summary>
+        /// 把一个检查项目绑定到诊室
+        /// </summary>
+        public void InsertItemRoomSpecialBind(string jsonStr, out string OutJson)
+        {
+            CheckUpItemModel model = oJson.ParseFormByJson<CheckUpItemModel>(jsonStr);
+            OutJson = OperationRecord.Execute("绑定项目", "INSERT INTO ItemRoomSpecialBind (ItemID, DepID, RoomID) VALUES (@ItemID, @DepID, @RoomID)", new { model.ItemID, model.DepID, model.RoomID });
+        }
+        #endregion
     }
 }

@@ -234,5 +234,32 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 oReslut.IsSuccess = false;
             }
         }
+
+        /// <summary>
+        /// 科室的诊室（入参为科室ID本身）
+        /// </summary>
+        public void GetRoomInfoByDepID(string jsonStr, out string OutJson)
+        {
+            TReslut<Room> oReslut = new TReslut<Room>();
+            try
+            {
+                oReslut.TList.AddRange(new RoomDAL().GetRoomInfoByDepID(jsonStr));
+            }
+            catch (Exception e)
+            {
+                Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
+                oReslut.Msg = "出错了！请联系管理员后重试！";
+                oReslut.IsSuccess = false;
+            }
+            OutJson = oJson.GetJSON(oReslut);
+        }
+
+        /// <summary>
+        /// 诊室维护的操作日志
+        /// </summary>
+        public void RecordRoomLog(string jsonStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Log("记录", jsonStr);
+        }
     }
 }

@@ -402,5 +402,61 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         }
 
         #endregion
+
+        #region 客户查询
+
+        /// <summary>
+        /// 客户的全部检查项目（前台取消的也在内），带科室的抽血标识和在本队列中的位置（QueueSum）
+        /// </summary>
+        public void GetSearchQueueInfobyPatiInfoID(string jsonStr, out string OutJson)
+        {
+            OutJson = GetByPatiInfoID<SearchQueue>(jsonStr, @"SELECT q.*, d.IsDrawbllod,
+                (SELECT COUNT(1) FROM Queue w WHERE w.DepartmentID = q.DepartmentID AND ISNULL(w.RoomID, '') = ISNULL(q.RoomID, '')
+                    AND w.StateID = 1 AND ISNULL(w.IsDelete, 0) = 0 AND w.QueueOrder <= q.QueueOrder) AS QueueSum
+                FROM Queue q LEFT JOIN Department d ON d.DepartmentID = q.DepartmentID
+                WHERE q.PatiInfoID = @PatiInfoID AND (ISNULL(q.IsDelete, 0) = 0 OR q.Note = N'前台取消') ORDER BY q.QueueOrder");
+        }
+
+        /// <summary>
+        /// 客户的排队信息
+        /// </summary>
+        public void GetQueuebyPatiInfoID(string jsonStr, out string OutJson)
+        {
+            OutJson = GetByPatiInfoID<Queue>(jsonStr, "SELECT * FROM Queue WHERE PatiInfoID = @PatiInfoID AND ISNULL(IsDelete, 0) = 0 ORDER BY QueueOrder");
+        }
+
+        /// <summary>
+        /// 诊结的操作日志（HelpModel.OperationDescribe 说明客户的下一项检查）
+        /// </summary>
+        public void TreatmentEndLog(string jsonStr, string HelpStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Log("记录", HelpStr, oJson.ParseFormByJson<Queue>(jsonStr), OperationType.EndTreatment.ToString());
+        }
+
+        /// <summary>
+        /// 憋尿：该项目暂离队列（8），由憋尿归队回到队列
+        /// </summary>
+        public void HoldBackUrine(string jsonStr, out string OutJson)
+        {
+            OutJson = OperationRecord.Execute("憋尿", "UPDATE Queue SET StateID = 8 WHERE QueueID = @QueueID", new { oJson.ParseFormByJson<Queue>(jsonStr).QueueID });
+        }
+
+        private string GetByPatiInfoID<T>(string jsonStr, string sql)
+        {
+            TReslut<T> reslut = new TReslut<T>();
+            try
+            {
+                reslut.TList.AddRange(DB.ExecuteSql_ToList<T>("sql", sql, new { oJson.ParseFormByJson<Param>(jsonStr).PatiInfoID }));
+            }
+            catch (Exception ex)
+            {
+                Log.Error(typeof(T).Name + "():" + ex.ToString());
+                reslut.IsSuccess = false;
+                reslut.Msg = "获取客户的检查项目失败，请联系管理员后重试！";
+            }
+            return oJson.GetJSON<TReslut<T>>(reslut);
+        }
+
+        #endregion
     }
 }
