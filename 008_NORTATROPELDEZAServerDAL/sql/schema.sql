@@ -3,7 +3,8 @@
 -- (table name = model class name, key = the model's [Description("Primary:...")]); the stored
 -- procedures that the DAL EXECs, each one query over its parameters; the Configs rows that the code
 -- reads. No patients or staff. Tables made by the code at run time (Queue_History, LogInfo_base and
--- LogInfo_yyyyMM, QueueLogInfo_yyyyMM[dd] from QueueLogInfo_base, the Web* sync tables) are not here.
+-- LogInfo_yyyyMM, QueueLogInfo_yyyyMM[dd] from QueueLogInfo_base, StatisticalQueue_yyyyMM from
+-- StatisticalQueue_base, the Web* sync tables) are not here.
 -- Batches are separated by GO lines.
 
 CREATE TABLE Queue (
@@ -83,7 +84,10 @@ CREATE TABLE Employee (
     DoctorPosition NVARCHAR(200),
     DoctorCompany NVARCHAR(200),
     doctorJob NVARCHAR(200),
-    Profession NVARCHAR(200)
+    Profession NVARCHAR(200),
+    DoctorNameEn NVARCHAR(200),
+    DepartmentNameEn NVARCHAR(200),
+    DoctorTitleEn NVARCHAR(200)
 );
 
 CREATE TABLE Department (
@@ -132,7 +136,8 @@ CREATE TABLE Room (
     LEDRoomNo NVARCHAR(200),
     RoomIntroduction NVARCHAR(MAX),
     CallItem INT,
-    RoomRowno NVARCHAR(50)
+    RoomRowno NVARCHAR(50),
+    RoomNameEn NVARCHAR(200)
 );
 
 CREATE TABLE MTerminal (
@@ -170,7 +175,8 @@ CREATE TABLE MRoom (
     RefreshTime DATETIME,
     IsTreatmentValid INT,
     IsBind INT,
-    StopFlag INT
+    StopFlag INT,
+    IP NVARCHAR(50)
 );
 
 CREATE TABLE TreatmentResource (
@@ -571,6 +577,65 @@ CREATE TABLE CallQueue (
     Note NVARCHAR(200),
     BK1 NVARCHAR(200)
 );
+
+CREATE TABLE SuperColseRoom (
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    StateID INT,
+    Note NVARCHAR(200)
+);
+
+CREATE TABLE QueueSign (
+    SerialNumber NVARCHAR(50) PRIMARY KEY,
+    SystolicPressure NVARCHAR(50),
+    DiastolicPressure NVARCHAR(50),
+    Pulse NVARCHAR(50),
+    AxillaryTemperature NVARCHAR(50),
+    OralTemperature NVARCHAR(50),
+    FrontalTemperature NVARCHAR(50),
+    Temperature NVARCHAR(50)
+);
+
+CREATE TABLE InterfaceLog (
+    ID NVARCHAR(50) PRIMARY KEY,
+    InputParam NVARCHAR(MAX),
+    OutPram NVARCHAR(MAX),
+    bigingTime NVARCHAR(50),
+    Msg NVARCHAR(MAX),
+    SerialNumber NVARCHAR(200),
+    InvokingLog NVARCHAR(MAX),
+    IsSuccess NVARCHAR(50)
+);
+
+CREATE TABLE StatisticalQueue_base (
+    ID NVARCHAR(50),
+    QueuePatiInfoID NVARCHAR(200),
+    PatiInfoName NVARCHAR(200),
+    SerialNumber NVARCHAR(200),
+    QueueOrderType NVARCHAR(200),
+    DepartmentID NVARCHAR(200),
+    DepartmentName NVARCHAR(200),
+    RoomID NVARCHAR(200),
+    RoomName NVARCHAR(200),
+    DoctorID NVARCHAR(200),
+    DoctorName NVARCHAR(200),
+    CheckInTime DATETIME,
+    PassNumberTime DATETIME,
+    ReferralTime DATETIME,
+    ReturnVisitTime DATETIME,
+    RecordingTime DATETIME,
+    EndTime DATETIME,
+    CallTime DATETIME,
+    QueueOperationType NVARCHAR(200),
+    WaitingTime INT,
+    WaitingTimeShow NVARCHAR(200),
+    VisitTime INT,
+    VisitTimeShow NVARCHAR(200)
+);
 GO
 
 -- Doctors as the login reads them: the staff rows with their department.
@@ -735,6 +800,21 @@ JOIN Queue q ON q.DepartmentID = mt.DepartmentID AND (ISNULL(mt.AddressID, '') =
 WHERE q.IsDelete = 0 AND q.ValidDate = CONVERT(VARCHAR(10), GETDATE(), 120)
 GO
 
+-- The same rows as the integrated screens group them: ModelID -1 for the department's shared queue
+-- (IsOrdinary 1), else the room's mode (1 by doctor, 2 by room).
+CREATE VIEW V_DeviceQueueData AS
+SELECT q.DeviceId, q.DepartmentID AS DeptId, q.DepartmentName AS DeptName, q.DoctorName AS DocName, q.RoomName,
+       CAST(q.EmergencyLevel AS NVARCHAR(10)) AS Priority, q.RoomID AS ColId,
+       CASE WHEN q.IsOrdinary = 1 THEN '-1' ELSE CAST(r.ModelID AS NVARCHAR(10)) END AS ModelID,
+       CAST(q.IsOrdinary AS NVARCHAR(10)) AS IsOrdinary, q.StateID, q.DoctorID, q.RoomID, q.CallDoctorID, q.CallRoomID,
+       r.RoomNameEn, e.DoctorTitle, q.CheckInTime, q.PatiInfoID, q.PatiInfoName, q.PrintQueueNO, q.QueueNO, q.SourceID,
+       q.QueueOrderType, ROW_NUMBER() OVER (PARTITION BY q.DeviceId ORDER BY q.DepartmentID, q.StateID DESC, q.EmergencyLevel DESC, q.QueueNO) AS Seq
+FROM V_DeviceQueue q
+LEFT JOIN Room r ON r.RoomID = q.RoomID
+LEFT JOIN Employee e ON e.DoctorID = q.DoctorID AND e.DepartmentID = q.DepartmentID
+WHERE q.StateID IN (1, 2, 5)
+GO
+
 -- Stored procedures: each one query over its parameters, with the columns its caller maps.
 CREATE PROCEDURE sp_GetMaxPrintQueueNo @DepID NVARCHAR(50)
 AS
@@ -754,15 +834,15 @@ SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdZH @DeviceId NVARCHAR(50)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdYJZH @DeviceId NVARCHAR(50)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId AND QueueOrderType = 'B' ORDER BY Seq
 GO
 CREATE PROCEDURE sp_AbsGetQueueInfoByDeviceIdZHByDeptID @DeviceId NVARCHAR(50), @Depts NVARCHAR(MAX)
 AS
-SELECT * FROM V_DeviceRoomQueue WHERE DeviceId = @DeviceId AND CHARINDEX(',' + DeptId + ',', ',' + @Depts + ',') > 0 ORDER BY Seq
+SELECT * FROM V_DeviceQueueData WHERE DeviceId = @DeviceId AND CHARINDEX(',' + DeptId + ',', ',' + @Depts + ',') > 0 ORDER BY Seq
 GO
 CREATE PROCEDURE sp_GetQueueInfoByDeviceId @DeviceId NVARCHAR(50)
 AS
