@@ -106,7 +106,7 @@ CREATE TABLE Department (
     DepartIntroduction NVARCHAR(MAX),
     DepartmentType NVARCHAR(200),
     Note NVARCHAR(200),
-    DepartmentNo NVARCHAR(50)
+    DepartmentNo INT DEFAULT 0
 );
 
 CREATE TABLE Room (

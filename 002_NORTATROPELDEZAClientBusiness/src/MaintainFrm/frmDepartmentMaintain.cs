@@ -444,6 +444,10 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
             Employee emp = new Employee();
             OperationEmployeeList = new List<Employee>();
 
+            // The update finds the row by ID (Employee's key) and keeps the person's department.
+            emp.ID = int.Parse(dgvEmployee.CurrentRow.Cells["ColEmployeeID"].Value.ToString());
+            emp.DepartmentID = dgvEmployee.CurrentRow.Cells["ColDepartmentID"].Value == null ? "" : dgvEmployee.CurrentRow.Cells["ColDepartmentID"].Value.ToString();
+            emp.DepartmentName = dgvEmployee.CurrentRow.Cells["ColDepartmentName"].Value == null ? "" : dgvEmployee.CurrentRow.Cells["ColDepartmentName"].Value.ToString();
             emp.DoctorID = dgvEmployee.CurrentRow.Cells["ColDoctorID"].Value == null ? "" : dgvEmployee.CurrentRow.Cells["ColDoctorID"].Value.ToString();
             emp.DoctorName = dgvEmployee.CurrentRow.Cells["ColDoctorName"].Value == null ? "" : dgvEmployee.CurrentRow.Cells["ColDoctorName"].Value.ToString();
             emp.DoctorSex = dgvEmployee.CurrentRow.Cells["ColDoctorSex"].Value == null ? "" : dgvEmployee.CurrentRow.Cells["ColDoctorSex"].Value.ToString();
