@@ -2205,7 +2205,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
         }
 
         /// <summary>
-        /// 项目所在科室是否有接收该客户性别的开诊诊室（StopFlag 0 开诊；SexFlag 0 男，1 女，2 男女）
+        /// 项目所在科室是否有接收该客户性别的开诊诊室（StopFlag 0 开诊；SexFlag 0 男，1 女，2 或未填 男女）
         /// </summary>
         public void GetRoomOpenStateByDepIDandSex(string jsonStr, out string OutJson)
         {
@@ -2214,7 +2214,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             try
             {
                 int sex = queue.PatiSex == "男" ? 0 : queue.PatiSex == "女" ? 1 : 2;
-                reslut.IsSuccess = DB.ExecuteSql_First<int>("sql", "SELECT COUNT(1) FROM Room WHERE DepartmentID = @DepartmentID AND StopFlag = 0 AND (SexFlag = 2 OR SexFlag = @Sex OR @Sex = 2)",
+                reslut.IsSuccess = DB.ExecuteSql_First<int>("sql", "SELECT COUNT(1) FROM Room WHERE DepartmentID = @DepartmentID AND ISNULL(StopFlag, 0) = 0 AND (ISNULL(SexFlag, 2) = 2 OR SexFlag = @Sex OR @Sex = 2)",
                     new { queue.DepartmentID, Sex = sex }) > 0;
                 reslut.Msg = reslut.IsSuccess ? "" : "“" + queue.DepartmentName + "”没有开诊的诊室，请确认后重试！";
             }

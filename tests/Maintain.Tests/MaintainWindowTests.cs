@@ -135,6 +135,8 @@ namespace Maintain.Tests
                 var tree = Get<TreeView>(form, "tvConfigList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Tag.ToString() == jumpText.ID.ToString());
                 Handler(form, "btnAddDepConfig_Click");
+                // Picked from the list as a user does (the add button has emptied its text).
+                Get<ComboBox>(form, "txtDep").SelectedIndex = -1;
                 Get<ComboBox>(form, "txtDep").SelectedValue = dept;
                 Get<Control>(form, "txtParamValue").Text = "";
                 Handler(form, "btnSave_Click");

@@ -410,7 +410,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         /// </summary>
         public void GetSearchQueueInfobyPatiInfoID(string jsonStr, out string OutJson)
         {
-            OutJson = GetByPatiInfoID<SearchQueue>(jsonStr, @"SELECT q.*, d.IsDrawbllod,
+            OutJson = GetByPatiInfoID<SearchQueue>(jsonStr, @"SELECT q.*, ISNULL(d.IsDrawbllod, 0) AS IsDrawbllod,
                 (SELECT COUNT(1) FROM Queue w WHERE w.DepartmentID = q.DepartmentID AND ISNULL(w.RoomID, '') = ISNULL(q.RoomID, '')
                     AND w.StateID = 1 AND ISNULL(w.IsDelete, 0) = 0 AND w.QueueOrder <= q.QueueOrder) AS QueueSum
                 FROM Queue q LEFT JOIN Department d ON d.DepartmentID = q.DepartmentID
