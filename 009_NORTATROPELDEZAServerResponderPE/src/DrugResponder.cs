@@ -8,7 +8,6 @@ using NORTATRO.PELDEZA.Server.Common;
 using RendaDex.Media.Model.Web;
 using NORTATRO.PELDEZA.Server.DAL;
 using NORTATRO.PELDEZA.Server.Responder.Base.Responder;
-using EPatientStatus = NORTATRO.PELDEZA.Server.Responder.Base.Responder.EPatientStatus;
 using NORTATRO.Model.Exchange.QueueData.StyleF;
 using RendaDex.Media.Web.BehindCode.Utility;
 using Patient = NORTATRO.Model.Exchange.QueueData.StyleF.Patient;
