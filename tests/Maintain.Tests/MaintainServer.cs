@@ -91,7 +91,7 @@ namespace Maintain.Tests
 
     /// <summary>
     /// Answers the modal windows that a handler opens: a message box is recorded and confirmed (OK); a window of
-    /// a type given to On is handed to the test, after the opening handler has gone back to the window's loop.
+    /// a type given to On is handed to the test, after the opening handler has gone back to the window's loop, and closed after.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -109,7 +109,13 @@ namespace Maintain.Tests
                     Action<Form> fill;
                     if (fillers.TryGetValue(form.GetType(), out fill))
                     {
-                        form.BeginInvoke(fill, form);
+                        // A failure shows among the messages; the window is closed in any case.
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try { fill(form); }
+                            catch (Exception ex) { Messages.Add(ex.ToString()); }
+                            finally { if (form.Visible) form.Close(); }
+                        }));
                         continue;
                     }
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

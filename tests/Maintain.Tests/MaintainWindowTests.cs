@@ -39,7 +39,6 @@ namespace Maintain.Tests
             Handler(input, "btnOK_Click");
             Get<Control>(input, required).Text = value;
             Handler(input, "btnOK_Click");
-            if (input.Visible) input.Close();
         }
 
         [Fact]
@@ -77,24 +76,29 @@ namespace Maintain.Tests
         }
 
         [Fact]
-        public void RoomMaintain_AddsEditsAndDeletesARoomOfTheDepartment()
+        public void RoomMaintain_OpenedForTheDepartment_AddsEditsAndDeletesARoom()
         {
             string room, dept = NewDepartmentWithRoom(out room), added = "R" + NewId();
+            var seen = new List<object>();
             using (var dialogs = new Dialogs())
-            using (var form = new frmRoomMaintain())
+            using (var form = new frmDepartmentMaintain())
             {
-                dialogs.On<frmInputRoomMaintain>(d => { Get<Control>(d, "txtRoomID").Text = added; Fill(d, "txtRoomName", d.IsChange ? "改名诊室" : "新诊室"); });
-                // As frmDepartmentMaintain's room button opens it.
-                form.OperationDepartmentList = new DepartmentMaintainBFL().GetDeptList().Where(a => a.DepartmentID == dept).ToList();
+                dialogs.On<frmInputRoomMaintain>(d => { Get<Control>(d, "txtRoomID").Text = added; Fill(d, "txtRoomName", d.IsChange ? "改名诊室" : "新诊室"); })
+                    .On<frmRoomMaintain>(r =>
+                    {
+                        var rooms = Get<DataGridView>(r, "dgRoomList");
+                        seen.Add(Has(rooms, "ColRoomID", room));
+                        Handler(r, "btnAddRoom_Click");
+                        Select(rooms, "ColRoomID", added);
+                        Handler(r, "btnChangeRoom_Click");
+                        seen.Add(rooms.Rows[Select(rooms, "ColRoomID", added)].Cells["ColRoomName"].Value);
+                        Handler(r, "btnDeleteRoom_Click");
+                        seen.Add(Has(rooms, "ColRoomID", added));
+                    });
                 form.Show();
-                var rooms = Get<DataGridView>(form, "dgRoomList");
-                Assert.True(Has(rooms, "ColRoomID", room));
-                Handler(form, "btnAddRoom_Click");
-                Select(rooms, "ColRoomID", added);
-                Handler(form, "btnChangeRoom_Click");
-                Assert.Equal("改名诊室", rooms.Rows[Select(rooms, "ColRoomID", added)].Cells["ColRoomName"].Value);
-                Handler(form, "btnDeleteRoom_Click");
-                Assert.False(Has(rooms, "ColRoomID", added));
+                Select(Get<DataGridView>(form, "dgvDepartment"), "ColDeptID", dept);
+                Handler(form, "btnRoom_Click");
+                Assert.Equal(new object[] { true, "改名诊室", false }, seen);
                 Assert.Equal(new[] { "科室、诊室编号和诊室名称不能为空！", "新增诊室成功！", "科室、诊室编号和诊室名称不能为空！", "更新诊室成功！",
                     "请确认将“改名诊室”进行删除？", "删除诊室成功！" }, dialogs.Messages);
             }
