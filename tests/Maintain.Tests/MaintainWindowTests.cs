@@ -27,7 +27,7 @@ namespace Maintain.Tests
             string dept = "D" + NewId();
             roomId = "R" + NewId();
             Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { new Department { DepartmentID = dept, DepartmentName = "科" + dept, DepartmentType = "2" } }).IsSuccess);
-            Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { new Room { RoomID = roomId, RoomName = "室" + roomId, DepartmentID = dept, DepartmentName = "科" + dept, RoomNo = 1, SexFlag = 2 } }).IsSuccess);
+            Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { new Room { RoomID = roomId, RoomName = "室" + roomId, DepartmentID = dept, DepartmentName = "科" + dept, RoomNo = 1, SexFlag = 2, StopFlag = 0 } }).IsSuccess);
             return dept;
         }
 
@@ -179,6 +179,24 @@ namespace Maintain.Tests
                     Assert.Equal("请检查未分配的诊室是否开诊并接收系统分配！", Get<Control>(form, "lblNext").Text);
                 }
                 Assert.Equal(new[] { "当前没有可操作的客户！", "确认取消“张三”的“彩超”检查？" }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void SearchQueue_ReturnsAPassedItemOnlyToARoomOpenToTheClientsSex()
+        {
+            string room, dept = NewDepartmentWithRoom(out room), pati = "P" + NewId();
+            Sql("UPDATE Room SET SexFlag = 1 WHERE RoomID = @Room", new { Room = room });
+            Sql(@"INSERT INTO Queue (QueueID, PatiInfoID, PatiInfoName, PatiSex, SerialNumber, DepartmentID, DepartmentName, RoomID, StateID, QueueOrder, IsDelete)
+                  VALUES (@Id, @Pati, N'张三', N'男', @Id, @Dept, N'妇科', @Room, 2, 1, 0)", new { Id = NewId(), Pati = pati, Dept = dept, Room = room });
+            using (var dialogs = new Dialogs())
+            using (var form = new frmSearchQueue { PatiInfoID = pati })
+            {
+                form.searchQueueList = new DoctorBFL().GetSearchQueueInfobyPatiInfoID(new Param { PatiInfoID = pati });
+                form.Show();
+                Get<DataGridView>(form, "dgvSearchQueue").Rows[0].Selected = true;
+                Handler(form, "btnPassRetrun_Click");
+                Assert.Equal(new[] { "确认将“张三”的“妇科”进行过号归队？", "“妇科”没有开诊的诊室，请确认后重试！" }, dialogs.Messages);
             }
         }
 
