@@ -7,33 +7,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.Common;
-using NORTATRO.PELDEZA.Client.HttpUtil;
-using NORTATRO.PELDEZA.Model.BSModel;
-using NORTATRO.PELDEZA.Model.Common.PublicData;
 using NORTATRO.PELDEZA.Client.BFL;
-using NORTATRO.PELDEZA.Client.BFL.Control;
 using NORTATRO.PELDEZA.Model;
-using NORTATRO.PELDEZA.Client.Business.Business.Common;
-using NORTATRO.PELDEZA.Client.Common.Common;
-using NORTATRO.PELDEZA.Client.Common.Machine;
 using NORTATRO.PELDEZA.Drive;
-using NORTATRO.PELDEZA.Drive.LEDScreen;
-using NORTATRO.PELDEZA.Client.Common.PrintQueueNo;
-using NORTATRO.PELDEZA.Drive.EquipmentInfo;
-using NORTATRO.PELDEZA.Model.Common;
-using NORTATRO.PELDEZA.Model.BSModel.WSPageModel;
-using DevComponents.DotNetBar.SuperGrid;
-using NORTATRO.PELDEZA.Client.Common.OptionParam;
-using NORTATRO.PELDEZA.Model.BSModel.QueueManager;
-using NORTATRO.PELDEZA.Model.RetModel;
-using DevComponents.Editors;
-using NORTATRO.PELDEZA.Drive.SocketUtils;
-using NORTATRO.PELDEZA.Drive.ReadMagCardEquipment.ChineseReadCard;
-using NORTATRO.PELDEZA.Model.Common.ModelByHand;
-
-#if CSY
-using NORTATRO.PELDEZA.Client.Common.AloneModel.MedicalbankFace;
-#endif
 
 #endregion
 
