@@ -37,6 +37,7 @@ namespace Nurse.Tests
         {
             Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { new Department { DepartmentID = dep, DepartmentName = "护" + dep, DepartmentType = "2" } }).IsSuccess);
             Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { NewRoom(room1, "一诊室", 1), NewRoom(room2, "二诊室", 2) }).IsSuccess);
+            Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { new Employee { DoctorID = nurseId, DoctorName = "护士" + nurseId, DepartmentID = dep, DepartmentName = "护" + dep, EmployeeType = "02", Password = "1" } }).IsSuccess);
             // manual entry without the card number (IsPayByCard 0) for this department
             Assert.True(new ConfigsBFL().InsertDepConfig(new Configs { ParamCode = "0200011", ParamValue = "0", StopFlag = 0, DepartmentID = dep }).IsSuccess);
             Assert.True(new NurseRoomBFL().InsertMNurse(new Param { EmployeeID = nurseId, DepartmentID = dep, DepartmentType = 2 }).IsSuccess);
@@ -259,6 +260,7 @@ namespace Nurse.Tests
                 Field<ComboBox>(input, "txtCardType").Text = "专家号";
                 Field<ComboBox>(input, "txtQueueType").Text = "指定诊室";
                 Field<ComboBox>(input, "txtRoom").SelectedValue = room2;
+                Field<TextBox>(input, "txtItem").Text = "内科";
                 input.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(input, new object[] { null, EventArgs.Empty });
                 input.Close();
             });
