@@ -5,7 +5,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
     /// <summary>
     /// PELDEZAResponder.ashx: hands the display screens' and terminals' requests (responderID, action, …) to PELDEZAResponder.
     /// </summary>
-    public class PELDEZAResponderHandler : IHttpHandler
+    public class PELDEZAResponderHandler : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         public bool IsReusable
         {

@@ -253,17 +253,17 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     if (param.ModelID == 1)//特诊医生
                     {
                         results.TList.AddRange(
-                             oQueueDAL.GetQueueByDoctorID2(param.DoctorID, param.DepartmentID));
+                             oQueueDAL.GetQueueByDoctorID(param.DoctorID, param.DepartmentID));
                     }
                     else if (param.ModelID == 2)//诊室
                     {
                         results.TList.AddRange(
-                            oQueueDAL.GetQueueByRoomID2(
+                            oQueueDAL.GetQueueByRoomID(
                             param.RoomID, param.DepartmentID));
                     }
                     else if (param.ModelID == 4)//科室
                     {
-                        results.TList.AddRange(oQueueDAL.GetNoQueueByDepId2(
+                        results.TList.AddRange(oQueueDAL.GetNoQueueByDepId(
                              param.DepartmentID));
                     }
                 }
@@ -271,15 +271,15 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 {
                     if (param.ModelID == 5)//男
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID).Where(a => a.PatiSex == "男").ToList());
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID).Where(a => a.PatiSex == "男").ToList());
                     }
                     else if (param.ModelID == 6)//女
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID).Where(a => a.PatiSex == "女").ToList());
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID).Where(a => a.PatiSex == "女").ToList());
                     }
                     else//科室接待
                     {
-                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId2(param.DepartmentID));
+                        results.TList.AddRange(oQueueDAL.GetOrdinaryQueueByDepId(param.DepartmentID));
                     }
                 }
             }
@@ -402,6 +402,15 @@ namespace NORTATRO.PELDEZA.Server.BLL
         #endregion 查询
 
         #region 操作
+        /// <summary>
+        /// 护士站—报到（客户端不带操作记录：以队列行作记录）
+        /// </summary>
+        public void HNuresCheckIn(string jsonStr, out string OutJson)
+        {
+            var queue = oJson.ParseFormByJson<Queue>(jsonStr);
+            CheckIn(jsonStr, oJson.GetJSON<HelpModel>(DoctorHelpBLL.QueueLog(queue, new HelpModel(), OperationType.Check)), out OutJson);
+        }
+
         /// <summary>
         /// 护士站—报到
         /// </summary>
