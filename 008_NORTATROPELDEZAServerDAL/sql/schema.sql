@@ -57,7 +57,9 @@ CREATE TABLE Queue (
     Times NVARCHAR(200),
     EmergencyRecord NVARCHAR(200),
     ExaminationItemName NVARCHAR(200),
-    DoctorName NVARCHAR(200)
+    DoctorName NVARCHAR(200),
+    PatiCardNo NVARCHAR(200),
+    PatiMediCardNo NVARCHAR(200)
 );
 
 CREATE TABLE Employee (
@@ -633,6 +635,9 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('0100010', '01', N'QueueDataSettings', N'{}', N'{}', 0, '', ''),
 ('0200000', '02', N'医生站、护士站、登录', N'', N'', 0, '', ''),
 ('0200007', '02', N'IsSexDiscrimination', N'0', N'0', 0, '', ''),
+('0200008', '02', N'RefreshInterval', N'10', N'10', 0, '', ''),
+('0200010', '02', N'LoginFrm', N'0', N'0', 0, '', ''),
+('0200011', '02', N'IsPayByCard', N'0', N'0', 0, '', ''),
 ('0200014', '02', N'NurseJumpBtnTxt', N'插队', N'插队', 0, '', ''),
 ('0200023', '02', N'LoginDoctorFrm', N'', N'', 0, '', ''),
 ('0200024', '02', N'loginClose', N'0', N'0', 0, '', ''),
@@ -665,6 +670,8 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('1100017', '11', N'IncreasePriority', N'0', N'0', 0, '', ''),
 ('1100019', '11', N'CheckInBeforeDay', N'0', N'0', 0, '', ''),
 ('1100020', '11', N'IsOpenCardViewCheckIn', N'0', N'0', 0, '', ''),
+('1100022', '11', N'QueueInputPrint', N'0', N'0', 0, '', ''),
+('1100023', '11', N'CheckInPrint', N'0', N'0', 0, '', ''),
 ('1100024', '11', N'AndroidCheckInLimitation', N'', N'', 0, '', ''),
 ('1100025', '11', N'CheckInFirstRegistration', N'', N'', 0, '', ''),
 ('1100026', '11', N'CheckInSecondRegistration', N'', N'', 0, '', ''),

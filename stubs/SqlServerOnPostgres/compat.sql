@@ -44,6 +44,8 @@ CREATE OR REPLACE FUNCTION tsql_char(timestamp, int) RETURNS text LANGUAGE sql I
   SELECT to_char($1, CASE $2 WHEN 23 THEN 'YYYY-MM-DD' WHEN 111 THEN 'YYYY/MM/DD' WHEN 112 THEN 'YYYYMMDD' WHEN 102 THEN 'YYYY.MM.DD'
     WHEN 8 THEN 'HH24:MI:SS' WHEN 108 THEN 'HH24:MI:SS' WHEN 121 THEN 'YYYY-MM-DD HH24:MI:SS.MS' WHEN 21 THEN 'YYYY-MM-DD HH24:MI:SS.MS'
     WHEN 126 THEN 'YYYY-MM-DD"T"HH24:MI:SS.MS' ELSE 'YYYY-MM-DD HH24:MI:SS' END) $$;
+-- A string keeps its text whatever the style, as in SQL Server (a queue row's CheckInTime may hold 'HH:mm:ss').
+CREATE OR REPLACE FUNCTION tsql_char(text, int) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT $1';
 
 -- String + string, and datetime ± days.
 CREATE OR REPLACE FUNCTION tsql_add_days(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT $1 + $2 * interval ''1 day''';

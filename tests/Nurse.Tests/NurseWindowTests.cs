@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.BFL;
@@ -13,33 +16,59 @@ using Xunit;
 namespace Nurse.Tests
 {
     /// <summary>
-    /// The nurse station driven through its own handlers against the running server (bash server.sh start).
+    /// The nurse station driven through its own handlers against the server.
     /// Each test makes a department of its own with two rooms, binds a new nurse to it and queues
     /// today's patients there through the client's calls.
     /// </summary>
-    public class NurseWindowTests : IDisposable
+    public class NurseWindowTests : IDisposable, IClassFixture<NurseWindowTests.Server>
     {
+        /// <summary>
+        /// 009's web application served by the IIS stand-in (stubs/WebHost) on a free port, on the databases that db.sh made;
+        /// the client's proxies point at it (under the test host they read no URL setting of this assembly).
+        /// </summary>
+        public class Server : IDisposable
+        {
+            readonly Process host;
+
+            public Server()
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
+                listener.Stop();
+                string repo = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(repo, "server.sh")))
+                {
+                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
+                }
+                host = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" /Services {2}", Path.Combine(repo, "stubs/WebHost/bin/Debug/net48/WebHost.exe"),
+                    Path.Combine(repo, "009_NORTATROPELDEZAServerResponderPE/web"), url)) { UseShellExecute = false });
+                Type settings = typeof(NurseBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings");
+                var current = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
+                current["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = url + "Services/PELDEZAService.asmx";
+                for (int i = 0; ; i++)
+                {
+                    try { new WebClient().DownloadString(url + "Services/PELDEZAService.asmx"); break; }
+                    catch (WebException) when (i < 120) { System.Threading.Thread.Sleep(500); }
+                }
+            }
+
+            public void Dispose()
+            {
+                host.Kill();
+            }
+        }
+
         readonly string dep = NewId(), room1 = NewId(), room2 = NewId(), nurseId = NewId();
         readonly NORTATRO.PELDEZA.Client.Business.Nurse nurse;
 
         static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 10); }
-
-        static NurseWindowTests()
-        {
-            // Under the test host the proxies' URL setting is not read from this assembly's configuration:
-            // point it at the client's "url" as the program's own configuration does.
-            Type settings = typeof(NurseBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings");
-            var current = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
-            current["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = System.Configuration.ConfigurationManager.AppSettings["url"];
-        }
 
         public NurseWindowTests()
         {
             Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { new Department { DepartmentID = dep, DepartmentName = "护" + dep, DepartmentType = "2" } }).IsSuccess);
             Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { NewRoom(room1, "一诊室", 1), NewRoom(room2, "二诊室", 2) }).IsSuccess);
             Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { new Employee { DoctorID = nurseId, DoctorName = "护士" + nurseId, DepartmentID = dep, DepartmentName = "护" + dep, EmployeeType = "02", Password = "1" } }).IsSuccess);
-            // manual entry without the card number (IsPayByCard 0) for this department
-            Assert.True(new ConfigsBFL().InsertDepConfig(new Configs { ParamCode = "0200011", ParamValue = "0", StopFlag = 0, DepartmentID = dep }).IsSuccess);
             Assert.True(new NurseRoomBFL().InsertMNurse(new Param { EmployeeID = nurseId, DepartmentID = dep, DepartmentType = 2 }).IsSuccess);
             Config.LoginID = nurseId;
             Config.LoginName = "护士" + nurseId;
@@ -92,7 +121,7 @@ namespace Nurse.Tests
 
         T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o); }
 
-        /// <summary>Clicks a handler; each window it opens goes to the next step, message boxes are answered OK and their texts returned.</summary>
+        /// <summary>Clicks a handler; each window it opens goes to the next step and is closed after it, message boxes are answered OK and their texts returned.</summary>
         List<string> Click(object form, string handler, params Action<Form>[] steps)
         {
             var messages = new List<string>();
@@ -112,7 +141,11 @@ namespace Nurse.Tests
                         else
                         {
                             Action<Form> step = pending.Dequeue();
-                            f.BeginInvoke(new Action(() => step(f)));
+                            f.BeginInvoke(new Action(() =>
+                            {
+                                step(f);
+                                f.Close();
+                            }));
                         }
                     }
                 };
@@ -262,7 +295,6 @@ namespace Nurse.Tests
                 Field<ComboBox>(input, "txtRoom").SelectedValue = room2;
                 Field<TextBox>(input, "txtItem").Text = "内科";
                 input.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(input, new object[] { null, EventArgs.Empty });
-                input.Close();
             });
             Assert.Contains("添加成功！", messages);
             SelectDepartment();
