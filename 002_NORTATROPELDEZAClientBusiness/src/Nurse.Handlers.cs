@@ -12,7 +12,6 @@ using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.BLL;
-using NORTATRO.PELDEZA.Model.Call;
 using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
 using NORTATRO.PELDEZA.Model.View;
@@ -450,12 +449,19 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
-        /// 报到：打印凭条（参数 1100023）
+        /// 报到：打印凭条（参数 1100023）；未分配诊室、医生的专家号在科室不自动分配时（参数 1100009）先选择诊室，如刷卡窗口
         /// </summary>
         private void btnCheckIn_Click(object sender, EventArgs e)
         {
             DoSelected(OperationType.报到, (q, h) =>
             {
+                if (q.IsOrdinary == 0 && q.DoctorID == null && q.RoomID == null && Config.CheckInIsDistributionQueue(q.DepartmentID) == 0)
+                {
+                    frmDispens frm = new frmDispens { opType = OperationType.报到 };
+                    frm.queueList.Add(q);
+                    frm.ShowDialog(this);
+                    return new Reslut { IsSuccess = true };
+                }
                 Reslut res = oNBfl.CheckIn(q, h);
                 if (res.IsSuccess && oCBfl.GetConfigIntValue("1100023", "") == 1)
                 {
