@@ -140,15 +140,14 @@ namespace NORTATRO.PELDEZA.Client.Business
         {
             if (tvDoctorList.SelectedNode != null)
             {
-                tvDoctorList.SelectedNode.BackColor = Color.Empty;
                 tvDoctorList.SelectedNode.ForeColor = Color.Empty;
             }
         }
 
         private void tvDoctorList_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            e.Node.BackColor = SystemColors.Highlight;
-            e.Node.ForeColor = SystemColors.HighlightText;
+            // 选中的出诊在树失去焦点后仍可辨认
+            e.Node.ForeColor = SystemColors.Highlight;
             SelectTreeNodeVisitInfo = (V_DoctorVisitInfo)e.Node.Tag;
             SelectTreeNodeName = e.Node.Text;
             SelectTreeNodeLevel = e.Node.Level == 0 ? 1 : SelectTreeNodeVisitInfo.ModelID == 2 ? 2 : SelectTreeNodeVisitInfo.ModelID == 1 ? 3 : 1;
