@@ -66,7 +66,11 @@ namespace NORTATRO.PELDEZA.Client.Business
             {
                 try
                 {
-                    RefreshQueue();
+                    // 批量报到勾选时不刷新，以免勾选丢失
+                    if (IsBatchCheck)
+                    {
+                        RefreshQueue();
+                    }
                 }
                 catch (Exception ex)
                 {
