@@ -537,10 +537,10 @@ namespace NORTATRO.PELDEZA.Client.Business
         {
             DoSelected(OperationType.Jump, (q, h) =>
             {
+                // GetQueueQosition: the patient's place among the waiting (1 = next)
                 int position = Convert.ToInt32(oJBfl.GetQueueQosition(q));
-                h.OperationBeforeQueueNo = position;
-                h.OperationAfterQueueNo = Math.Max(position - 1, 1);
-                return oJBfl.Jump(new TParam<Queue> { t = q, JumpSum = h.OperationAfterQueueNo.Value, SourceID = q.SourceID }, h);
+                h.OperationBeforeQueueNo = q.QueueNO;
+                return oJBfl.Jump(new TParam<Queue> { t = q, JumpSum = Math.Max(position - 1, 1), SourceID = q.SourceID }, h);
             }, (int)QueueState.CheckIn);
         }
 
