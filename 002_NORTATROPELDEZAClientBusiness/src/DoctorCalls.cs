@@ -273,8 +273,16 @@ namespace NORTATRO.PELDEZA.Client.Business
         /// </summary>
         internal void OpenVisit()
         {
+            oDBfl.OpenVisit(VisitQueue());
+        }
+
+        /// <summary>
+        /// 开诊、停诊的队列：按医生排队时为本医生，否则为本诊室
+        /// </summary>
+        internal static Queue VisitQueue()
+        {
             bool byDoctor = Config.ShowQueueModel == (int)Config.QueueModel.Doctor;
-            oDBfl.OpenVisit(new Queue
+            return new Queue
             {
                 DepartmentID = Config.LoginDepID,
                 DepartmentName = Config.LoginDepName,
@@ -284,7 +292,7 @@ namespace NORTATRO.PELDEZA.Client.Business
                 CallRoomID = Config.LoginRoomId,
                 DoctorName = Config.LoginName,
                 RoomName = Config.LoginRoomName,
-            });
+            };
         }
     }
 }

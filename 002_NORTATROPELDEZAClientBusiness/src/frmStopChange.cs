@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.BFL;
-using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
 
 namespace NORTATRO.PELDEZA.Client.Business
@@ -20,19 +19,8 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Same keys as the doctor windows' 开诊 (OpenVisit): ShowQueueModel 1 stops the
-            // doctor's queue, any other value the room's.
-            Reslut res = oDBfl.Stop(new Queue
-            {
-                DepartmentID = Config.LoginDepID,
-                DepartmentName = Config.LoginDepName,
-                DoctorID = Config.ShowQueueModel == 1 ? Config.LoginID : null,
-                RoomID = Config.ShowQueueModel == 1 ? null : Config.LoginRoomId,
-                CallDoctorID = Config.LoginID,
-                CallRoomID = Config.LoginRoomId,
-                DoctorName = Config.LoginName,
-                RoomName = Config.LoginRoomName
-            });
+            // Same queue as the doctor windows' 开诊 (DoctorCalls.OpenVisit).
+            Reslut res = oDBfl.Stop(DoctorCalls.VisitQueue());
             if (!res.IsSuccess)
             {
                 Msg.Show(res.Msg);
