@@ -55,17 +55,17 @@ namespace NORTATRO.PELDEZA.Server.BLL
 
         public void InsertCheckUpItem(string jsonStr, out string OutJson)
         {
-            OutJson = Write(() => DB.InsertList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)), "新增");
+            OutJson = OperationRecord.Answer("新增", () => DB.InsertList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)));
         }
 
         public void UpdateCheckUpItem(string jsonStr, out string OutJson)
         {
-            OutJson = Write(() => DB.UpdateList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)), "修改");
+            OutJson = OperationRecord.Answer("修改", () => DB.UpdateList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)));
         }
 
         public void DeleteCheckUpItem(string jsonStr, out string OutJson)
         {
-            OutJson = Write(() => DB.DeleteList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)), "删除");
+            OutJson = OperationRecord.Answer("删除", () => DB.DeleteList("sql", oJson.ParseFormByJson<List<CheckUpItem>>(jsonStr)));
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
         /// </summary>
         public void RecordItemLog(string jsonStr, out string OutJson)
         {
-            OutJson = Write(() => new QueueLogInfoDAL().InsertQueueLogInfo(oJson.ParseFormByJson<HelpModel>(jsonStr)), "记录");
+            OutJson = OperationRecord.Log("记录", jsonStr);
         }
 
         private string GetList(Func<List<CheckUpItem>> read)
@@ -91,22 +91,6 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
 
             return oJson.GetJSON<TReslut<CheckUpItem>>(reslut);
-        }
-
-        private string Write(Func<bool> write, string action)
-        {
-            Reslut reslut = new Reslut();
-            try
-            {
-                reslut.IsSuccess = write();
-            }
-            catch (Exception ex)
-            {
-                Log.Error(action + ":" + ex.ToString());
-            }
-
-            reslut.Msg = action + (reslut.IsSuccess ? "成功！" : "失败，请联系管理员后重试！");
-            return oJson.GetJSON<Reslut>(reslut);
         }
     }
 }

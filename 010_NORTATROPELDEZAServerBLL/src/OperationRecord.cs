@@ -48,7 +48,10 @@ namespace NORTATRO.PELDEZA.Server.BLL
             return new QueueLogInfoDAL().InsertQueueLogInfo(help);
         }
 
-        private static string Answer(string action, Func<bool> write)
+        /// <summary>
+        /// 执行 write，答复 Reslut 的 JSON：IsSuccess 为其结果（出错时记日志、为 false），Msg 为 action 加成败
+        /// </summary>
+        public static string Answer(string action, Func<bool> write)
         {
             Reslut reslut = new Reslut();
             try
