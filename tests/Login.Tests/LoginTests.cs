@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,9 +25,7 @@ namespace Login.Tests
 
         public LoginTests()
         {
-            const string name = "NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService";
-            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings[name] = ServerFixture.Url + "PELDEZAService.asmx";
+            ServerFixture.PointClient();
             dept = new Department { DepartmentID = id, DepartmentName = "测试科室" + id, DepartmentType = "3" };
             room = new Room { RoomID = id, RoomName = "测试诊室" + id, DepartmentID = id, DepartmentName = dept.DepartmentName, RoomNo = 1, ModelID = 2 };
             Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { dept }).IsSuccess);

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -7,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Dapper;
+using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.BFL.PELDEZAService;
 using NORTATRO.PELDEZA.Server.Common;
 using SqlServerOnPostgres;
@@ -49,7 +51,9 @@ namespace Server.Web.Tests
         public ServerFixture()
         {
             string webHost = Path.Combine(Repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + WebFolder + "\" /Services " + Url.Replace("Services/", "")) { UseShellExecute = false });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + WebFolder + "\" /Services " + Url.Replace("Services/", "")) { UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            host = Process.Start(start);
             for (int i = 0; ; i++)
             {
                 try { Get("PELDEZAService.asmx"); return; }
@@ -61,6 +65,13 @@ namespace Server.Web.Tests
         public static PELDEZAService Service()
         {
             return new PELDEZAService { Url = Url + "PELDEZAService.asmx" };
+        }
+
+        /// <summary>Points the client's own calls (the BFL's service URL setting, as the client program's configuration gives it) at this server.</summary>
+        public static void PointClient()
+        {
+            SettingsBase settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = Url + "PELDEZAService.asmx";
         }
 
         public static string Get(string path)
