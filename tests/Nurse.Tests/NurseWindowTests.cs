@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
+using Server.Web.Tests;
 using Xunit;
 
 namespace Nurse.Tests
@@ -20,45 +18,8 @@ namespace Nurse.Tests
     /// Each test makes a department of its own with two rooms, binds a new nurse to it and queues
     /// today's patients there through the client's calls.
     /// </summary>
-    public class NurseWindowTests : IDisposable, IClassFixture<NurseWindowTests.Server>
+    public class NurseWindowTests : IDisposable, IClassFixture<ServerFixture>
     {
-        /// <summary>
-        /// 009's web application served by the IIS stand-in (stubs/WebHost) on a free port, on the databases that db.sh made;
-        /// the client's proxies point at it (under the test host they read no URL setting of this assembly).
-        /// </summary>
-        public class Server : IDisposable
-        {
-            readonly Process host;
-
-            public Server()
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
-                listener.Stop();
-                string repo = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(repo, "server.sh")))
-                {
-                    repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-                }
-                host = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" /Services {2}", Path.Combine(repo, "stubs/WebHost/bin/Debug/net48/WebHost.exe"),
-                    Path.Combine(repo, "009_NORTATROPELDEZAServerResponderPE/web"), url)) { UseShellExecute = false });
-                Type settings = typeof(NurseBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings");
-                var current = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
-                current["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = url + "Services/PELDEZAService.asmx";
-                for (int i = 0; ; i++)
-                {
-                    try { new WebClient().DownloadString(url + "Services/PELDEZAService.asmx"); break; }
-                    catch (WebException) when (i < 120) { System.Threading.Thread.Sleep(500); }
-                }
-            }
-
-            public void Dispose()
-            {
-                host.Kill();
-            }
-        }
-
         readonly string dep = NewId(), room1 = NewId(), room2 = NewId(), nurseId = NewId();
         readonly NORTATRO.PELDEZA.Client.Business.Nurse nurse;
 
@@ -66,6 +27,7 @@ namespace Nurse.Tests
 
         public NurseWindowTests()
         {
+            ServerFixture.PointClient();
             Assert.True(new DepartmentMaintainBFL().InsertDeptList(new List<Department> { new Department { DepartmentID = dep, DepartmentName = "护" + dep, DepartmentType = "2" } }).IsSuccess);
             Assert.True(new RoomMaintainBFL().InsertRoomList(new List<Room> { NewRoom(room1, "一诊室", 1), NewRoom(room2, "二诊室", 2) }).IsSuccess);
             Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { new Employee { DoctorID = nurseId, DoctorName = "护士" + nurseId, DepartmentID = dep, DepartmentName = "护" + dep, EmployeeType = "02", Password = "1" } }).IsSuccess);
