@@ -1,80 +1,47 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Data.Common;
-using System.Diagnostics;
-using System.IO;
+using System.Data;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Common;
-using SqlServerOnPostgres;
+using Server.Web.Tests;
+using static Server.Web.Tests.ServerFixture;
 
 namespace Doctor.Tests
 {
     /// <summary>
-    /// The running server (009's web application under the IIS stand-in, on a free port of this
+    /// The running server (ServerFixture: 009's web application under the IIS stand-in, on a free port of this
     /// machine, over the databases that db.sh makes), the client's service URL pointed at it, and
     /// the rows of one doctor's department and room that each test inserts.
     /// </summary>
-    public sealed class DoctorServer : IDisposable
+    public sealed class DoctorServer : ServerFixture
     {
-        const string Db = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
-        readonly Process host;
-
         public DoctorServer()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "PELDEZA.slnx"))) root = Path.GetDirectoryName(root);
-            var port = new TcpListener(IPAddress.Loopback, 0);
-            port.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-            port.Stop();
-            var start = new ProcessStartInfo("mono", string.Join(" ", Path.Combine(root, "stubs/WebHost/bin/Debug/net48/WebHost.exe"),
-                Path.Combine(root, "009_NORTATROPELDEZAServerResponderPE/web"), "/Services", url)) { UseShellExecute = false };
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            host = Process.Start(start);
             // The doctor windows' settings as schema.sql ships them (the database on a shared
             // machine may have been made from another schema).
             foreach (var setting in new[] { "0200005=0", "0200006=0", "0200013=10", "0200022=0", "1000006=0", "1600005=0", "1600010=0" })
                 Sql("INSERT INTO Configs (ParamCode, ParamValue, DefaultValue, StopFlag, DepartmentID) SELECT @p0, @p1, @p1, 0, '' WHERE NOT EXISTS (SELECT 1 FROM Configs WHERE ParamCode = @p0)",
                     setting.Split('=')[0], setting.Split('=')[1]);
-            // The service URL setting, as the client program's configuration gives it.
-            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = url + "Services/PELDEZAService.asmx";
-            for (int i = 0; ; i++)
-            {
-                try { using (new WebClient().OpenRead(url + "Services/PELDEZAService.asmx")) break; }
-                catch (WebException) { if (i == 120) throw; Thread.Sleep(500); }
-            }
-        }
-
-        public void Dispose()
-        {
-            host.Kill();
+            PointClient();
         }
 
         public static object Sql(string sql, params object[] values)
         {
-            using (DbConnection connection = TSqlFactory.Instance.CreateConnection())
+            return Sql(connection =>
             {
-                connection.ConnectionString = Db;
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
+                IDbCommand command = connection.CreateCommand();
                 command.CommandText = sql;
                 for (int i = 0; i < values.Length; i++)
                 {
-                    DbParameter p = command.CreateParameter();
+                    IDbDataParameter p = command.CreateParameter();
                     p.ParameterName = "@p" + i;
                     p.Value = values[i];
                     command.Parameters.Add(p);
                 }
                 return command.ExecuteScalar();
-            }
+            });
         }
     }
 
@@ -85,9 +52,6 @@ namespace Doctor.Tests
     public sealed class Clinic
     {
         public readonly string Dep = NewId(), Room = NewId(), Room2 = NewId(), Doctor = NewId();
-
-        static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 12); }
-
         public Clinic()
         {
             DoctorServer.Sql("INSERT INTO Department (DepartmentID, DepartmentName, DepartmentType) VALUES (@p0, @p1, '2')", Dep, "内科" + Dep);
