@@ -1,46 +1,25 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Data;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Dapper;
-using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Common;
-using SqlServerOnPostgres;
+using Server.Web.Tests;
 using Xunit;
 
 namespace Maintain.Tests
 {
     /// <summary>
-    /// Serves 009's web application with the IIS stand-in on port 8039, on the databases that db.sh made, and
-    /// points the client's SOAP proxy at it. The windows start behind the login (the registration check keeps
+    /// The server (ServerFixture: 009's web application under the IIS stand-in on a free port, on the databases that db.sh
+    /// made), with the client's SOAP proxy pointed at it. The windows start behind the login (the registration check keeps
     /// every login refused): the Config fields that Login.exe fills are set as a nurse's login would.
     /// </summary>
-    public class MaintainServer : IDisposable
+    public class MaintainServer : ServerFixture
     {
-        const string Url = "http://127.0.0.1:8039/Services/";
-        readonly Process host;
-
         public MaintainServer()
         {
-            string repo = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(repo, "server.sh"))) repo = Path.GetDirectoryName(repo.TrimEnd(Path.DirectorySeparatorChar));
-            string webHost = Path.Combine(repo, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
-            string web = Path.Combine(repo, "009_NORTATROPELDEZAServerResponderPE", "web");
-            host = Process.Start(new ProcessStartInfo("mono", "\"" + webHost + "\" \"" + web + "\" /Services http://127.0.0.1:8039/") { UseShellExecute = false });
-            var settings = (SettingsBase)typeof(LoginBFL).Assembly.GetType("NORTATRO.PELDEZA.Client.BFL.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["NORTATRO_PELDEZA_Client_BFL_PELDEZAService_PELDEZAService"] = Url + "PELDEZAService.asmx";
-            for (int i = 0; ; i++)
-            {
-                try { new WebClient().DownloadString(Url + "PELDEZAService.asmx"); break; }
-                catch (WebException) when (i < 120) { Thread.Sleep(500); }
-            }
+            PointClient();
             Config.SessionID = "maintain-tests";
             Config.LoginID = "N" + NewId();
             Config.LoginName = "测试护士";
@@ -49,17 +28,12 @@ namespace Maintain.Tests
             Config.EmployeeType = "02";
         }
 
-        public static string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 10); }
+        public static new string NewId() { return Guid.NewGuid().ToString("N").Substring(0, 10); }
 
         /// <summary>Writes rows straight to the database (the queue rows a check-in would make).</summary>
         public static void Sql(string sql, object param)
         {
-            using (IDbConnection connection = TSqlFactory.Instance.CreateConnection())
-            {
-                connection.ConnectionString = "Host=127.0.0.1;Port=5432;Database=peldeza;Username=peldeza;Password=peldeza";
-                connection.Open();
-                connection.Execute(sql, param);
-            }
+            Sql(connection => connection.Execute(sql, param));
         }
 
         /// <summary>Runs a window's own event handler.</summary>
@@ -82,8 +56,6 @@ namespace Maintain.Tests
         {
             return grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[column].Value) == value);
         }
-
-        public void Dispose() { host.Kill(); }
     }
 
     [CollectionDefinition("maintain")]
