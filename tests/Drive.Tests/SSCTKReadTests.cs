@@ -5,16 +5,13 @@ namespace Drive.Tests
 {
     public class SSCTKReadTests
     {
-        [Fact]
-        public void Read_SkipsTheEMarkAndReturnsTheCardNumber()
+        /// <summary>The E mark is skipped; the first other segment is the card number, even when empty.</summary>
+        [Theory]
+        [InlineData("%E?;12345?", "12345")]
+        [InlineData(";123", "")]
+        public void Read_SkipsTheEMarkAndReturnsTheFirstSegment(string input, string card)
         {
-            Assert.Equal("12345", new SSCTKRead().Read("%E?;12345?"));
-        }
-
-        [Fact]
-        public void Read_ReturnsTheFirstSegmentEvenWhenEmpty()
-        {
-            Assert.Equal("", new SSCTKRead().Read(";123"));
+            Assert.Equal(card, new SSCTKRead().Read(input));
         }
     }
 }
