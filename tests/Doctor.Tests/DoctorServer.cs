@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Maintain.Tests;
 using NORTATRO.PELDEZA.Client.Common;
 using Server.Web.Tests;
 using static Server.Web.Tests.ServerFixture;
@@ -102,26 +102,11 @@ namespace Doctor.Tests
         /// </summary>
         public static List<string> Click(Form window, string handler)
         {
-            var shown = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try
+            using (var dialogs = new Dialogs())
             {
                 window.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                return dialogs.Messages;
             }
-            finally
-            {
-                timer.Dispose();
-            }
-            return shown;
         }
     }
 }
