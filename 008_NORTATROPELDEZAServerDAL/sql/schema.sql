@@ -650,8 +650,8 @@ WHERE StateID = 1 AND IsDelete = 0 AND ValidDate = CONVERT(VARCHAR(10), GETDATE(
 GO
 
 -- The settings that the code reads (Server.Common.Config and ConfigsDal): hospital-wide rows
--- (empty DepartmentID); a row whose ParamCode ends in 00000 names its module. 0100003 (the registered
--- client count) and 0100004 (the admin password term) come with the licence, not with the schema.
+-- (empty DepartmentID); a row whose ParamCode ends in 00000 names its module. 0100004 (the admin
+-- password term) comes with the licence, not with the schema; the registered client count is no row.
 INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, StopFlag, DepartmentID, DepartmentName) VALUES
 ('0100000', '01', N'系统', N'', N'', 0, '', ''),
 ('0100001', '01', N'MediaServiceURL', N'http://127.0.0.1:8019/Services/MediaService.asmx', N'http://127.0.0.1:8019/Services/MediaService.asmx', 0, '', ''),

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dapper;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Login;
 using NORTATRO.PELDEZA.Model;
@@ -14,8 +15,9 @@ namespace Login.Tests
     /// <summary>
     /// Login.exe against the server (started on a free port): the test adds a department with a room and
     /// an employee through the client's maintenance calls and logs in with the login window's own controls.
-    /// No registered client count ships (Configs 0100003), so the server refuses every login and the window
-    /// shows its message; the windows themselves are opened behind that check by their own tests.
+    /// The licence's registered client count is not held here, so the server refuses every login, whatever
+    /// the Configs rows hold, and the window shows its message; the windows themselves are opened behind
+    /// that check by their own tests.
     /// </summary>
     public class LoginTests : IClassFixture<ServerFixture>, IDisposable
     {
@@ -34,6 +36,7 @@ namespace Login.Tests
 
         public void Dispose()
         {
+            ServerFixture.Sql(c => c.Execute("DELETE FROM Configs WHERE ParamCode = @code", new { code = "0100003" }));
             // The server deletes rows by their keys, which only the lists it gives back carry.
             new DoctorMaintainBFL().DeleteEmployeeList(new DoctorMaintainBFL().GetEmployeeList().Where(e => e.DoctorID.StartsWith(id)).ToList());
             new RoomMaintainBFL().DeleteRoomList(new RoomMaintainBFL().GetAllRoomList().Where(r => r.RoomID == id).ToList());
@@ -41,8 +44,10 @@ namespace Login.Tests
         }
 
         [Fact]
-        public void Login_ShowsTheServersRefusalWhileNoClientCountIsRegistered()
+        public void Login_ShowsTheServersRefusalEvenWithAClientCountRow()
         {
+            // a client can write Configs 0100003 through ConfigsBLL; the licence check does not read it
+            ServerFixture.Sql(c => c.Execute("INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, StopFlag, DepartmentID) VALUES (@code, '01', 'OnlineCount', '100', '100', 0, '')", new { code = "0100003" }));
             Employee employee = new Employee { DoctorID = id + "01", DoctorName = "测试01", DepartmentID = dept.DepartmentID, DepartmentName = dept.DepartmentName, EmployeeType = "01", Password = "pw" + id };
             Assert.True(new DoctorMaintainBFL().InsertEmployee(new List<Employee> { employee }).IsSuccess);
 

@@ -49,9 +49,11 @@ namespace NORTATRO.PELDEZA.Server.Common
         // 01 系统
         public static string ImageServerURL(string depId) { return Str("0100002", depId); }
         /// <summary>
-        /// 注册客户端数量 (LoginBLL refuses a login beyond it).
+        /// 注册客户端数量 (LoginBLL refuses a login beyond it): the licence's registered count, which this
+        /// project does not hold, so it is no setting and no Configs row.
         /// </summary>
-        public static int OnlineCount() { return Int("0100003", ""); }
+        // Licence stand-in: no client registered; negative, since 0 would let the first login through (0 > 0 is false).
+        public static int OnlineCount() { return -1; }
         public const string LoginTermPasswordCode = "0100004";
         /// <summary>
         /// 管理员密码有效期 (MNurseDAL.updateAdminPassword renews it).
