@@ -1,5 +1,5 @@
 // Stand-in for the hospital system's web services, a host outside this project, that the client
-// NORTATRO.PELDEZA.Interface (stubs/Interface) posts to at the URLs of the appSettings GLwebserviceUrl and
+// NORTATRO.PELDEZA.Interface (Interface/) posts to at the URLs of the appSettings GLwebserviceUrl and
 // BeforePrintForSelfMachineIntfUrl; the web host serves it as HospitalSystem.ashx. It holds no hospital
 // data: the report lookup (service=GLwebservice) finds no report, and the check before a ticket is printed
 // answers the data posted, unchanged.
