@@ -2,7 +2,8 @@
 // NORTATRO.PELDEZA.Interface (Interface/) posts to at the URLs of the appSettings GLwebserviceUrl and
 // BeforePrintForSelfMachineIntfUrl; the web host serves it as HospitalSystem.ashx. It holds no hospital
 // data: the report lookup (service=GLwebservice) finds no report, and the check before a ticket is printed
-// answers the data posted, unchanged.
+// answers the data posted, unchanged. A plain stand-in, since a whole hospital information system would
+// outgrow the two calls that reach it.
 using System.IO;
 using System.Security;
 using System.Web;
