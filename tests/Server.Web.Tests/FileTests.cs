@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -14,11 +15,41 @@ namespace Server.Web.Tests
     /// The files the server hands out: the doctor's photo (PELDEZAService.DownloadFile) and the updater's client files (FileHandler.asmx).
     /// </summary>
     [Collection("server")]
-    public class FileTests
+    public class FileTests : IDisposable
     {
+        /// <summary>The files a test wrote into the shipped web folder and the folders it made for them, the last first.</summary>
+        private readonly Stack<string> written = new Stack<string>();
+
         private static string Web(params string[] path)
         {
             return Path.Combine(new[] { WebFolder }.Concat(path).ToArray());
+        }
+
+        private void Write(string file, byte[] content)
+        {
+            MakeFolder(Path.GetDirectoryName(file));
+            File.WriteAllBytes(file, content);
+            written.Push(file);
+        }
+
+        private void MakeFolder(string folder)
+        {
+            if (Directory.Exists(folder))
+                return;
+            MakeFolder(Path.GetDirectoryName(folder));
+            Directory.CreateDirectory(folder);
+            written.Push(folder);
+        }
+
+        public void Dispose()
+        {
+            foreach (string path in written)
+            {
+                if (File.Exists(path))
+                    File.Delete(path);
+                else
+                    Directory.Delete(path);
+            }
         }
 
         private static string FileHandler(string operation, string parameters)
@@ -37,8 +68,7 @@ namespace Server.Web.Tests
         public void DownloadFile_GivesTheDoctorsPhoto()
         {
             string doctor = NewId(), photo = Web("opt", "resources", "doctor", doctor + ".png");
-            Directory.CreateDirectory(Path.GetDirectoryName(photo));
-            File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
+            Write(photo, new byte[] { 1, 2, 3 });
 
             Assert.Equal(new byte[] { 1, 2, 3 }, Service().DownloadFile(doctor));
         }
@@ -47,8 +77,7 @@ namespace Server.Web.Tests
         public void TheUpdaterGetsTheFilesMD5AndTheirContent()
         {
             string folder = FileHandler("GetFolderConfigName", ""), name = NewId() + ".txt", file = Web(folder, "bin", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "client file");
+            Write(file, Encoding.UTF8.GetBytes("client file"));
             string md5 = string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("client file")).Select(b => b.ToString("x2")));
 
             Assert.Contains("\"bin\\\\" + name + "\":\"" + md5 + "\"", FileHandler("GetFilesCacheJSon", ""));
