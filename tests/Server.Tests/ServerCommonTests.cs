@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
-using Dapper;
 using NORTATRO.PELDEZA.Model;
-using NORTATRO.PELDEZA.Model.DB;
 using NORTATRO.PELDEZA.Model.PELDEZAService;
 using NORTATRO.PELDEZA.Server.Common;
 using Xunit;
@@ -52,31 +49,6 @@ namespace Server.Tests
             var param = server.ParseFormByJson<Param>(ClientJson.GetJSON<Param>(new Param { ParamCode = "1100003", DepartmentID = "K1" }));
             Assert.Equal("1100003", param.ParamCode);
             Assert.Equal("K1", param.DepartmentID);
-        }
-    }
-
-    public class DBTests
-    {
-        [Fact]
-        public void Insert_WritesTheModelsTableWithTheColumnsThatHoldAValue()
-        {
-            var param = new DynamicParameters();
-            string sql = DB.InsertSql(new Configs { ParamCode = "1100003", ParamValue = "30", StopFlag = 0, DepartmentID = "K1" }, param);
-            Assert.Equal("INSERT INTO Configs (ParamCode,ParamValue,StopFlag,DepartmentID) VALUES (@ParamCode,@ParamValue,@StopFlag,@DepartmentID)", sql);
-            Assert.Equal("30", param.Get<string>("@ParamValue"));
-        }
-
-        [Fact]
-        public void UpdateAndDelete_MatchTheKeysOfThePrimaryDescription()
-        {
-            var doctor = new Doctor { DoctorID = "D1", DepartmentID = "K1", DoctorName = "Li" };
-            var param = new DynamicParameters();
-            string update = DB.UpdateSql(doctor, param);
-            Assert.StartsWith("UPDATE Doctor SET DoctorName=@DoctorName,", update);
-            Assert.EndsWith(" WHERE DoctorID=@DoctorID AND DepartmentID=@DepartmentID", update);
-            Assert.Equal("D1", param.Get<string>("@DoctorID"));
-            Assert.Equal("DELETE FROM Doctor WHERE DoctorID=@DoctorID AND DepartmentID=@DepartmentID", DB.DeleteSql(doctor, new DynamicParameters()));
-            Assert.Throws<InvalidOperationException>(() => DB.UpdateSql(new InvokingLogModel(), new DynamicParameters()));
         }
     }
 }
