@@ -1,4 +1,4 @@
-// Stand-in for NORTATRO.PELDEZA.Interface: the client of the hospital system's web services
+// NORTATRO.PELDEZA.Interface: the project's own client of the hospital system's web services
 // that SelfBLL calls. Each call posts its argument to the URL of an appSettings key (pointed at
 // this machine) and returns the answer text; it holds no hospital logic of its own.
 using System.Configuration;
