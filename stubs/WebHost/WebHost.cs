@@ -1,5 +1,6 @@
 // Stand-in for IIS (Debian's xsp4 does not start on Debian's Mono): an HttpListener on 127.0.0.1 that
-// hands each request to ASP.NET (ApplicationHost/HttpRuntime) running the web application folder.
+// hands each request to ASP.NET (ApplicationHost/HttpRuntime) running the web application folder, and passes
+// the answer's Set-Cookie (the session's cookie) back.
 //   mono WebHost.exe <web application folder> [virtual path, default /Services] [prefix, default http://127.0.0.1:8019/]
 using System;
 using System.Collections.Generic;
@@ -49,9 +50,11 @@ namespace WebHost
                 string[] headers = request.Headers.AllKeys.SelectMany(k => new[] { k, request.Headers[k] }).ToArray();
                 int status;
                 string contentType;
-                byte[] answer = host.Process(request.HttpMethod, request.Url.AbsolutePath, request.Url.Query.TrimStart('?'), headers, body.ToArray(), out status, out contentType);
+                string[] cookies;
+                byte[] answer = host.Process(request.HttpMethod, request.Url.AbsolutePath, request.Url.Query.TrimStart('?'), headers, body.ToArray(), out status, out contentType, out cookies);
                 response.StatusCode = status;
                 response.ContentType = contentType;
+                foreach (string cookie in cookies) response.Headers.Add("Set-Cookie", cookie);
                 response.OutputStream.Write(answer, 0, answer.Length);
             }
             catch (Exception e)
@@ -68,13 +71,14 @@ namespace WebHost
     {
         public override object InitializeLifetimeService() { return null; }
 
-        public byte[] Process(string verb, string path, string query, string[] headers, byte[] body, out int status, out string contentType)
+        public byte[] Process(string verb, string path, string query, string[] headers, byte[] body, out int status, out string contentType, out string[] cookies)
         {
             Request request = new Request(verb, path, query, headers, body);
             HttpRuntime.ProcessRequest(request);
             request.Done.WaitOne();
             status = request.Status;
             contentType = request.ContentType;
+            cookies = request.Cookies.ToArray();
             return request.Output.ToArray();
         }
     }
@@ -88,6 +92,8 @@ namespace WebHost
         public readonly ManualResetEvent Done = new ManualResetEvent(false);
         public int Status = 200;
         public string ContentType = "text/html";
+        /// <summary>The Set-Cookie headers (the session's cookie).</summary>
+        public readonly List<string> Cookies = new List<string>();
 
         public Request(string verb, string path, string query, string[] headers, byte[] body)
             : base(path.Substring(HttpRuntime.AppDomainAppVirtualPath.TrimEnd('/').Length).TrimStart('/'), query, TextWriter.Null)
@@ -111,6 +117,7 @@ namespace WebHost
         public override void SendKnownResponseHeader(int index, string value)
         {
             if (index == HeaderContentType) ContentType = value;
+            if (index == HeaderSetCookie) Cookies.Add(value);
         }
         public override void SendResponseFromMemory(byte[] data, int length) { Output.Write(data, 0, length); }
         public override void SendResponseFromFile(string filename, long offset, long length)
