@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Net;
 using Dapper;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Server.Common;
@@ -8,7 +10,7 @@ using static Server.Web.Tests.ServerFixture;
 namespace Server.Web.Tests
 {
     /// <summary>
-    /// The display screens' requests to PELDEZAResponder.ashx, one per responderID family, on rows of their own.
+    /// The display screens' and admin pages' requests to PELDEZAResponder.ashx, one per responderID family, on rows of their own.
     /// </summary>
     [Collection("server")]
     public class ResponderTests
@@ -48,6 +50,30 @@ namespace Server.Web.Tests
 
             Assert.Contains("Doc " + doctor, answer);
             Assert.Contains("停诊", answer);
+        }
+
+        /// <summary>The admin site signs the user in (stand-in SignIn.ashx) and, in the same session, unbinds the room from the screen.</summary>
+        [Fact]
+        public void Terminal_DelBindMTerminal_UnbindsTheRoomAndLogsTheSignedInAccount()
+        {
+            Insert(new MTerminal { MterID = NewId(), DeviceId = device, DepartmentID = department, AddressID = room, AddressName = "Room " + room, DeviceType = "1" });
+            string account = NewId();
+            CookieContainer session = new CookieContainer();
+            Func<string, string> get = path =>
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url + path);
+                request.CookieContainer = session;
+                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                    return reader.ReadToEnd();
+            };
+
+            get("SignIn.ashx?account=" + account + "&name=Admin");
+            string answer = get("PELDEZAResponder.ashx?responderID=Terminal&action=DelBindMTerminal&DeviceId=" + device + "&RoomID=" + room);
+
+            Assert.Contains("解除成功", answer);
+            Assert.Equal(0, Sql(c => c.QueryFirst<int>("SELECT COUNT(*) FROM MTerminal WHERE DeviceId = @device", new { device })));
+            string period = Sql(c => c.QueryFirst<string>("SELECT ParamValue FROM Configs WHERE ParamCode = '0100006'")) == "1" ? "yyyyMM" : "yyyyMMdd";
+            Assert.Equal(account, Sql(c => c.QueryFirst<string>("SELECT OperationID FROM QueueLogInfo_" + DateTime.Now.ToString(period) + " WHERE SerialNumber = @serial AND OperationType = 'DelBindMTerminal'", new { serial = "DeviceId：" + device })));
         }
     }
 }
