@@ -85,7 +85,7 @@ namespace Doctor.Tests
         [InlineData(typeof(frmDoctor_MedicalTechnology))]
         [InlineData(typeof(frmDoctor_Clinic_Mini))]
         [InlineData(typeof(frmDoctor_BingCall))]
-        public void OtherDoctorWindowsListAndCallTheNextPatient(Type type)
+        public void OtherDoctorWindowsListCallAndCallAgainTheNextPatient(Type type)
         {
             var clinic = new Clinic();
             // an outpatient department: the mini window shows the doctor's queue
@@ -97,6 +97,8 @@ namespace Doctor.Tests
 
             Assert.Empty(Clinic.Click(window, "btnCall_Click"));
             Assert.Equal(5, clinic.State(patient));
+            Assert.Empty(Clinic.Click(window, "btnCallAgain_Click"));
+            Assert.Equal(2, Convert.ToInt32(DoctorServer.Sql("SELECT CallCount FROM Queue WHERE SerialNumber = @p0", patient)));
             window.Hide();
         }
 

@@ -318,7 +318,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         RoomName = help.OperationLogin_RoomName ?? queue.RoomName,
                         DoctorId = help.OperationID ?? queue.CallDoctorID,
                         DoctorName = help.OperationName ?? queue.DoctorName,
-                        ModelId = help.QueueType ?? queue.IsOrdinary,
+                        // 未给出排队模式时：叫下一位的 Queue 以 IsOrdinary 带模式，选中的队列行按其号别（普通号为科室，有医生为医生，否则诊室）
+                        ModelId = help.QueueType ?? (queue.SerialNumber == null ? queue.IsOrdinary : queue.IsOrdinary == 1 ? 3 : string.IsNullOrEmpty(queue.DoctorID) ? 2 : 1),
                         BtnState = btnState
                     };
                     BLLRetrunMsg msg = oDoctorActionBLL.DoProcessDoctorBLL(calljson);
