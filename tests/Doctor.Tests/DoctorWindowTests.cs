@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Maintain.Tests;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Business.DoctorFrm;
 using NORTATRO.PELDEZA.Client.Common;
@@ -144,6 +145,74 @@ namespace Doctor.Tests
                 System.Threading.Thread.Sleep(50);
             }
             Assert.Equal("赵六", Field<Label>(window, "lblPatiName").Text);
+            window.Hide();
+        }
+
+        /// <summary>
+        /// A prescription waiting in the pharmacy (未配药, queue type E) with its patient's card numbers.
+        /// </summary>
+        static string Prescription(Clinic clinic, string name, int no)
+        {
+            string serial = clinic.Patient(name, no);
+            DoctorServer.Sql("UPDATE Queue SET StateID = 0, QueueOrderType = 'E', PatiCardNo = @p1, PatiMediCardNo = @p2 WHERE SerialNumber = @p0", serial, "C" + serial, "M" + serial);
+            return serial;
+        }
+
+        static string Cards(string serial)
+        {
+            return (string)DoctorServer.Sql("SELECT PatiCardNo + '/' + PatiMediCardNo FROM Queue WHERE SerialNumber = @p0", serial);
+        }
+
+        /// <summary>
+        /// Shows a tab of the pharmacy window and selects the patient's row in its grid.
+        /// </summary>
+        static void Select(Form window, string tab, string grid, string serial)
+        {
+            var tabs = Field<DevComponents.DotNetBar.SuperTabControl>(window, "stcQueue");
+            tabs.SelectedTabIndex = tabs.Tabs.IndexOf(Field<DevComponents.DotNetBar.SuperTabItem>(window, tab));
+            var dg = Field<DataGridView>(window, grid);
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().Single(r => ((Queue)r.DataBoundItem).SerialNumber == serial).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        [Fact]
+        public void PharmacyDispensesCallsAndHandsOutKeepingTheCardNumbers()
+        {
+            var clinic = new Clinic();
+            string first = Prescription(clinic, "钱一", 1), second = Prescription(clinic, "钱二", 2);
+            var window = new frmDoctor_Pharmacy();
+            window.Show();
+            DataGridViewRow row = Field<DataGridView>(window, "dgQueueAll").Rows[0];
+            Assert.Equal(new object[] { "钱一", "未配药" }, new[] { row.Cells["ColAllPatiInfoName"].Value, row.Cells["ColAllStateName"].Value });
+
+            Select(window, "stiNonCheckin", "dgUnDispense", first);
+            Assert.Empty(Clinic.Click(window, "btnDispense_Click"));
+            Assert.Equal(1, clinic.State(first));
+            Select(window, "stiQueueing", "dgDispense", first);
+            Assert.Empty(Clinic.Click(window, "btnBatchCheckIn_Click"));
+            Assert.Equal(5, clinic.State(first));
+            Assert.Empty(Clinic.Click(window, "btnTreatmentEnd_Click"));
+            Assert.Equal(6, clinic.State(first));
+            Assert.Equal(new[] { "C" + first + "/M" + first, "C" + second + "/M" + second }, new[] { Cards(first), Cards(second) });
+            window.Hide();
+        }
+
+        [Fact]
+        public void PharmacySearchByCardNumberCallsThatPatient()
+        {
+            var clinic = new Clinic();
+            Prescription(clinic, "孙一", 1);
+            string patient = Prescription(clinic, "孙二", 2);
+            var window = new frmDoctor_Pharmacy();
+            window.Show();
+            Field<DevComponents.DotNetBar.TextBoxItem>(window, "txtSearch").Text = "M" + patient;
+
+            // the branch window's choice 呼叫 calls the patient found
+            using (var dialogs = new Dialogs().On<frmDoctor_Pharmacy_Card_Branch>(branch => Field<Button>(branch, "btnCallAgain").PerformClick()))
+            {
+                window.GetType().GetMethod("btnSeach_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                Assert.Empty(dialogs.Messages);
+            }
+            Assert.Equal(5, clinic.State(patient));
             window.Hide();
         }
     }

@@ -144,7 +144,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         #region 药房
 
         /// <summary>
-        /// 配药：未配药（0）改为配药中（1）
+        /// 配药：未配药（0）改为配药中（1），只写状态与配药时间（窗口的队列行不带全部列）
         /// </summary>
         public void Dispense(string jsonStr, out string OutJson)
         {
@@ -152,9 +152,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             try
             {
                 Queue queue = oJson.ParseFormByJson<Queue>(jsonStr);
-                queue.StateID = 1;
-                queue.CheckInTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                reslut.IsSuccess = new QueueDAL().UpdateQueue(queue);
+                reslut.IsSuccess = DB.ExecuteSql("sql", "UPDATE Queue SET StateID = 1, CheckInTime = @CheckInTime WHERE QueueID = @QueueID",
+                    new { CheckInTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), queue.QueueID }) > 0;
                 reslut.Msg = reslut.IsSuccess ? "配药成功！" : "配药失败，请联系管理员后重试！";
             }
             catch (Exception ex)
@@ -196,6 +195,11 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             {
                 Param param = oJson.ParseFormByJson<Param>(jsonStr);
                 reslut.TList.AddRange(oDoctorActionBLL.GetQueue(new CallJson { DoctorId = param.EmployeeID, DepId = param.DepartmentID, RoomId = param.RoomID, ModelId = param.QueueType }));
+                // 队列的查询不带卡号，药房按卡号检索患者：按 QueueID 补上
+                foreach (Queue card in DB.ExecuteSql_ToList<Queue>("sql", "SELECT QueueID, PatiCardNo, PatiMediCardNo FROM Queue WHERE QueueID IN @QueueIDs", new { QueueIDs = reslut.TList.Select(a => a.QueueID).ToList() }))
+                {
+                    reslut.TList.Where(a => a.QueueID == card.QueueID).ToList().ForEach(a => { a.PatiCardNo = card.PatiCardNo; a.PatiMediCardNo = card.PatiMediCardNo; });
+                }
                 reslut.IsSuccess = true;
             }
             catch (Exception ex)
