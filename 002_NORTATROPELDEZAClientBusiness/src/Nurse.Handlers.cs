@@ -815,11 +815,12 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
-        /// 日志查询：左侧选中科室的排队操作日志
+        /// 日志查询：今天左侧选中科室的排队操作日志（本月的日志表）
         /// </summary>
         private void QueueLogInfo_Click(object sender, EventArgs e)
         {
-            Run(() => ShowList("日志查询", new QueueLogInfoBFL().GetQueueLogTableNameAll(new Param { DepartmentID = SelectTreeNodeVisitInfo.DepartmentID ?? Config.LoginDepID })));
+            string month = DateTime.Today.ToString("yyyyMM");
+            Run(() => ShowList("日志查询", new QueueLogInfoBFL().GetQueueLogTableNameAll(new Param { DepartmentID = SelectTreeNodeVisitInfo.DepartmentID ?? Config.LoginDepID, DateTimeBeginString = month, DateTimeEndString = month, DateTimeBegin = DateTime.Today.ToString("yyyy-MM-dd"), DateTimeEnd = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") })));
         }
 
         private void ShowList<T>(string title, List<T> list)

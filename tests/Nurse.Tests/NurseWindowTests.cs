@@ -8,6 +8,7 @@ using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.DB;
 using Server.Web.Tests;
 using Xunit;
 
@@ -198,6 +199,23 @@ namespace Nurse.Tests
 
             Assert.Contains("插队成功！", Click(nurse, "btnQueueJump_Click"));
             Assert.Equal(new[] { "辛", "庚" }, Names("dgCheckIn"));
+        }
+
+        [Fact]
+        public void QueueLog_ListsTodaysOperationsOfTheDepartment()
+        {
+            Queue q = AddPatient("午", room1, 0);
+            SelectDepartment();
+            SelectPatient("dgUnCheckIn", "stiNonCheckin", q);
+            Click(nurse, "btnCheckIn_Click");
+
+            Assert.Empty(Click(nurse, "QueueLogInfo_Click"));
+            using (Form log = Application.OpenForms.Cast<Form>().Single(f => f.Text == "日志查询"))
+            {
+                var rows = (List<QueueLogInfo>)log.Controls.OfType<DataGridView>().Single().DataSource;
+                Assert.Contains(rows, r => r.SerialNumber == q.SerialNumber && r.OperationType == "报到");
+                Assert.All(rows, r => Assert.Equal(dep, r.DepartmentID));
+            }
         }
 
         [Fact]
