@@ -80,12 +80,14 @@ namespace NORTATRO.PELDEZA.Client.Business
                 }
                 return;
             }
+            // 护士站没有诊室：各患者预叫到自己的医生、诊室，如单个预叫
+            bool fromNurse = Owner is Nurse;
             foreach (Queue queue in checkedList)
             {
-                queue.CallDoctorID = Config.LoginID;
-                queue.DoctorName = Config.LoginName;
-                queue.CallRoomID = Config.LoginRoomId;
-                queue.RoomName = Config.LoginRoomName;
+                queue.CallDoctorID = fromNurse ? queue.DoctorID : Config.LoginID;
+                queue.DoctorName = fromNurse ? queue.DoctorName : Config.LoginName;
+                queue.CallRoomID = fromNurse ? queue.RoomID : Config.LoginRoomId;
+                queue.RoomName = fromNurse ? queue.RoomName : Config.LoginRoomName;
                 var help = OperationHelp.For(queue, operationType);
                 help.QueueType = Config.ShowQueueModel;
                 Reslut res = oDBfl.PreQueue(queue, help);

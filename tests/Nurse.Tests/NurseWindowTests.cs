@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dapper;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Common;
@@ -199,6 +200,17 @@ namespace Nurse.Tests
 
             Assert.Contains("插队成功！", Click(nurse, "btnQueueJump_Click"));
             Assert.Equal(new[] { "辛", "庚" }, Names("dgCheckIn"));
+        }
+
+        [Fact]
+        public void BatchPreCall_CallsEachPatientToItsOwnRoom()
+        {
+            Queue a = AddPatient("辰", room1, 1), b = AddPatient("巳", room2, 1);
+            SelectDepartment();
+
+            Click(nurse, "btnBacthAppointmentCall_Click", batch => batch.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(batch, new object[] { null, EventArgs.Empty }));
+            Func<Queue, string> calledRoom = q => ServerFixture.Sql(c => c.QuerySingle<string>("SELECT OperationLogin_RoomID FROM QueueLogInfo_" + DateTime.Now.ToString("yyyyMM") + " WHERE SerialNumber = @SerialNumber AND OperationType = 'PreCall'", new { q.SerialNumber }));
+            Assert.Equal(new[] { room1, room2 }, new[] { calledRoom(a), calledRoom(b) });
         }
 
         [Fact]
