@@ -531,16 +531,30 @@ namespace NORTATRO.PELDEZA.Client.Business
         private void btnAppointmentCall4_Click(object sender, EventArgs e) { btnAppointmentCall_Click(sender, e); }
 
         /// <summary>
-        /// 队列调整：排队中的患者向前移一位
+        /// 队列调整：排队中的患者移到护士输入的位置（跳号位置，1 为下一位；0 或负数按 1，如手工录入）
         /// </summary>
         private void btnQueueJump_Click(object sender, EventArgs e)
         {
             DoSelected(OperationType.Jump, (q, h) =>
             {
-                // GetQueueQosition: the patient's place among the waiting (1 = next)
-                int position = Convert.ToInt32(oJBfl.GetQueueQosition(q));
+                Form frm = new Form { Text = "队列调整：移到第几位", ClientSize = new Size(240, 80), StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false };
+                TextBox txtQueueNo = new TextBox { Location = new Point(15, 12), Width = 210 };
+                Button ok = new Button { Text = "确定", Location = new Point(45, 42), DialogResult = DialogResult.OK };
+                Button cancel = new Button { Text = "取消", Location = new Point(135, 42), DialogResult = DialogResult.Cancel };
+                frm.Controls.AddRange(new Control[] { txtQueueNo, ok, cancel });
+                frm.AcceptButton = ok;
+                frm.CancelButton = cancel;
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                {
+                    return new Reslut { IsSuccess = true };
+                }
+                int jumpSum;
+                if (!int.TryParse(txtQueueNo.Text, out jumpSum))
+                {
+                    return new Reslut { Msg = "队列号只能输入数字，请确定后重试！" };
+                }
                 h.OperationBeforeQueueNo = q.QueueNO;
-                return oJBfl.Jump(new TParam<Queue> { t = q, JumpSum = Math.Max(position - 1, 1), SourceID = q.SourceID }, h);
+                return oJBfl.Jump(new TParam<Queue> { t = q, JumpSum = Math.Max(jumpSum, 1), SourceID = q.SourceID }, h);
             }, (int)QueueState.CheckIn);
         }
 

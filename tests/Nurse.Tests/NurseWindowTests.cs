@@ -189,17 +189,39 @@ namespace Nurse.Tests
             Assert.Equal(new[] { "呼叫成功！" }, Click(nurse, "btnAppointmentCall_Click"));
         }
 
+        /// <summary>队列调整: answers the position prompt with the text and clicks 确定.</summary>
+        List<string> Jump(string position)
+        {
+            return Click(nurse, "btnQueueJump_Click", prompt =>
+            {
+                prompt.Controls.OfType<TextBox>().Single().Text = position;
+                ((Button)prompt.AcceptButton).PerformClick();
+            });
+        }
+
         [Fact]
-        public void Jump_MovesThePatientForward()
+        public void Jump_MovesThePatientToTheGivenPosition()
+        {
+            AddPatient("庚", room1, 1);
+            AddPatient("辛", room1, 1);
+            Queue third = AddPatient("卯", room1, 1);
+            SelectDepartment();
+            SelectPatient("dgCheckIn", "stiQueueing", third);
+
+            Assert.Contains("插队成功！", Jump("1"));
+            Assert.Equal(new[] { "卯", "庚", "辛" }, Names("dgCheckIn"));
+        }
+
+        [Fact]
+        public void Jump_RefusesAPositionThatIsNoNumber()
         {
             AddPatient("庚", room1, 1);
             Queue second = AddPatient("辛", room1, 1);
             SelectDepartment();
-            Assert.Equal(new[] { "庚", "辛" }, Names("dgCheckIn"));
             SelectPatient("dgCheckIn", "stiQueueing", second);
 
-            Assert.Contains("插队成功！", Click(nurse, "btnQueueJump_Click"));
-            Assert.Equal(new[] { "辛", "庚" }, Names("dgCheckIn"));
+            Assert.Equal(new[] { "队列号只能输入数字，请确定后重试！" }, Jump("一"));
+            Assert.Equal(new[] { "庚", "辛" }, Names("dgCheckIn"));
         }
 
         [Fact]
