@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Dapper;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Client.Business;
 using NORTATRO.PELDEZA.Client.Common;
 using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.DB;
 using Server.Web.Tests;
 using Xunit;
 
@@ -187,17 +189,67 @@ namespace Nurse.Tests
             Assert.Equal(new[] { "呼叫成功！" }, Click(nurse, "btnAppointmentCall_Click"));
         }
 
+        /// <summary>队列调整: answers the position prompt with the text and clicks 确定.</summary>
+        List<string> Jump(string position)
+        {
+            return Click(nurse, "btnQueueJump_Click", prompt =>
+            {
+                prompt.Controls.OfType<TextBox>().Single().Text = position;
+                ((Button)prompt.AcceptButton).PerformClick();
+            });
+        }
+
         [Fact]
-        public void Jump_MovesThePatientForward()
+        public void Jump_MovesThePatientToTheGivenPosition()
+        {
+            AddPatient("庚", room1, 1);
+            AddPatient("辛", room1, 1);
+            Queue third = AddPatient("卯", room1, 1);
+            SelectDepartment();
+            SelectPatient("dgCheckIn", "stiQueueing", third);
+
+            Assert.Contains("插队成功！", Jump("1"));
+            Assert.Equal(new[] { "卯", "庚", "辛" }, Names("dgCheckIn"));
+        }
+
+        [Fact]
+        public void Jump_RefusesAPositionThatIsNoNumber()
         {
             AddPatient("庚", room1, 1);
             Queue second = AddPatient("辛", room1, 1);
             SelectDepartment();
-            Assert.Equal(new[] { "庚", "辛" }, Names("dgCheckIn"));
             SelectPatient("dgCheckIn", "stiQueueing", second);
 
-            Assert.Contains("插队成功！", Click(nurse, "btnQueueJump_Click"));
-            Assert.Equal(new[] { "辛", "庚" }, Names("dgCheckIn"));
+            Assert.Equal(new[] { "队列号只能输入数字，请确定后重试！" }, Jump("一"));
+            Assert.Equal(new[] { "庚", "辛" }, Names("dgCheckIn"));
+        }
+
+        [Fact]
+        public void BatchPreCall_CallsEachPatientToItsOwnRoom()
+        {
+            Queue a = AddPatient("辰", room1, 1), b = AddPatient("巳", room2, 1);
+            SelectDepartment();
+
+            Click(nurse, "btnBacthAppointmentCall_Click", batch => batch.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(batch, new object[] { null, EventArgs.Empty }));
+            Func<Queue, string> calledRoom = q => ServerFixture.Sql(c => c.QuerySingle<string>("SELECT OperationLogin_RoomID FROM QueueLogInfo_" + DateTime.Now.ToString("yyyyMM") + " WHERE SerialNumber = @SerialNumber AND OperationType = 'PreCall'", new { q.SerialNumber }));
+            Assert.Equal(new[] { room1, room2 }, new[] { calledRoom(a), calledRoom(b) });
+        }
+
+        [Fact]
+        public void QueueLog_ListsTodaysOperationsOfTheDepartment()
+        {
+            Queue q = AddPatient("午", room1, 0);
+            SelectDepartment();
+            SelectPatient("dgUnCheckIn", "stiNonCheckin", q);
+            Click(nurse, "btnCheckIn_Click");
+
+            Assert.Empty(Click(nurse, "QueueLogInfo_Click"));
+            using (Form log = Application.OpenForms.Cast<Form>().Single(f => f.Text == "日志查询"))
+            {
+                var rows = (List<QueueLogInfo>)log.Controls.OfType<DataGridView>().Single().DataSource;
+                Assert.Contains(rows, r => r.SerialNumber == q.SerialNumber && r.OperationType == "报到");
+                Assert.All(rows, r => Assert.Equal(dep, r.DepartmentID));
+            }
         }
 
         [Fact]
