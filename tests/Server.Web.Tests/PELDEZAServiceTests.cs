@@ -59,6 +59,13 @@ namespace Server.Web.Tests
             Assert.Contains(nurses, e => e.DoctorID == nurse);
         }
 
+        /// <summary>A room with no row is answered with JSON null, which the client reads as no room.</summary>
+        [Fact]
+        public void GetByRoomId_AnswersNullForARoomWithNoRow()
+        {
+            Assert.Equal("null", Service().DoPeldezaMethod(BllList.LoginBLL, "GetByRoomId", JsonHelper.GetJSON<Param>(new Param { RoomID = NewId(), DepartmentID = NewId() })));
+        }
+
         [Fact]
         public void AnUnknownMethod_AnswersAFailedResultThatNamesIt()
         {

@@ -21,11 +21,11 @@ namespace NORTATRO.PELDEZA.Server.Common
         }
 
         /// <summary>
-        /// The contract is the object's own type.
+        /// The contract is the object's own type; null is written as null.
         /// </summary>
         public string GetJSON(object obj)
         {
-            return Write(obj.GetType(), obj);
+            return obj == null ? "null" : Write(obj.GetType(), obj);
         }
 
         public T ParseFormByJson<T>(string jsonStr)
