@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Npgsql;
 using NpgsqlTypes;
@@ -80,9 +81,30 @@ namespace SqlServerOnPostgres
         public override void Cancel() { inner.Cancel(); }
         public override void Prepare() { }
         protected override DbParameter CreateDbParameter() { return inner.CreateParameter(); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Translate(); return inner.ExecuteReader(behavior); }
-        public override int ExecuteNonQuery() { Translate(); return inner.ExecuteNonQuery(); }
-        public override object ExecuteScalar() { Translate(); return inner.ExecuteScalar(); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Translate(); return Run(() => inner.ExecuteReader(behavior)); }
+        public override int ExecuteNonQuery() { Translate(); return Run(inner.ExecuteNonQuery); }
+        public override object ExecuteScalar() { Translate(); return Run(inner.ExecuteScalar); }
+
+        static readonly Regex literal = new Regex("'(?:[^']|'')*'");
+
+        /// <summary>Runs the rewritten batch. Where a date is wanted (beside a date column in a UNION, compared with
+        /// one) SQL Server reads '' as 1900-01-01; PostgreSQL refuses it and points at it: that '' becomes
+        /// '1900-01-01' and the batch, rolled back whole, runs again.</summary>
+        T Run<T>(Func<T> execute)
+        {
+            while (true)
+            {
+                try { return execute(); }
+                catch (PostgresException e) when (e.SqlState == "22007" && e.Position > 0 && e.Statement != null && inner.Transaction == null
+                    && string.CompareOrdinal(e.Statement.SQL, e.Position - 1, "''", 0, 2) == 0)
+                {
+                    int n = inner.Statements.TakeWhile(st => st != e.Statement).Sum(st => Empties(st.SQL)) + Empties(e.Statement.SQL.Substring(0, e.Position - 1)), k = 0;
+                    inner.CommandText = literal.Replace(inner.CommandText, m => m.Value == "''" && k++ == n ? "'1900-01-01'" : m.Value);
+                }
+            }
+        }
+
+        static int Empties(string sql) { return literal.Matches(sql).Cast<Match>().Count(m => m.Value == "''"); }
 
         /// <summary>Sends strings untyped so that PostgreSQL converts them as SQL Server would, evaluates the
         /// batch's IF conditions and hands the rewritten statements to Npgsql.</summary>
