@@ -793,6 +793,10 @@ INSERT INTO Configs (ParamCode, Module, ParamName, ParamValue, DefaultValue, Sto
 ('1900008', '19', N'CallAgainPasscs', N'3', N'3', 0, '', '')
 GO
 
+-- Each row's caption (InputStr: frmConfigs' tree, ConfigsResponder's module list) is its name.
+UPDATE Configs SET InputStr = ParamName
+GO
+
 -- The rooms of today's queue that a display device (MTerminal.DeviceId) shows: its departments, or
 -- its room when AddressID names one. StateID: 0 not checked in, 1 waiting, 2 passed, 5 in
 -- treatment, 6 done, 7 suspended.

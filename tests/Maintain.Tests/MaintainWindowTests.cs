@@ -126,6 +126,7 @@ namespace Maintain.Tests
             Assert.Equal(new[] { "I1:False", "I2:True" }, bound.Select(a => a.ItemID + ":" + a.ischeck));
         }
 
+        /// <summary>The tree captions the modules and parameters by name; a department's own value of a parameter is added.</summary>
         [Fact]
         public void Configs_AddsADepartmentValueOfAParameter()
         {
@@ -138,6 +139,8 @@ namespace Maintain.Tests
                 form.Show();
                 var tree = Get<TreeView>(form, "tvConfigList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Tag.ToString() == jumpText.ID.ToString());
+                Assert.Equal("NurseJumpBtnTxt(当前值：插队)", tree.SelectedNode.Text);
+                Assert.Equal("医生站、护士站、登录", tree.SelectedNode.Parent.Text);
                 Handler(form, "btnAddDepConfig_Click");
                 // Picked from the list as a user does (the add button has emptied its text).
                 Get<ComboBox>(form, "txtDep").SelectedIndex = -1;

@@ -31,12 +31,13 @@ namespace Server.Jobs.Tests
             return queue;
         }
 
-        /// <summary>The admin page adds a department's own value of a hospital setting once, and refuses a second one.</summary>
+        /// <summary>The admin page lists the modules by name, adds a department's own value of a hospital setting once, and refuses a second one.</summary>
         [Fact]
         public void Configs_AddsTheDepartmentsSettingOnce()
         {
             string insert = "responderID=Configs&action=InsertDepConfig&ParamCode=0100002&DepName=Dept&ParamValue=x&DepID=" + department;
 
+            Assert.Contains("{\"Value\":\"11\",\"Text\":\"报到\"}", Responder("responderID=Configs&action=GetConfigTypeList"));
             Assert.Contains("新增成功", Responder(insert));
             Assert.Contains("已存在该科室的配置", Responder(insert));
             Assert.Contains(department, Responder("responderID=Configs&action=GetDepConfigByParamCode&ParamCode=0100002"));
