@@ -890,16 +890,18 @@ SELECT v.* FROM V_DeviceRoomQueue v
 WHERE v.DeviceId = @DeviceId AND EXISTS (SELECT 1 FROM MRoom m WHERE m.DepartmentID = v.DeptId AND m.RoomID = v.ColId AND ISNULL(m.IsColse, 0) = 0)
 ORDER BY v.TreatmentbeginTime
 GO
+-- The device's queue in the states that its screens split (ClinicResponder, DrugResponder, QueueResponder).
 CREATE PROCEDURE sp_GetViewDocCallQueueByDeviceId @DeviceId NVARCHAR(50), @Type NVARCHAR(10), @LEDRoomNo INT
 AS
 SELECT q.* FROM V_DeviceQueue q LEFT JOIN Room r ON r.RoomID = q.RoomID
-WHERE q.DeviceId = @DeviceId AND q.StateID IN (1, 5) AND (@LEDRoomNo = 0 OR r.LEDRoomNo = CAST(@LEDRoomNo AS NVARCHAR(20)))
+WHERE q.DeviceId = @DeviceId AND q.StateID IN (0, 1, 2, 5) AND (@LEDRoomNo = 0 OR r.LEDRoomNo = CAST(@LEDRoomNo AS NVARCHAR(20)))
 ORDER BY q.StateID DESC, q.EmergencyLevel DESC, q.QueueNO
 GO
+-- The waiting (0, 1) and passed (2) patients that ClinicResponder's waitPatis splits.
 CREATE PROCEDURE sp_GetViewWaitsByDeviceId @DeviceId NVARCHAR(50), @DeptId NVARCHAR(50), @RoomId NVARCHAR(50), @DocId NVARCHAR(50), @Type NVARCHAR(10)
 AS
 SELECT q.* FROM V_DeviceQueue q
-WHERE q.DeviceId = @DeviceId AND q.StateID = 1 AND (ISNULL(@DeptId, '') = '' OR q.DepartmentID = @DeptId)
+WHERE q.DeviceId = @DeviceId AND q.StateID IN (0, 1, 2) AND (ISNULL(@DeptId, '') = '' OR q.DepartmentID = @DeptId)
   AND (ISNULL(@RoomId, '') = '' OR q.RoomID = @RoomId) AND (ISNULL(@DocId, '') = '' OR q.DoctorID = @DocId)
 ORDER BY q.EmergencyLevel DESC, q.QueueNO
 GO
@@ -979,30 +981,42 @@ FROM Queue
 WHERE ValidDate BETWEEN @begintime AND @endtime AND IsDelete = 0
 GROUP BY DepartmentID
 GO
-CREATE PROCEDURE sp_GetScheduleByDeviceId @DeviceId NVARCHAR(50), @Page NVARCHAR(10), @PageSize NVARCHAR(10), @docType NVARCHAR(10), @IsVisit NVARCHAR(10)
+-- The schedule screens (ScheduleResponder) join the device as their first-commit queries do (MTerminal.AddressID =
+-- the department, DeviceType '2'); @docType (GeneralDoctor, ExpertDoctor, …) is the sessions' resource type
+-- (TreatmentResource.TypeID); a doctor is shown whose IsVisit is @IsVisit or 3. One page of doctors, and the row
+-- with Row 0 (and DepartmentID '0', or ID 0 for the cards) that carries TotalRow (the doctors) and MaxPage.
+CREATE PROCEDURE sp_GetScheduleByDeviceId @DeviceId NVARCHAR(50), @Page NVARCHAR(10), @PageSize NVARCHAR(10), @docType NVARCHAR(50), @IsVisit NVARCHAR(10)
 AS
-SELECT * FROM (
-    SELECT ROW_NUMBER() OVER (ORDER BY tr.DateID, tr.DepartmentID, tr.DoctorID, tr.WorkSessionID) AS Row,
-           COUNT(1) OVER () AS TotalRow, tr.DoctorID, e.DoctorName, tr.DepartmentID, e.DepartmentName, e.DoctorTitle,
-           e.DoctorCompany, e.DoctorPosition, tr.DateID, tr.WorkSessionID, tr.WorkSessionName, tr.PromptedAmount, tr.ResourceAmount
+WITH s AS (
+    SELECT DENSE_RANK() OVER (ORDER BY tr.DepartmentID, tr.DoctorID) AS Doc, tr.DoctorID, e.DoctorName, tr.DepartmentID, e.DepartmentName,
+           e.DoctorTitle, e.DoctorCompany, e.DoctorPosition, tr.DateID, tr.WorkSessionID, tr.WorkSessionName, tr.PromptedAmount, tr.ResourceAmount,
+           CASE DATEPART(weekday, tr.DateID) WHEN 1 THEN 7 ELSE DATEPART(weekday, tr.DateID) - 1 END AS WeekdayNum
     FROM TreatmentResource tr
-    JOIN MTerminal mt ON mt.DepartmentID = tr.DepartmentID
-    LEFT JOIN Employee e ON e.DoctorID = tr.DoctorID AND e.DepartmentID = tr.DepartmentID
+    JOIN MTerminal mt ON mt.AddressID = tr.DepartmentID AND mt.DeviceType = '2'
+    JOIN Employee e ON e.DoctorID = tr.DoctorID AND e.DepartmentID = tr.DepartmentID
     WHERE mt.DeviceId = @DeviceId AND ISNULL(tr.StopFlag, 0) = 0 AND tr.DateID >= CONVERT(VARCHAR(10), GETDATE(), 120)
-      AND (ISNULL(@docType, '') = '' OR e.EmployeeType = @docType) AND (ISNULL(@IsVisit, '') = '' OR CAST(e.IsVisit AS NVARCHAR(10)) = @IsVisit)
-) s
-WHERE Row > (CAST(@Page AS INT) - 1) * CAST(@PageSize AS INT) AND Row <= CAST(@Page AS INT) * CAST(@PageSize AS INT)
+      AND tr.TypeID = @docType AND (CAST(e.IsVisit AS NVARCHAR(10)) = @IsVisit OR e.IsVisit = 3)),
+t AS (SELECT ISNULL(MAX(Doc), 0) AS TotalRow FROM s)
+SELECT ROW_NUMBER() OVER (ORDER BY s.Doc, s.DateID, s.WorkSessionID) AS Row, s.*, t.TotalRow, CEILING(t.TotalRow * 1.0 / CAST(@PageSize AS INT)) AS MaxPage
+FROM s, t
+WHERE s.Doc > (CAST(@Page AS INT) - 1) * CAST(@PageSize AS INT) AND s.Doc <= CAST(@Page AS INT) * CAST(@PageSize AS INT)
+UNION ALL
+SELECT 0, 0, '0', NULL, '0', NULL, NULL, NULL, NULL, NULL, '0', NULL, NULL, NULL, NULL, t.TotalRow, CEILING(t.TotalRow * 1.0 / CAST(@PageSize AS INT)) FROM t
 GO
-CREATE PROCEDURE sp_GetIntroduceByDeviceId @DeviceId NVARCHAR(50), @Page NVARCHAR(10), @PageSize NVARCHAR(10), @docType NVARCHAR(10), @IsVisit INT
+CREATE PROCEDURE sp_GetIntroduceByDeviceId @DeviceId NVARCHAR(50), @Page NVARCHAR(10), @PageSize NVARCHAR(10), @docType NVARCHAR(50), @IsVisit INT
 AS
-SELECT * FROM (
-    SELECT ROW_NUMBER() OVER (ORDER BY e.DepartmentID, e.DoctorID) AS Row, COUNT(1) OVER () AS TotalRow,
-           e.ID, e.DoctorID, e.DoctorName, e.DepartmentName, e.DoctorTitle, e.DoctorIntroduction
+WITH s AS (
+    SELECT ROW_NUMBER() OVER (ORDER BY e.DepartmentID, e.DoctorID) AS Row, e.ID, e.DoctorID, e.DoctorName, e.DepartmentName, e.DoctorTitle, e.DoctorIntroduction
     FROM Employee e
-    JOIN MTerminal mt ON mt.DepartmentID = e.DepartmentID
-    WHERE mt.DeviceId = @DeviceId AND (ISNULL(@docType, '') = '' OR e.EmployeeType = @docType) AND e.IsVisit = @IsVisit
-) s
-WHERE Row > (CAST(@Page AS INT) - 1) * CAST(@PageSize AS INT) AND Row <= CAST(@Page AS INT) * CAST(@PageSize AS INT)
+    JOIN MTerminal mt ON mt.AddressID = e.DepartmentID AND mt.DeviceType = '2'
+    WHERE mt.DeviceId = @DeviceId AND (e.IsVisit = @IsVisit OR e.IsVisit = 3)
+      AND EXISTS (SELECT 1 FROM TreatmentResource tr WHERE tr.DoctorID = e.DoctorID AND tr.DepartmentID = e.DepartmentID AND tr.TypeID = @docType)),
+t AS (SELECT COUNT(1) AS TotalRow FROM s)
+SELECT s.*, t.TotalRow, CEILING(t.TotalRow * 1.0 / CAST(@PageSize AS INT)) AS MaxPage
+FROM s, t
+WHERE s.Row > (CAST(@Page AS INT) - 1) * CAST(@PageSize AS INT) AND s.Row <= CAST(@Page AS INT) * CAST(@PageSize AS INT)
+UNION ALL
+SELECT 0, 0, '', '', '', '', '', t.TotalRow, CEILING(t.TotalRow * 1.0 / CAST(@PageSize AS INT)) FROM t
 GO
 CREATE PROCEDURE sp_GetOperationQueueInfoByDeviceId @DeviceId NVARCHAR(50)
 AS
@@ -1028,10 +1042,11 @@ JOIN MTerminal mt ON mt.DepartmentID = w.wardCode
 WHERE mt.DeviceId = @DeviceId
 ORDER BY w.bed
 GO
+-- The ward screen's patients per nursing level (WardPatiInfoResponder wardPatiInfo2): the count in bak.
 CREATE PROCEDURE GetInpatientsLevel @DeviceId NVARCHAR(50)
 AS
-SELECT w.* FROM ward_PatiInfo w
-JOIN MTerminal mt ON mt.DepartmentID = w.wardCode
-WHERE mt.DeviceId = @DeviceId
-ORDER BY w.bed
+SELECT nurseLevelName, CAST(COUNT(1) AS NVARCHAR(20)) AS bak
+FROM ward_PatiInfo
+WHERE wardCode IN (SELECT DepartmentID FROM MTerminal WHERE DeviceId = @DeviceId) AND ISNULL(patientName, '') <> ''
+GROUP BY nurseLevelName
 GO

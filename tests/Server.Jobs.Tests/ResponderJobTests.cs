@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using Dapper;
+using Newtonsoft.Json.Linq;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.HWGBI;
 using NORTATRO.PELDEZA.Model.Self;
@@ -89,10 +91,54 @@ namespace Server.Jobs.Tests
             Insert(new MTerminal { MterID = NewId(), DeviceId = device, DepartmentID = department, AddressID = room, DeviceType = "1" });
             Queue queue = Registered();
             Sql(c => c.Execute("UPDATE Queue SET CheckInTime = GETDATE() WHERE SerialNumber = @SerialNumber", queue));
-            Sql(c => c.Execute("INSERT INTO ward_PatiInfo (bed, wardCode, patientName) VALUES ('12', @department, @patient)", new { department, patient }));
+            foreach (string bed in new[] { "12", "13" })
+                Sql(c => c.Execute("INSERT INTO ward_PatiInfo (bed, wardCode, patientName, nurseLevelName) VALUES (@bed, @department, @patient, N'一级护理')", new { bed, department, patient }));
 
-            Assert.Single(JsonHelper.DeserializeObject<Newtonsoft.Json.Linq.JObject>(Responder("responderID=InPati&action=styleA&DeviceId=" + device))["patients"]);
+            Assert.Single(JObject.Parse(Responder("responderID=InPati&action=styleA&DeviceId=" + device))["patients"]);
             Assert.Contains(patient, Responder("responderID=ward&action=wardPatiInfo&DeviceId=" + device));
+            Assert.Equal("2", JObject.Parse(Responder("responderID=ward&action=wardPatiInfo2&DeviceId=" + device))["Second"]["wardStatistic"]["一级护理"]);
+        }
+
+        /// <summary>The patients' names on a screen's list.</summary>
+        private static string[] Names(string answer, string list)
+        {
+            return JObject.Parse(answer)[list].Select(p => (string)p["patientName"]).OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>The clinic and pharmacy screens of the room: the not checked-in and waiting patients (Clinic waitPatis,
+        /// Drug styleA), and with them the passed and called ones (Clinic styleE).</summary>
+        [Fact]
+        public void QueueScreens_ShowThePatientsOfTheStatesTheySplit()
+        {
+            string device = NewId(), query = "&DeviceId=" + device;
+            Insert(new MTerminal { MterID = NewId(), DeviceId = device, DepartmentID = department, AddressID = room, DeviceType = "1" });
+            Insert(new Room { RoomID = room, DepartmentID = department, RoomName = "Room " + room, LEDRoomNo = "1" });
+            foreach (int state in new[] { 0, 1, 2, 5, 6 })
+                Sql(c => c.Execute("UPDATE Queue SET StateID = @state, PatiInfoName = @name WHERE SerialNumber = @SerialNumber", new { state, name = "S" + state, Registered().SerialNumber }));
+
+            Assert.Equal(new[] { "S0", "S1" }, Names(Responder("responderID=Clinic&action=waitPatis" + query), "waitPatients"));
+            Assert.Equal(new[] { "S0", "S1" }, Names(Responder("responderID=Drug&action=styleA" + query), "waitPatients"));
+            Assert.Equal(new[] { "S0", "S1", "S2", "S5" }, Names(Responder("responderID=Clinic&action=styleE" + query), "waitPatients"));
+        }
+
+        /// <summary>The schedule screens of a device bound to the department: the doctor's sessions by weekday (styleB) and
+        /// the doctor cards (styleD, styleE), of the doctors whose sessions are of the type asked, with the pages.</summary>
+        [Fact]
+        public void ScheduleScreens_ShowTheDoctorsSessionsAndPages()
+        {
+            string device = NewId(), doctor = NewId(), query = "&DeviceId=" + device + "&curPage=0&pageSize=5&Expert=false&isShowScheduleTime=1&IsToday=false&docType=";
+            Insert(new MTerminal { MterID = NewId(), DeviceId = device, AddressID = department, DeviceType = "2" });
+            Sql(c => c.Execute("INSERT INTO Employee (DoctorID, DoctorName, DepartmentID, DepartmentName, EmployeeType, IsVisit) VALUES (@doctor, @name, @department, 'Dept', '01', 3)", new { doctor, name = "Doc " + doctor, department }));
+            Sql(c => c.Execute("INSERT INTO TreatmentResource (TypeID, DepartmentID, DoctorID, DateID, WorkSessionID, WorkSessionName, StopFlag) VALUES ('ExpertDoctor', @department, @doctor, GETDATE(), '2', N'下午', 0)", new { department, doctor }));
+
+            JObject week = JObject.Parse(Responder("responderID=Schedule&action=styleB" + query + "All"));
+            Assert.Equal(1, (int)week["totalSize"]);
+            Assert.Equal("下午", (string)week["kepts"].Single()["docts"].Single()["rowDataItems"][1]["dataItems"][0]["itemValue"]);
+            Assert.Equal(1, (int)JObject.Parse(Responder("responderID=Schedule&action=styleD" + query + "ExpertDoctor"))["totalSize"]);
+            Assert.DoesNotContain(doctor, Responder("responderID=Schedule&action=styleD" + query + "GeneralDoctor"));
+            JObject cards = JObject.Parse(Responder("responderID=Schedule&action=styleE" + query));
+            Assert.Equal("Doc " + doctor, (string)cards["Doctors"].Single()["doctorName"]);
+            Assert.Equal(1, (int)cards["totalPage"]);
         }
 
         /// <summary>The Android call terminal opens the doctor's clinic in the room (refusing a wrong password) and calls the next patient.</summary>
