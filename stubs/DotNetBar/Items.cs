@@ -21,6 +21,14 @@ namespace DevComponents.DotNetBar
 
         public override string Text { get { return Control.Text; } set { Control.Text = value; } }
 
+        /// <summary>The hosted control fills the item (Mono's host keeps the control's own size, which an autosizing
+        /// control computed before its text, image and font were set).</summary>
+        protected override void OnBoundsChanged()
+        {
+            base.OnBoundsChanged();
+            Control.Bounds = Bounds;
+        }
+
         public eItemAlignment ItemAlignment
         {
             get { return itemAlignment; }

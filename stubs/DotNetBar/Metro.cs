@@ -63,7 +63,7 @@ namespace DevComponents.DotNetBar.Metro
         public StyleInfo StyleMouseOver { get; } = new StyleInfo();
     }
 
-    /// <summary>A tab of a MetroShell: while checked, its Panel is shown in front.</summary>
+    /// <summary>A tab of a MetroShell: while checked, its Panel is shown in front and enabled (the designers leave the panels disabled).</summary>
     public class MetroTabItem : BaseItem
     {
         MetroTabPanel panel;
@@ -79,7 +79,7 @@ namespace DevComponents.DotNetBar.Metro
         void ShowPanel()
         {
             if (panel == null) return;
-            panel.Visible = Checked;
+            panel.Visible = panel.Enabled = Checked;
             if (Checked) panel.BringToFront();
         }
     }

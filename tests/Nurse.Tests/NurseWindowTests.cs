@@ -88,6 +88,12 @@ namespace Nurse.Tests
         /// <summary>Clicks a handler; each window it opens goes to the next step and is closed after it, message boxes are answered OK and their texts returned.</summary>
         List<string> Click(object form, string handler, params Action<Form>[] steps)
         {
+            return Click(() => form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }), steps);
+        }
+
+        /// <summary>As Click, with a click of the window's own control.</summary>
+        List<string> Click(Action click, params Action<Form>[] steps)
+        {
             var messages = new List<string>();
             var pending = new Queue<Action<Form>>(steps);
             var handled = new HashSet<Form>();
@@ -114,7 +120,7 @@ namespace Nurse.Tests
                     }
                 };
                 timer.Start();
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                click();
             }
             return messages;
         }
@@ -243,7 +249,9 @@ namespace Nurse.Tests
             SelectPatient("dgUnCheckIn", "stiNonCheckin", q);
             Click(nurse, "btnCheckIn_Click");
 
-            Assert.Empty(Click(nurse, "QueueLogInfo_Click"));
+            // the 管理 tab, then its 日志查询 button
+            Field<DevComponents.DotNetBar.Metro.MetroTabItem>(nurse, "mtiSytem").Checked = true;
+            Assert.Empty(Click(() => ((Button)Field<DevComponents.DotNetBar.ButtonItem>(nurse, "QueueLogInfo").Control).PerformClick()));
             using (Form log = Application.OpenForms.Cast<Form>().Single(f => f.Text == "日志查询"))
             {
                 var rows = (List<QueueLogInfo>)log.Controls.OfType<DataGridView>().Single().DataSource;
