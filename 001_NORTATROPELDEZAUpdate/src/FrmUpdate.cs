@@ -773,7 +773,7 @@ namespace NORTATRO.PELDEZA.Update
             UpdateConfig(clientFilePath + "\\XmlConfig\\system.config", "updateFalg", "0");
             if (File.Exists(clientFilePath + "\\Login.exe"))
             {
-                Process.Start(clientFilePath + "\\Login.exe", string.Join(" ", Parameters));
+                Process.Start(Path.Combine(clientFilePath, "Login.exe"), string.Join(" ", Parameters));
             }
             Environment.Exit(0);
 

@@ -264,7 +264,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         internal static void ReLogin(System.Windows.Forms.Form window)
         {
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Login.exe"));
             window.Close();
         }
 

@@ -343,7 +343,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
             // The login program is expected beside this executable in the application's startup
             // directory.
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             // Closing after starting the login program still runs FormClosing, which closes the
             // room for this session.
             this.Close();
@@ -354,7 +354,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             // Same sequence as btnReLogin1_Click: clear the auto-login flag, start Login.exe, then
             // close.
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
         private void buttonItem2_Click(object sender, EventArgs e)
@@ -362,7 +362,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             // Same sequence as btnReLogin1_Click: clear the auto-login flag, start Login.exe, then
             // close.
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
 

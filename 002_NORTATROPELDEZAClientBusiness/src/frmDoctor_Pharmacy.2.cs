@@ -232,19 +232,19 @@ namespace NORTATRO.PELDEZA.Client.Business
             // Autologin is switched off before Login.exe starts, so the new login process asks for
             // credentials instead of signing the same user in again.
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + @"\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
         private void btnDispenseReLogin2_Click(object sender, EventArgs e)
         {
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + @"\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
         private void btnDispenseReLogin3_Click(object sender, EventArgs e)
         {
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + @"\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
         #endregion

@@ -125,18 +125,24 @@ namespace Update.Tests
             AssertDoneAndLoginStarted();
         }
 
-        /// <summary>A Login.exe that notes the arguments it was started with.</summary>
+        /// <summary>
+        /// A Login.exe that notes the folder mono loads it from (where it looks for the DLLs beside it)
+        /// and the arguments it was started with.
+        /// </summary>
         void PutLogin()
         {
-            Put(client, "Login.exe", "#!/bin/sh\necho \"$@\" > started.txt\n");
-            Process.Start("chmod", "+x " + Path.Combine(client, "Login.exe")).WaitForExit();
+            var built = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(client, "Login.exe") },
+                "class Login { static void Main(string[] args) { System.IO.File.WriteAllLines(\"started.txt\", new[] { " +
+                "System.AppDomain.CurrentDomain.BaseDirectory, string.Join(\" \", args) }); } }");
+            Assert.Empty(built.Errors);
         }
 
         void AssertDoneAndLoginStarted()
         {
             Assert.Contains("key=\"updateFalg\" value=\"0\"", Read(Path.Combine("XmlConfig", "system.config")));
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(client, "started.txt")); i++) Thread.Sleep(100);
-            Assert.Equal("-u nurse", Read("started.txt").Trim());
+            Assert.Equal(new[] { client + Path.DirectorySeparatorChar, "-u nurse" }, File.ReadAllLines(Path.Combine(client, "started.txt")));
         }
 
         public void Dispose()

@@ -321,7 +321,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             // Auto-login is turned off so the newly started Login.exe asks for an account instead
             // of signing the same user back in.
             LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            System.Diagnostics.Process.Start(Application.StartupPath + "\\Login.exe");
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "Login.exe"));
             this.Close();
         }
 
