@@ -129,16 +129,8 @@ namespace NORTATRO.PELDEZA.RptManager
         #region 获取插件安装路径
         private string GetAssemblyPath()
         {
-            string path = Assembly.GetExecutingAssembly().CodeBase;
-            path = path.Substring(8, path.Length - 8);  // 8是file:/// 的长度
-            string[] arrPath = path.Split('/');
-            string dir = "";
-            for (int i = 0; i < arrPath.Length - 1; i++)
-            {
-                dir = dir + arrPath[i] + "\\";
-            }
-
-            return dir;
+            string path = new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
+            return Path.GetDirectoryName(path) + Path.DirectorySeparatorChar;
         }
         #endregion
 

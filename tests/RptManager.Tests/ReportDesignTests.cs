@@ -14,10 +14,14 @@ namespace RptManager.Tests
         {
             string printed = Path.GetTempFileName();
             Environment.SetEnvironmentVariable(FastReport.Report.PrintFileVariable, printed);
+            // started from another folder than the one of the template: FastRpt finds it beside its assembly
+            string started = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
             using (var form = new ReportDesign())
             {
                 form.Show();
                 ((Button)form.Controls["btnPrintTest"]).PerformClick();
+                Environment.CurrentDirectory = started;
                 Assert.Contains("打印模块返回值=0", form.Controls["textResult"].Text);
             }
             string ticket = File.ReadAllText(printed);
