@@ -65,6 +65,17 @@ namespace DevComponents.DotNetBar
         public TabControlBoxItem CloseBox { get; } = new TabControlBoxItem();
         public TabControlBoxItem MenuBox { get; } = new TabControlBoxItem();
         public List<BaseItem> SubItems { get; } = new List<BaseItem>();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                CloseBox.Dispose();
+                MenuBox.Dispose();
+                SubItems.ForEach(i => i.Dispose());
+            }
+            base.Dispose(disposing);
+        }
     }
 
     public class TabItemPadding
@@ -115,6 +126,17 @@ namespace DevComponents.DotNetBar
         {
             base.OnSelectedIndexChanged(e);
             SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs());
+        }
+
+        /// <summary>Disposes its tabs and control box, which no ToolStrip holds, with itself.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Tabs.ForEach(t => t.Dispose());
+                ControlBox.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 

@@ -21,6 +21,15 @@ namespace DevComponents.DotNetBar
 
         public override string Text { get { return Control.Text; } set { Control.Text = value; } }
 
+        /// <summary>
+        /// Disposes the control it hosts when it is disposed, not from the finalizer (Mono's ToolStripControlHost
+        /// does both; from the finalizer's thread, X11 and GDI+ fail and end the process).
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
         public eItemAlignment ItemAlignment
         {
             get { return itemAlignment; }
@@ -115,6 +124,12 @@ namespace DevComponents.DotNetBar
         {
             base.OnClick(e);
             menu.Show(this, 0, Height);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) menu.Dispose();
+            base.Dispose(disposing);
         }
     }
 }
