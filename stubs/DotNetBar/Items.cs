@@ -29,6 +29,15 @@ namespace DevComponents.DotNetBar
             Control.Bounds = Bounds;
         }
 
+        /// <summary>
+        /// Disposes the control it hosts when it is disposed, not from the finalizer (Mono's ToolStripControlHost
+        /// does both; from the finalizer's thread, X11 and GDI+ fail and end the process).
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
         public eItemAlignment ItemAlignment
         {
             get { return itemAlignment; }
@@ -123,6 +132,12 @@ namespace DevComponents.DotNetBar
         {
             base.OnClick(e);
             menu.Show(this, 0, Height);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) menu.Dispose();
+            base.Dispose(disposing);
         }
     }
 }
