@@ -152,8 +152,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             try
             {
                 Queue queue = oJson.ParseFormByJson<Queue>(jsonStr);
-                reslut.IsSuccess = DB.ExecuteSql("sql", "UPDATE Queue SET StateID = 1, CheckInTime = @CheckInTime WHERE QueueID = @QueueID",
-                    new { CheckInTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), queue.QueueID }) > 0;
+                reslut.IsSuccess = new QueueDAL().Report(queue.SerialNumber);
                 reslut.Msg = reslut.IsSuccess ? "配药成功！" : "配药失败，请联系管理员后重试！";
             }
             catch (Exception ex)
@@ -303,6 +302,18 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         #region 方法
 
         /// <summary>
+        /// 未给出排队模式时的模式：叫下一位的 Queue 以 IsOrdinary 带模式；选中的队列行按其号别（普通号为科室，有医生为医生，否则诊室）
+        /// </summary>
+        private static int? QueueModel(Queue queue)
+        {
+            if (queue.SerialNumber == null)
+                return queue.IsOrdinary;
+            if (queue.IsOrdinary == 1)
+                return 3;
+            return string.IsNullOrEmpty(queue.DoctorID) ? 2 : 1;
+        }
+
+        /// <summary>
         /// 按 DoctorActionBLL 的叫号规则逐个处理：无流水号时处理一次（由规则选患者），否则每个流水号一次
         /// </summary>
         private string DoAction(List<Queue> queues, string HelpStr, string btnState)
@@ -322,8 +333,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         RoomName = help.OperationLogin_RoomName ?? queue.RoomName,
                         DoctorId = help.OperationID ?? queue.CallDoctorID,
                         DoctorName = help.OperationName ?? queue.DoctorName,
-                        // 未给出排队模式时：叫下一位的 Queue 以 IsOrdinary 带模式，选中的队列行按其号别（普通号为科室，有医生为医生，否则诊室）
-                        ModelId = help.QueueType ?? (queue.SerialNumber == null ? queue.IsOrdinary : queue.IsOrdinary == 1 ? 3 : string.IsNullOrEmpty(queue.DoctorID) ? 2 : 1),
+                        ModelId = help.QueueType ?? QueueModel(queue),
                         BtnState = btnState
                     };
                     BLLRetrunMsg msg = oDoctorActionBLL.DoProcessDoctorBLL(calljson);
