@@ -84,10 +84,18 @@ namespace NORTATRO.PELDEZA.Client.Business
             bool fromNurse = Owner is Nurse;
             foreach (Queue queue in checkedList)
             {
-                queue.CallDoctorID = fromNurse ? queue.DoctorID : Config.LoginID;
-                queue.DoctorName = fromNurse ? queue.DoctorName : Config.LoginName;
-                queue.CallRoomID = fromNurse ? queue.RoomID : Config.LoginRoomId;
-                queue.RoomName = fromNurse ? queue.RoomName : Config.LoginRoomName;
+                if (fromNurse)
+                {
+                    queue.CallDoctorID = queue.DoctorID;
+                    queue.CallRoomID = queue.RoomID;
+                }
+                else
+                {
+                    queue.CallDoctorID = Config.LoginID;
+                    queue.DoctorName = Config.LoginName;
+                    queue.CallRoomID = Config.LoginRoomId;
+                    queue.RoomName = Config.LoginRoomName;
+                }
                 var help = OperationHelp.For(queue, operationType);
                 help.QueueType = Config.ShowQueueModel;
                 Reslut res = oDBfl.PreQueue(queue, help);
