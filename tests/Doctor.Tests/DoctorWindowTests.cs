@@ -113,6 +113,8 @@ namespace Doctor.Tests
                 Guid.NewGuid().ToString("N"), clinic.Doctor, clinic.Room, clinic.Dep, clinic.Room2);
             var window = new frmDoctor_BingCall();
             window.Show();
+            // the designer's size, which the 号源 panel's pointer test needs
+            Assert.Equal(new System.Drawing.Size(450, 527), window.ClientSize);
             Assert.Empty(Names(window, "dgCheckIn"));
 
             // the 号源 panel, opened by pointing at it, lists the bound room; choosing it shows and
@@ -124,6 +126,11 @@ namespace Doctor.Tests
             Assert.Equal(new[] { "周八" }, Names(window, "dgCheckIn"));
             Assert.Empty(Clinic.Click(window, "btnCall_Click"));
             Assert.Equal(5, clinic.State(patient));
+            // 收缩 asks for a client height of 185, which MinimumSize (200) raises where the window has no border
+            Clinic.Click(window, "btnFold_Click");
+            Assert.InRange(window.ClientSize.Height, 185, 200);
+            Clinic.Click(window, "btnFold_Click");
+            Assert.Equal(new System.Drawing.Size(450, 527), window.ClientSize);
             window.Hide();
         }
 

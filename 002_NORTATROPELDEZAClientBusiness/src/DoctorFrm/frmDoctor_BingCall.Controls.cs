@@ -120,9 +120,5 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         private DevComponents.DotNetBar.PanelEx panelEx2;
         private DevComponents.DotNetBar.StyleManager styleManager1;
         private DevComponents.DotNetBar.SuperTabItem superTabItem2;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Drawing.Size MaximumSize;
-        private System.Drawing.Size MinimumSize;
     }
 }
