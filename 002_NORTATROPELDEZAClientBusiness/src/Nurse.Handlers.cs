@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -274,12 +273,17 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
-        /// 当前页签表格中选中的患者，没有选中时为 null
+        /// 当前页签表格中选中的患者；没有选中时提示，为 null
         /// </summary>
         private Queue GetSelectQueue()
         {
             DataGridViewRow row = CurrentGrid.CurrentRow;
-            return row == null ? null : row.DataBoundItem as Queue;
+            Queue queue = row == null ? null : row.DataBoundItem as Queue;
+            if (queue == null)
+            {
+                Msg.Show("没有选中可以操作的患者，请确认后重试！");
+            }
+            return queue;
         }
 
         private void SelectRow(object sender, DataGridViewCellEventArgs e)
@@ -407,7 +411,6 @@ namespace NORTATRO.PELDEZA.Client.Business
             Queue queue = GetSelectQueue();
             if (queue == null)
             {
-                Msg.Show("没有选中可以操作的患者，请确认后重试！");
                 return;
             }
             if (states.Length > 0 && !states.Contains(queue.StateID ?? -1))
@@ -566,7 +569,6 @@ namespace NORTATRO.PELDEZA.Client.Business
             Queue queue = GetSelectQueue();
             if (queue == null)
             {
-                Msg.Show("没有选中可以操作的患者，请确认后重试！");
                 return;
             }
             OpenReferral(One(queue));
@@ -590,7 +592,6 @@ namespace NORTATRO.PELDEZA.Client.Business
             Queue queue = GetSelectQueue();
             if (queue == null)
             {
-                Msg.Show("没有选中可以操作的患者，请确认后重试！");
                 return;
             }
             if (!Config.IsOpenDesignatedReferral(queue.DepartmentID))
@@ -846,9 +847,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnReLogin1_Click(object sender, EventArgs e)
         {
-            LocalConfigHelper.UpdateXMLValue("IsAutologin", "false");
-            Process.Start(Path.Combine(Application.StartupPath, "Login.exe"));
-            this.Close();
+            DoctorCalls.ReLogin(this);
         }
         private void btnReLogin2_Click(object sender, EventArgs e) { btnReLogin1_Click(sender, e); }
         private void btnReLogin3_Click(object sender, EventArgs e) { btnReLogin1_Click(sender, e); }
