@@ -210,6 +210,10 @@ namespace NORTATRO.PELDEZA.Update
                     {
                         isProcessingCompletion = true;
                     }
+                    else
+                    {
+                        progressbarSpeed = 100;
+                    }
                     break;
                 case 3:
                     messge = "更新失败！还原中...";
