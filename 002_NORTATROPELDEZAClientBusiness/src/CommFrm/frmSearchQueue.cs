@@ -248,6 +248,11 @@ namespace NORTATRO.PELDEZA.Client.Business.CommFrm
             else
             {
                 SearchQueue search = GetSelectQueue();
+                if (search == null)
+                {
+                    Msg.Show("请选择需要操作的记录后再操作！");
+                    return;
+                }
                 Param para = new Param();
                 para.PatiInfoID = search.PatiInfoID;
                 para.PatiInfoName = search.PatiInfoName;
@@ -287,6 +292,12 @@ namespace NORTATRO.PELDEZA.Client.Business.CommFrm
                 SearchQueue search = GetSelectQueue();
                 Queue queue = GetQueueTran(search);
 
+
+                if (queue == null)
+                {
+                    Msg.Show("请选择需要操作的记录后再操作！");
+                    return;
+                }
 
                 if (Msg.Show("确认取消“" + queue.PatiInfoName + "”的“" + queue.DepartmentName + "”检查？") == DialogResult.OK)
                 {
@@ -376,6 +387,12 @@ namespace NORTATRO.PELDEZA.Client.Business.CommFrm
             {
                 SearchQueue search = GetSelectQueue();
 
+                if (search == null)
+                {
+                    Msg.Show("请选择需要操作的记录后再操作！");
+                    return;
+                }
+
                 // Only state 2 items can be returned by this button.
                 if (search.StateID != 2)
                 {
@@ -446,6 +463,12 @@ namespace NORTATRO.PELDEZA.Client.Business.CommFrm
                 SearchQueue search = GetSelectQueue();
                 Queue tran = GetQueueTran(search);
 
+                if (tran == null)
+                {
+                    Msg.Show("请选择需要操作的记录后再操作！");
+                    return;
+                }
+
                 // Only state 8 items can be returned by this button.
                 if (tran.StateID != 8)
                 {
@@ -493,6 +516,11 @@ namespace NORTATRO.PELDEZA.Client.Business.CommFrm
                 Queue queue = GetQueueTran(search);
                 // The exam is recorded against the doctor's login room, not the room stored on the
                 // item.
+                if (queue == null)
+                {
+                    Msg.Show("请选择需要操作的记录后再操作！");
+                    return;
+                }
                 queue.RoomID = Config.LoginRoomId;
                 queue.RoomName = Config.LoginRoomName;
 
