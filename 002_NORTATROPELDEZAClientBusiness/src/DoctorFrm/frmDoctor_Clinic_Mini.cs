@@ -273,6 +273,9 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 return state == 6 && state != null;
             }).ToList();
 
+            dgWaitingSelectRowIndex = this.dgCheckIn.CurrentRow != null ? this.dgCheckIn.CurrentRow.Index : dgWaitingSelectRowIndex;
+            dgTreatedSelectRowIndex = this.dgQueueOld.CurrentRow != null ? this.dgQueueOld.CurrentRow.Index : dgTreatedSelectRowIndex;
+            dgOverdueSelectRowIndex = this.dgQueuePass.CurrentRow != null ? this.dgQueuePass.CurrentRow.Index : dgOverdueSelectRowIndex;
             this.dgCheckIn.DataSource = lst3;
             this.dgQueueOld.DataSource = lst6;
             this.dgQueuePass.DataSource = lst5;

@@ -136,6 +136,10 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             List<Queue> queueOldList = queueList.Where(a => a.StateID == (int)StateCode.Complete_Treatment).ToList();
             CallList = queueList.Where(a => a.StateID == (int)QueueState.Call && a.CallDoctorID == Config.LoginID).ToList();
 
+            dgUnCheckInSelectRowIndex = dgUnCheckIn.CurrentRow != null ? dgUnCheckIn.CurrentRow.Index : dgUnCheckInSelectRowIndex;
+            dgCheckInSelectRowIndex = dgCheckIn.CurrentRow != null ? dgCheckIn.CurrentRow.Index : dgCheckInSelectRowIndex;
+            dgQueueOldSelectRowIndex = dgQueueOld.CurrentRow != null ? dgQueueOld.CurrentRow.Index : dgQueueOldSelectRowIndex;
+            dgQueuePassSelectRowIndex = dgQueuePass.CurrentRow != null ? dgQueuePass.CurrentRow.Index : dgQueuePassSelectRowIndex;
             dgUnCheckIn.DataSource = unCheckInList;
             dgCheckIn.DataSource = checkInList;
             dgQueueOld.DataSource = queueOldList;
