@@ -442,10 +442,9 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 {
                     if (dgCheckIn.CurrentRow.Index != e.RowIndex)
                     {
-                        dgCheckIn.Rows[e.RowIndex].Selected = true;
-                        // CurrentRow is not moved by setting Selected, so the stored index is the
-                        // previous current row, not e.RowIndex.
-                        dgCheckInSelectRowIndex = dgCheckIn.CurrentRow.Index;
+                        // The clicked row becomes the current row, which GetSelectQueue reads.
+                        dgCheckIn.CurrentCell = dgCheckIn.Rows[e.RowIndex].Cells["ColSerialNumber2"];
+                        dgCheckInSelectRowIndex = e.RowIndex;
                     }
 
                 }
@@ -453,8 +452,8 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 {
                     if (dgQueueOld.CurrentRow.Index != e.RowIndex)
                     {
-                        dgQueueOld.Rows[e.RowIndex].Selected = true;
-                        dgQueueOldSelectRowIndex = dgQueueOld.CurrentRow.Index;
+                        dgQueueOld.CurrentCell = dgQueueOld.Rows[e.RowIndex].Cells["ColSerialNumber3"];
+                        dgQueueOldSelectRowIndex = e.RowIndex;
                     }
 
                 }
@@ -462,7 +461,8 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 {
                     if (dgQueuePass.CurrentRow.Index != e.RowIndex)
                     {
-                        dgQueuePass.Rows[e.RowIndex].Selected = true;
+                        dgQueuePass.CurrentCell = dgQueuePass.Rows[e.RowIndex].Cells["ColSerialNumber4"];
+                        dgQueuePassSelectRowIndex = e.RowIndex;
                     }
 
                 }
