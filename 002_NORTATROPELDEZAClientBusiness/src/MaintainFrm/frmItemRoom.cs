@@ -34,6 +34,7 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
             // column is still read on click and save.
             NurseData.AutoGenerateColumns = false;
             NurseData.DataSource = m;
+            DeptData.DataSource = null;
         }
 
         private void NurseData_CellClick(object sender, DataGridViewCellEventArgs e)
