@@ -350,7 +350,7 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
                 room.MaxNumber = dgRoomList.CurrentRow.Cells["ColMaxNumber"].Value.ToString() == null ? 0 : int.Parse(dgRoomList.CurrentRow.Cells["ColMaxNumber"].Value.ToString());//最大人数
                 // If the cell text matches none of the cases, SexFlag keeps whatever value a new
                 // Room starts with.
-                switch (dgRoomList.CurrentRow.Cells["ColSexFlag"].Value.ToString())
+                switch (dgRoomList.CurrentRow.Cells["ColSexFlag"].Value == null ? "" : dgRoomList.CurrentRow.Cells["ColSexFlag"].Value.ToString())
                 {
                     case "男":
                         room.SexFlag = 0;
@@ -364,7 +364,7 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
                     default:
                         break;
                 };
-                switch (dgRoomList.CurrentRow.Cells["ColRegionFlag"].Value.ToString())
+                switch (dgRoomList.CurrentRow.Cells["ColRegionFlag"].Value == null ? "" : dgRoomList.CurrentRow.Cells["ColRegionFlag"].Value.ToString())
                 {
                     case "4楼和5楼":
                         room.RegionFlag = 0;
