@@ -226,6 +226,8 @@ namespace NORTATRO.PELDEZA.Client.Business.ViewModel
         public void Dispose()
         {
             this.messenger.UnRegister(this);
+            this.timer.Stop();
+            this.timer.Tick -= UpdateQueue;
             foreach (var r in rooms)
             {
 
