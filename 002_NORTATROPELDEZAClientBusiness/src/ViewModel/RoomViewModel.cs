@@ -109,7 +109,7 @@ namespace NORTATRO.PELDEZA.Client.Business.ViewModel
                                 if (this._queue.Count == 0)
                                     q = new Queue();
                                 else
-                                    q = this._queue.Where(a => a.StateID == 5 && a.CallDoctorID == _doctors[0].DoctorID).First();
+                                    q = this._queue.Where(a => a.StateID == 5 && a.CallDoctorID == e.DoctorID).FirstOrDefault() ?? new Queue();
                                 // No token: the message is for the nurse call view model, not for this room.
                                 this.messenger.Send(null, q, QueueMessage.UpdateCurrentCall.ToString());
                             }
