@@ -93,7 +93,7 @@ namespace NORTATRO.PELDEZA.Client.Business.WPFFramework
             bool b = this.table.TryGetValue(key, out ps);
             if (b)
             {
-                ps.ForEach(p =>
+                new List<KeyValuePair<object, Action<object>>>(ps).ForEach(p =>
                 {
                     if (p.Key == register || register == null)
                         p.Value(param);
