@@ -288,6 +288,10 @@ namespace NORTATRO.PELDEZA.Client.Business
             // therefore still hold the list bound to the grid, otherwise queueLists[0] below
             // throws.
             queueLists = queueList.Where(x => x.QueueID == QueuData.Rows[e.RowIndex].Cells["ColAllQueueID"].Value.ToString()).ToList();
+            if (queueLists.Count == 0)
+            {
+                return;
+            }
             Reslut result = new Reslut();
             Queue queue = queueLists[0];
             List<HelpModel> hmodels = new List<HelpModel>()
@@ -512,6 +516,12 @@ namespace NORTATRO.PELDEZA.Client.Business
             // Clears the back-reference set in Load so the nurse window stops using this form
             // after it closes.
             Frm.frmCheckIncs = null;
+            this._listeningsbkCardTimer.Stop();
+            this._listeningsbkCardTimer.Dispose();
+            this._listeningCardIdTimer.Stop();
+            this._listeningCardIdTimer.Dispose();
+            this._msgVisibleTimer.Stop();
+            this._msgVisibleTimer.Dispose();
         }
     }
 }
