@@ -427,6 +427,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnChangeDept_Click(object sender, EventArgs e)
         {
+            if (dgDeptList.CurrentRow == null) return;
             SetDeptValue();
             frmInputDeptMaintain frm = new frmInputDeptMaintain();
             frm.DeptList = OperationDeptList;
@@ -441,6 +442,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnDeleteDept_Click(object sender, EventArgs e)
         {
+            if (dgDeptList.CurrentRow == null) return;
             SetDeptValue();
             var res = deptMaintainBFL.DeleteDeptList(OperationDeptList);
             if (res.IsSuccess)
@@ -525,7 +527,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             dept.DepartmentID = dgDeptList.CurrentRow.Cells["ColDeptID"].Value.ToString();
             dept.DepartmentName = dgDeptList.CurrentRow.Cells["ColDeptName"].Value.ToString();
             // This reverses the mapping in GetDeptList, turning display text back into a type
-            // code. Unknown text leaves DepartmentType unset.
+            // code. Unknown text is kept as the raw type code.
             switch (dgDeptList.CurrentRow.Cells["ColDeptType"].Value.ToString())
             {
                 case "门诊":
@@ -538,6 +540,7 @@ namespace NORTATRO.PELDEZA.Client.Business
                     dept.DepartmentType = "3";
                     break;
                 default:
+                    dept.DepartmentType = dgDeptList.CurrentRow.Cells["ColDeptType"].Value.ToString();
                     break;
             }
             // Introduction and note are copied from the grid only when the loaded department has a
@@ -574,6 +577,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnChangeEmployee_Click(object sender, EventArgs e)
         {
+            if (dgEmployeeList.CurrentRow == null) return;
             SetEmployeeValue();
             frmInputDoctorMaintain frm = new frmInputDoctorMaintain();
             frm.EmployeeList = OperationEmployeeList;
@@ -588,6 +592,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnDeleteEmployee_Click(object sender, EventArgs e)
         {
+            if (dgEmployeeList.CurrentRow == null) return;
             SetEmployeeValue();
             var res = doctorMaintainBFL.DeleteEmployeeList(OperationEmployeeList);
             if (res.IsSuccess)

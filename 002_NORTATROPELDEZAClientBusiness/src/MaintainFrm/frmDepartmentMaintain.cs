@@ -145,7 +145,7 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
                 dept.DepartmentID = dgvDepartment.CurrentRow.Cells["ColDeptID"].Value.ToString();
                 dept.DepartmentName = dgvDepartment.CurrentRow.Cells["ColDeptName"].Value == null ? "" : dgvDepartment.CurrentRow.Cells["ColDeptName"].Value.ToString();
                 // The grid shows the type as a label, so it is mapped back to its code here: 门诊 to
-                // "1", 医技 to "2", 药房 to "3". Any other label leaves DepartmentType unset, so these
+                // "1", 医技 to "2", 药房 to "3". Any other text is kept as the raw type code, so these
                 // labels must match the ones written in GetDeptList.
                 switch(dgvDepartment.CurrentRow.Cells["ColDeptType"].Value.ToString())
                 {
@@ -157,6 +157,9 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
                         break;
                     case "药房":
                         dept.DepartmentType = "3";
+                        break;
+                    default:
+                        dept.DepartmentType = dgvDepartment.CurrentRow.Cells["ColDeptType"].Value.ToString();
                         break;
                 }
 
