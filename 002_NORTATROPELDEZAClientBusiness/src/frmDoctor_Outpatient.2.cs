@@ -755,6 +755,10 @@ namespace NORTATRO.PELDEZA.Client.Business
                this.dataGridViewLabelXColumn11
             });
             //复诊
+            if (dgQueueOld.Columns.Contains(this.dataGridViewLabelXColumn32))
+            {
+                dgQueueOld.Columns.Remove(this.dataGridViewLabelXColumn32);
+            }
             dgQueueOld.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.dataGridViewCheckBoxXColumn2,
                this.dataGridViewLabelXColumn17,
@@ -769,6 +773,10 @@ namespace NORTATRO.PELDEZA.Client.Business
                this.dataGridViewLabelXColumn32
             });
             //过号
+            if (dgQueuePass.Columns.Contains(this.dataGridViewLabelXColumn48))
+            {
+                dgQueuePass.Columns.Remove(this.dataGridViewLabelXColumn48);
+            }
             dgQueuePass.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.dataGridViewCheckBoxXColumn3,
                this.dataGridViewLabelXColumn33,
