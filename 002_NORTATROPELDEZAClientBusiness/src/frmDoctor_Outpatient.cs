@@ -201,7 +201,13 @@ namespace NORTATRO.PELDEZA.Client.Business
             }
             catch (Exception e)
             {
+                bool wasEnabled = timer.Enabled;
+                timer.Stop();
                 MessageBox.Show(e.ToString());
+                if (wasEnabled)
+                {
+                    timer.Start();
+                }
             }
         }
 

@@ -291,8 +291,14 @@ namespace NORTATRO.PELDEZA.Client.Business
             catch (Exception ex)
             {
                 // Any failure in loading, binding or showing the call tip lands here. The timer
-                // keeps running, so a lasting failure brings up the same box again on every tick.
+                // waits while the box is open, so a lasting failure shows one box at a time.
+                bool wasEnabled = timer.Enabled;
+                timer.Stop();
                 MessageBox.Show(ex.ToString());
+                if (wasEnabled)
+                {
+                    timer.Start();
+                }
             }
         }
 

@@ -109,7 +109,13 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             }
             catch (Exception e)
             {
+                bool wasEnabled = timer.Enabled;
+                timer.Stop();
                 MessageBox.Show(e.ToString());
+                if (wasEnabled)
+                {
+                    timer.Start();
+                }
                 return;
             }
             string doctorId = Scope().EmployeeID;

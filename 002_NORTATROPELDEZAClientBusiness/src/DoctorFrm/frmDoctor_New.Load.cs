@@ -121,7 +121,13 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             }
             catch (Exception e)
             {
+                bool wasEnabled = timer.Enabled;
+                timer.Stop();
                 MessageBox.Show(e.ToString());
+                if (wasEnabled)
+                {
+                    timer.Start();
+                }
             }
         }
 
