@@ -458,8 +458,14 @@ namespace NORTATRO.PELDEZA.Client.Business
 
             if (operationType == OperationType.HospitalBusi_PharmacyThread)
             {
-                // GetSelectQueue can return null, and the next line would then throw.
-                callQueue = GetSelectQueue();
+                // GetSelectQueue returns null when no row is selected.
+                Queue selectQueue = GetSelectQueue();
+                if (selectQueue == null)
+                {
+                    Msg.Show("请选择患者后重试！");
+                    return;
+                }
+                callQueue = selectQueue;
                 callQueue.CallDoctorID = Config.LoginID;
                 callQueue.DoctorName = Config.LoginName;
                 callQueue.CallRoomID = Config.LoginRoomId;
@@ -472,8 +478,14 @@ namespace NORTATRO.PELDEZA.Client.Business
             }
             else if (operationType == OperationType.HospitalBusi_CfTakeThread)
             {
+                Queue selectQueue = GetSelectQueue();
+                if (selectQueue == null)
+                {
+                    Msg.Show("请选择患者后重试！");
+                    return;
+                }
                 List<Queue> q = new List<Queue>();
-                q.Add(GetSelectQueue());
+                q.Add(selectQueue);
                 var reslut = oDBfl.TreatmentEnd(q, new Model.BLL.HelpModel()
                 {
                     OperationID = NORTATRO.PELDEZA.Client.Common.Config.LoginID,
