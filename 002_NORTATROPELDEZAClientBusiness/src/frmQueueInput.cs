@@ -246,10 +246,10 @@ namespace NORTATRO.PELDEZA.Client.Business
         /// </summary>
         private void txtDep_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedValue is expected to be non-null whenever this handler fires. The first
+            // A null SelectedValue is treated as an empty department id. The first
             // matching department decides whether an examination item is required: DepartmentType
             // 1 means no item is needed.
-            string selectDepId = txtDep.SelectedValue.ToString();
+            string selectDepId = Convert.ToString(txtDep.SelectedValue);
             updateRoomTxtBox(selectDepId);
             updateDoctorTxtBox(selectDepId);
             if (!string.IsNullOrEmpty(selectDepId))
