@@ -535,6 +535,14 @@ namespace NORTATRO.PELDEZA.Client.Business
 
                 param.QueueType = 1;
             }
+            if (lblSexCheck.Visible)
+            {
+                if (string.IsNullOrEmpty(this.txtSex.Text))
+                {
+                    Msg.Show("带 * 号标识的都为必填项，请确定全部输入后重试！");
+                    return;
+                }
+            }
             if (lblCheckItem.Visible)
             {
                 if (string.IsNullOrEmpty(this.txtItem.Text))
