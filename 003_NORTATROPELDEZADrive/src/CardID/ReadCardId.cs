@@ -28,9 +28,8 @@ namespace NORTATRO.PELDEZA.Drive.CardID
         /// <returns>读取成功并关闭端口返回true</returns>
         public static unsafe bool ReadCard(ref CardIdInfo cardIdInfo, int iPort = 0, HardwareType hardwareName = HardwareType.SDT, string imagePath = "")
         {
-            // Opening is skipped while PortState is still true from an earlier call, so the read
-            // can then go ahead on the port number passed in now. When iPort is 0 it comes back
-            // filled with the port that opened.
+            // A port left open by an earlier call is closed before opening. When iPort is 0 it
+            // comes back filled with the port that opened.
             if (OpenPort(ref iPort, hardwareName))
             {
                 // These remember the last port and reader type, so that ClosePort can release them
@@ -60,7 +59,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                         if (SDTAPI_DLL.SDT_SelectIDCard(iPort, pucSN, 0) == 0x90)
                         {
                             Console.WriteLine("读取身份证内基本信息:" + iPort.ToString());
-                            byte[] pucCHMsg = new byte[255];
+                            byte[] pucCHMsg = new byte[256];
                             byte[] pucPHMsg = new byte[3024];
                             uint puiCHMsgLen = 0;
                             uint puiPHMsgLen = 0;
@@ -68,7 +67,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                             if (SDTAPI_DLL.SDT_ReadBaseMsg(iPort, pucCHMsg, ref puiCHMsgLen, pucPHMsg, ref puiPHMsgLen, 0) == 0x90)
                             {
                                 // PortState ends up true only when this close fails. The next
-                                // OpenPort then returns early and treats the port as still open.
+                                // OpenPort then closes that port before opening.
                                 PortState = SDTAPI_DLL.SDT_ClosePort(iPort) != 0x90;
 
                                 // The photo is written and decoded only when a path is given. With
@@ -232,10 +231,12 @@ namespace NORTATRO.PELDEZA.Drive.CardID
         /// </summary>
         private static bool OpenPort(ref int iPort, HardwareType hardwareName)
         {
-            // A leftover true PortState skips opening for any hardware type.
+            // A leftover true PortState means the last close failed: that port is closed again
+            // and opening proceeds.
             if (PortState)
             {
-                return PortState;
+                ClosePort();
+                PortState = false;
             }
 
             switch (hardwareName)
