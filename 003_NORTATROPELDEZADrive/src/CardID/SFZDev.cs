@@ -129,6 +129,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
 
         private static unsafe void Read_Card2_Loop()
         {
+            CancellationToken token = cts.Token;
             if (devType == "HX")
             {
                 // When the open fails, the callback reports false once and no polling takes place.
@@ -137,7 +138,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                 {
                     // The callback is suppressed once cancellation has been requested, both here
                     // and on success.
-                    if (handleReadCard2 != null && !cts.IsCancellationRequested)
+                    if (handleReadCard2 != null && !token.IsCancellationRequested)
                     {
                         handleReadCard2(person, false);
                     }
@@ -145,13 +146,13 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                 }
                 byte[] ccwByte = new byte[255];
                 byte[] pucSN = new byte[255];
-                byte[] pucCHMsg = new byte[255];
+                byte[] pucCHMsg = new byte[256];
                 byte[] pucPHMsg = new byte[3024];
                 uint puiCHMsgLen = 0;
                 uint puiPHMsgLen = 0;
                 // Failed find, select or read steps retry every 50 ms without limit until
                 // cancelled.
-                while (!cts.IsCancellationRequested)
+                while (!token.IsCancellationRequested)
                 {
                     int ic = 0;
                     System.Threading.Thread.Sleep(50);
@@ -263,7 +264,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                     }
 
                     // The first bytes of pucCHMsg are reinterpreted as bytePERSONINFO, which needs
-                    // matching layout and enough length in the 255-byte buffer.
+                    // matching layout and enough length in the 256-byte buffer.
                     fixed (byte* ptr_pucCHMsg = pucCHMsg)
                     {
                         byteperson = *(bytePERSONINFO*)ptr_pucCHMsg;
@@ -389,7 +390,7 @@ namespace NORTATRO.PELDEZA.Drive.CardID
                     // from inside the handler.
                     isReadOK = true;
 
-                    if (handleReadCard2 != null && !cts.IsCancellationRequested)
+                    if (handleReadCard2 != null && !token.IsCancellationRequested)
                     {
                         handleReadCard2(person, true);
                     }

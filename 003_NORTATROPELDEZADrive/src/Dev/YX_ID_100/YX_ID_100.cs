@@ -90,7 +90,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             ReaderModel back = new ReaderModel();
             byte[] cardRevBuffer = new byte[255];
             byte[] selectCardBuffer = new byte[255];
-            byte[] aucWltData = new byte[255];
+            byte[] aucWltData = new byte[256];
             byte[] rcvBuf = new byte[3024];
             uint iRcvLen = 0;
             uint puiIIN = 0;
