@@ -101,8 +101,8 @@ namespace NORTATRO.PELDEZA.Drive.DC_SSSE32
                     errInfo.Clear();
                 // The handle is closed before returning, whatever the read results.
                 DC_SSSE32_DLL.ICC_Reader_Close(ReaderHandle);
-                // Success means errInfo is empty after trimming spaces and trailing NULs.
-                return errInfo.ToString().Trim().TrimEnd('\0').Length == 0;
+                // Success means both reads returned 0.
+                return a & b;
             }
             else
             {
