@@ -98,7 +98,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
               byte byteCardMode,
               byte Sector,
               [In]
-            byte Key);
+            byte[] Key);
 
         [DllImport(@"DLL\DeKa\QSApi.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern Int16 QS_MF_Authentication_Pass_Hex(
@@ -226,7 +226,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
             {
                 // The library returns an XML document in the buffer, decoded with the system
                 // default code page.
-                string xmlsting = Encoding.Default.GetString(data);
+                string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
 
                 if (!string.IsNullOrEmpty(xmlsting))
                 {
@@ -285,7 +285,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
             // The return code of the ID card read is not checked. Whatever sits in the buffer is
             // parsed, and a failed read leaves it all zeros.
             QS_Package_ReadIDCard(MyDeviceHandle, data, "photo.bmp");
-            string xmlsting = Encoding.Default.GetString(data);
+            string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
             if (!string.IsNullOrEmpty(xmlsting))
             {
                 XmlDocument Myxml = new XmlDocument();
@@ -322,7 +322,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
 
             if (QS_Package_ReadSBCardInfo(MyDeviceHandle, data) == 0)
             {
-                string xmlsting = Encoding.Default.GetString(data);
+                string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
 
                 if (!string.IsNullOrEmpty(xmlsting))
                 {
@@ -354,7 +354,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
                     data = new byte[1024];
 
                     QS_Package_ReadIDCard(MyDeviceHandle, data, "photo.bmp");
-                    string xmlsting = Encoding.Default.GetString(data);
+                    string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
                     // Checking for 身份证号码 before parsing keeps a failed ID read from reaching
                     // LoadXml.
                     if (!string.IsNullOrEmpty(xmlsting) && xmlsting.Contains("身份证号码"))
@@ -394,7 +394,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
 
             if (QS_Package_ReadSBCardInfo(MyDeviceHandle, data) == 0)
             {
-                string xmlsting = Encoding.Default.GetString(data);
+                string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
 
                 if (!string.IsNullOrEmpty(xmlsting))
                 {
@@ -441,7 +441,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
 
             if (QS_UnContact_CpuReset(MyDeviceHandle, data,"") == 0)
             {
-                string xmlsting = Encoding.Default.GetString(data);
+                string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
 
                 if (!string.IsNullOrEmpty(xmlsting))
                 {
