@@ -56,7 +56,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
         public static extern Int16 IC_DevBeep(Int32 icdev, Int32 intime);
 
         [DllImport("DLL\\DeKaT6\\dcic32.dll", EntryPoint = "IC_CpuReset")]
-        public static extern Int16 IC_CpuReset(Int32 icdev, ref byte rlen, ref char rbuff);
+        public static extern Int16 IC_CpuReset(Int32 icdev, ref byte rlen, [Out] byte[] rbuff);
 
         /// <summary>
         /// The StringBuilder must be given enough capacity before the call, because the native side
@@ -69,7 +69,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
         public static extern Int16 IC_SetCpuPara(Int32 icdev, System.Int16 cputype, Int16 cpupro, Int16 cpuetu);
 
         [DllImport("DLL\\DeKaT6\\dcic32.dll", EntryPoint = "IC_CpuApdu")]
-        public static extern Int16 IC_CpuApdu(Int32 icdev, Int16 slen, string sbuff, ref Int16 rlen, ref string rbuff);
+        public static extern Int16 IC_CpuApdu(Int32 icdev, Int16 slen, string sbuff, ref Int16 rlen, [Out] byte[] rbuff);
 
         /// <summary>
         /// rlen is passed by reference so the driver can report how much it wrote into rbuff.
