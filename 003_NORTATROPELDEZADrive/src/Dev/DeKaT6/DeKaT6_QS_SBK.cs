@@ -107,7 +107,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
                     if (RetInt == 0)
                     {
                         Console.WriteLine("读取“执卡人基本信息”，接口调用无异常，准备解析XML");
-                        ReaderReturnInfo = System.Text.Encoding.Default.GetString(OutString01).Trim();
+                        ReaderReturnInfo = System.Text.Encoding.Default.GetString(OutString01).Split('\0')[0].Trim();
                         Console.WriteLine(ReaderReturnInfo);
 
                         if (!string.IsNullOrEmpty(ReaderReturnInfo))
@@ -173,7 +173,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
                         if (RetInt == 0)
                         {
                             Console.WriteLine("读取“卡片基本信息”，接口调用无异常，准备解析XML");
-                            ReaderReturnInfo = System.Text.Encoding.Default.GetString(OutString01).Trim();
+                            ReaderReturnInfo = System.Text.Encoding.Default.GetString(OutString01).Split('\0')[0].Trim();
                             Console.WriteLine(ReaderReturnInfo);
 
                             if (!string.IsNullOrEmpty(ReaderReturnInfo))
