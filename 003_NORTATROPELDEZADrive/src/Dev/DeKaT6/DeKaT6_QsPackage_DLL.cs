@@ -74,7 +74,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
         /// on that sector.
         /// </summary>
         [DllImport(".\\DLL\\DekaT6\\QSApi.dll", EntryPoint = "QS_MF_Authentication_Pass")]
-        public static extern Int16 QS_MF_Authentication_Pass(IntPtr DeviceHandle, byte byteCardMode, byte Sector, [In]byte Key);
+        public static extern Int16 QS_MF_Authentication_Pass(IntPtr DeviceHandle, byte byteCardMode, byte Sector, [In]byte[] Key);
 
         /// <summary>
         /// Same as QS_MF_Authentication_Pass, but the key is given as a hex string.
