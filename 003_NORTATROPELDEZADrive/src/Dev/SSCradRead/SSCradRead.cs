@@ -501,14 +501,15 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
             string result = string.Empty;  
             Int32 iRet;
             Byte[] _Buffer;
+            Int32 icdev = -1;
 
             try
             {
                 //打开读卡器
-                Int32 icdev = SS728M05Comom.ss_reader_open();
-                // A handle of zero or less is treated as failure here and ends the read with an
+                icdev = SS728M05Comom.ss_reader_open();
+                // A negative handle is treated as failure here and ends the read with an
                 // empty result.
-                if (icdev <= 0)
+                if (icdev < 0)
                 {
                     return result;
                 }
@@ -516,15 +517,15 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
                 //卡复位
                 iRet = SS728M05IDCard.ss_id_ResetID2Card(icdev);
                 // The reset must succeed before ss_id_read_card, because the card read depends on
-                // a reset chip.
-                if (iRet != 0)
+                // a reset chip. It returns 1 for a second-generation card and 0 for a first-generation card.
+                if (iRet != 0 && iRet != 1)
                 {
                     return result;
                 }
 
                 //读卡 
-                iRet = SS728M05IDCard.ss_id_read_card(icdev, 0);
-                // Flag 0 is passed explicitly. Any non-zero return stops before the number is
+                iRet = SS728M05IDCard.ss_id_read_card(icdev, (Int16)iRet);
+                // The flag follows the card generation reported by the reset. Any non-zero return stops before the number is
                 // queried.
                 if (iRet != 0)
                 {
@@ -533,16 +534,27 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
 
                 //取数
                 _Buffer = new Byte[24];
-                SS728M05IDCard.ss_id_query_number(icdev, _Buffer);
-                // The full 24-byte buffer is decoded with the system ANSI code page, so zero bytes
-                // after the number come back as '\0' characters in the string.
-                result = System.Text.Encoding.Default.GetString(_Buffer);
+                iRet = SS728M05IDCard.ss_id_query_number(icdev, _Buffer);
+                if (iRet != 0)
+                {
+                    return result;
+                }
+                // The 24-byte buffer is decoded with the system ANSI code page and cut at the
+                // first zero byte after the number.
+                result = System.Text.Encoding.Default.GetString(_Buffer).Split('\0')[0];
 
                 return result;
             }
             catch(Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                if (icdev >= 0)
+                {
+                    SS728M05Comom.ss_reader_close(icdev);
+                }
             }
         }
        
@@ -556,12 +568,13 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
             string result = string.Empty;
             Int32 iRet;
             StringBuilder CardIdentifier, CardType, CardVersion, IssuersID, IssuingDate, EffectiveData, CardID;
+            Int32 icdev = -1;
             try
             {
                 //打开读卡器
-                Int32 icdev = SS728M05Comom.ss_reader_open();
-                // A non-positive handle from ss_reader_open stops the read before any card access.
-                if (icdev <= 0)
+                icdev = SS728M05Comom.ss_reader_open();
+                // A negative handle from ss_reader_open stops the read before any card access.
+                if (icdev < 0)
                 {
                     return result;
                 }
@@ -574,14 +587,14 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
                 }
 
                 // The capacities set the size of the native output buffers: 50 for each issuer
-                // field and 9 for CardID.
+                // field and for CardID.
                 CardIdentifier = new StringBuilder(50);
                 CardType = new StringBuilder(50);
                 CardVersion = new StringBuilder(50);
                 IssuersID = new StringBuilder(50);
                 IssuingDate = new StringBuilder(50);
                 EffectiveData = new StringBuilder(50);
-                CardID = new StringBuilder(9);
+                CardID = new StringBuilder(50);
 
                 //弹出数据 
                 iRet = SS728M05SSSE.ss_rf_sb_ReadCardIssuers(CardIdentifier, CardType, CardVersion, IssuersID, IssuingDate, EffectiveData, CardID);
@@ -598,6 +611,13 @@ namespace NORTATRO.PELDEZA.Drive.Dev.SSCradRead
             {
                 // Rethrowing with "throw ex" restarts the exception's stack trace at this line.
                 throw ex;
+            }
+            finally
+            {
+                if (icdev >= 0)
+                {
+                    SS728M05Comom.ss_reader_close(icdev);
+                }
             }
             return result;
         }
