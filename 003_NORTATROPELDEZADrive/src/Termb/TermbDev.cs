@@ -90,8 +90,9 @@ namespace NORTATRO.PELDEZA.Drive.Termb
                 int photolen = 38862;
                 Termb_DLL.GetBMPData(ref bmp[0], ref photolen);
                 using (var ms = new System.IO.MemoryStream(bmp))
+                using (var img = Image.FromStream(ms))
                 {
-                    photo = Image.FromStream(ms);
+                    photo = new Bitmap(img);
                 }
                 return true;
             }
