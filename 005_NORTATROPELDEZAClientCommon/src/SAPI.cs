@@ -183,6 +183,8 @@ namespace NORTATRO.PELDEZA.Client.Common
                 // the count.
                 speech.SpeakCompleted -= Speech_SpeakCompleted;
                 speech.Dispose();
+                count = 0;
+                prompt = null;
             }
 
             // The new instance starts at default volume and rate, so values set earlier and any
