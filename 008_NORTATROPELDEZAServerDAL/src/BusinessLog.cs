@@ -17,10 +17,13 @@ namespace NORTATRO.PELDEZA.Server.DAL
 
             try
             {
-                // The table name follows the server's current month, so a range in an earlier
-                // month still reads this month's table; the suffix comes from the clock, not from
-                // the input, which is why it is formatted in rather than bound.
-                string tebleName = "dbo.StatisticalInformation_" + System.DateTime.Now.ToString("yyyyMM");
+                // The table name follows the month of begintime, or the server's current month if
+                // begintime cannot be read as a date; the suffix comes from a parsed date, not from
+                // the raw input, which is why it is formatted in rather than bound.
+                System.DateTime tableMonth;
+                if (!System.DateTime.TryParse(begintime, out tableMonth))
+                    tableMonth = System.DateTime.Now;
+                string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
                 string strSql = @"SELECT * FROM {0} where  Type=@Type AND CreateTime>=@begintime AND CreateTime<=@endtime
 /* 此表依赖于存储过程 [sp_CreateMonthTable_StatisticalInformation][sp_Calc_StatisticsInformation] */
 ";
@@ -50,7 +53,10 @@ namespace NORTATRO.PELDEZA.Server.DAL
 
             try
             {
-                 string tebleName = "dbo.StatisticalInformation_" + System.DateTime.Now.ToString("yyyyMM");
+                 System.DateTime tableMonth;
+                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
+                     tableMonth = System.DateTime.Now;
+                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
                 // Label for the waiting-time band, returned in the DepartmentID column of every
                 // row. An endtime above 999 is shown as open-ended, e.g. 30 and 1000 give
                 // "30分钟以上", while 10 and 20 give "10到20分钟".
@@ -91,7 +97,10 @@ public System.Collections.Generic.List<NORTATRO.PELDEZA.Model.DB.StatisticalInfo
             try
             {
                 string jianju = string.Empty;
-                 string tebleName = "dbo.StatisticalInformation_" + System.DateTime.Now.ToString("yyyyMM");
+                 System.DateTime tableMonth;
+                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
+                     tableMonth = System.DateTime.Now;
+                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
                 // Same label rule as the doctor version: above 999 means open-ended.
                 if (Convert.ToInt32(endtime) > 999)
                 {
@@ -127,7 +136,10 @@ public System.Collections.Generic.List<NORTATRO.PELDEZA.Model.DB.StatisticalInfo
 
             try
             {
-                 string tebleName = "dbo.StatisticalInformation_" + System.DateTime.Now.ToString("yyyyMM");
+                 System.DateTime tableMonth;
+                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
+                     tableMonth = System.DateTime.Now;
+                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
                 string jianju = string.Empty;
                 if (Convert.ToInt32(endtime) > 999)
                 {
