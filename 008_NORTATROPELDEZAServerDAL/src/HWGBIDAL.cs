@@ -334,9 +334,9 @@ namespace NORTATRO.PELDEZA.Server.DAL
                     string sql_Table = @"  SELECT q.DepartmentID, dt.DepartmentName,
                                     (
 	                                SELECT (sum(datediff( second , qq.CheckInTime, qq.TreatmentbeginTime)) / count(1))  
-	                                FROM Queue qq 
+	                                FROM Queue_{0} qq 
 	                                WHERE qq.DepartmentID = q.DepartmentID
-                                    AND qq.ValidDate = CONVERT(varchar(10), GETDATE(), 120) AND qq.IsDelete=0 
+                                    AND qq.IsDelete=0 
                                     AND qq.TreatmentbeginTime IS NOT NULL AND qq.TreatmentbeginTime <> '' 
                                     AND qq.TreatmentbeginTime > qq.CheckInTime
                                 ) AS AverageWaitTime,
@@ -986,6 +986,10 @@ namespace NORTATRO.PELDEZA.Server.DAL
                     TableList.Add(StartTable.ToString());
                     NewDate = NewDate.AddDays(1);
                     StartTable = Convert.ToInt32(NewDate.ToString("yyyyMMdd"));
+                }
+                if (StartTable == LastTable && DateTime.Now.ToString("yyyyMMdd") != SearchLastDate.ToString("yyyyMMdd"))
+                {
+                    TableList.Add(LastTable.ToString());
                 }
                 return TableList;
             }
