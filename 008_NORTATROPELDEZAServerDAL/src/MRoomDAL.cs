@@ -98,7 +98,7 @@ namespace NORTATRO.PELDEZA.Server.DAL
         {
             try
             {
-                const string sql = @"SELECT m.DepartmentID, m.DoctorName, m.DoctorID, m.RoomID AS RoomID,        m.DepartmentName AS DepartmentName, m.RoomName, count(q.RoomID) AS RenNumber   FROM Queue q right       outer JOIN  MRoom  m ON  q.RoomID=m.RoomID   WHERE m.DepartmentID=@DepartmentID  GROUP BY m.RoomID, m.DepartmentName, m.RoomName, m.DoctorID, m.DepartmentID, m.DoctorName";
+                const string sql = @"SELECT m.DepartmentID, m.DoctorName, m.DoctorID, m.RoomID AS RoomID,        m.DepartmentName AS DepartmentName, m.RoomName, count(q.RoomID) AS RenNumber   FROM Queue q right       outer JOIN  MRoom  m ON  q.RoomID=m.RoomID AND q.DepartmentID=m.DepartmentID AND q.IsDelete=0 AND q.ValidDate = CONVERT(varchar(10), GETDATE(), 120)   WHERE m.DepartmentID=@DepartmentID  GROUP BY m.RoomID, m.DepartmentName, m.RoomName, m.DoctorID, m.DepartmentID, m.DoctorName";
                 DynamicParameters dicParas = new DynamicParameters();
                 dicParas.Add("@DepartmentID", DepartmentID);
                 return DB.ExecuteSql_ToList<MRoom>("sql", sql, dicParas);
