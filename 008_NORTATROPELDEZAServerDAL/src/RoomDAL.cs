@@ -176,10 +176,10 @@ namespace NORTATRO.PELDEZA.Server.DAL
         {
             try
             {
-                // Only the first MTerminal row for the device is used; with no ORDER BY, the row
-                // chosen is not fixed if a device has several bindings.
+                // Every MTerminal row for the device is considered, and the LED room number picks
+                // the room among them.
                 string strSql = @"SELECT q.*
-                                FROM Room q,(SELECT TOP 1 * FROM MTerminal where DeviceId = @DeviceId ) mt
+                                FROM Room q,(SELECT * FROM MTerminal where DeviceId = @DeviceId ) mt
                                 WHERE q.RoomID = mt.AddressId
                                 AND q.LEDRoomNo=@LEDRoomNo";
                 DynamicParameters dp = new DynamicParameters();
