@@ -58,10 +58,11 @@ namespace NORTATRO.PELDEZA.Server.DAL
                                       WHERE    t.DateID BETWEEN GETDATE() - 1 AND GETDATE() + 6 
                                       GROUP BY t.DoctorID,t.DepartmentID) s
                                        ON d.DoctorID = s.DoctorID and d.DepartmentID = s.DepartmentID
-                            WHERE    mt.DeviceId = @DeviceId AND (d.IsVisit = @IsVisit OR d.IsVisit = 3)
+                            WHERE    mt.DeviceId = @DeviceId AND (@IsVisit IS NULL OR d.IsVisit = @IsVisit OR d.IsVisit = 3)
                             ORDER BY d.DepartmentID ASC, d.DoctorID ASC ";
                 DynamicParameters p = new DynamicParameters();
                 p.Add("@DeviceId", DeviceId);
+                p.Add("@IsVisit", null, System.Data.DbType.Int32);
 
                 // DB.ExecuteSql_ToList maps the result columns onto ViewDoctorCard by name.
                 return DB.ExecuteSql_ToList<ViewDoctorCard>("sql", sql, p);
