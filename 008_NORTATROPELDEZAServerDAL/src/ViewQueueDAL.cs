@@ -75,7 +75,7 @@ ORDER BY q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, q
                 // DoctorID is non-empty must equal @RoomID. A row with an empty or NULL DoctorID
                 // makes LEN false or NULL, falls to the ELSE branch and always matches. The room
                 // mapped to the doctor in MRoom wins over the queue's own RoomID. The Employee
-                // join only matches DoctorID '1' in the same department, so DoctorName is NULL
+                // join matches the queue row's DoctorID in the same department, so DoctorName is NULL
                 // when no such employee exists.
                 string sql = @"SELECT   q.QueueID, q.PatiInfoID, q.PatiInfoName, q.SerialNumber, q.QueueNO, q.SourceID, q.QueueOrder,
          q.QueueOrderType, q.StateID, q.DoctorID, q.DepartmentID, isnull(mr.RoomID, q.RoomID) AS RoomID, q.RsrctypeID, q.IsDelete,
@@ -97,7 +97,7 @@ ELSE '' END
 FROM     Queue (nolock) q
          LEFT JOIN MRoom mr ON mr.RoomID = q.RoomID AND mr.DoctorID = q.DoctorID
          LEFT JOIN CdRegistrationStatus cd ON q.StateID=cd.CdValue
-         LEFT JOIN Employee e ON e.DoctorID = '1' AND e.DepartmentID = q.DepartmentID
+         LEFT JOIN Employee e ON e.DoctorID = q.DoctorID AND e.DepartmentID = q.DepartmentID
          LEFT JOIN Room r ON r.RoomID = q.RoomID
          LEFT JOIN Department dp ON dp.DepartmentID = q.DepartmentID
 WHERE     @RoomID = CASE WHEN LEN(q.DoctorID) > 0 THEN q.DoctorID ELSE @RoomID END 
@@ -378,14 +378,14 @@ ORDER BY  q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, 
                 }else{
                     sql = @"SELECT TOP(@Number) * FROM Queue (nolock) WHERE ";
                 }
-                // The department and room filters are ORed, so with one of them set to 'All' every
-                // row passes. The two name filters are ORed in the same way. The names go through
+                // The department and room filters are both applied, and 'All' turns off either one.
+                // The two name filters are ORed, so with one of them set to 'All' every row passes. The names go through
                 // LIKE unchanged, so callers must add their own % wildcards; without them the
                 // match is exact. A StateID of -1 means any state. BETWEEN includes both ends, so
                 // an EndTime at midnight drops the rest of that day.
                 sql += @"(
                         (DepartmentID= CASE @DepartmentID WHEN 'All' THEN DepartmentID ELSE @DepartmentID END)
-                        OR(RoomID= CASE @RoomID WHEN 'All' THEN RoomID ELSE @RoomID END)
+                        AND(@RoomID = 'All' OR RoomID = @RoomID)
                         )
                         AND (
                         (DoctorName LIKE CASE @DoctorName WHEN 'All' THEN DoctorName ELSE @DoctorName END)
