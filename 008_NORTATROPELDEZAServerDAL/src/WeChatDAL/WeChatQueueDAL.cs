@@ -88,7 +88,7 @@ WHEN 0 THEN '待报到'
  ELSE '状态异常'
  END 
 ) AS QueueState,
-(SELECT count(*) FROM Queue qq WHERE qq.RoomID=q.RoomID AND qq.StateID!=0)  AS CurrentQueueTotal
+(SELECT count(*) FROM Queue qq WHERE qq.RoomID=q.RoomID AND qq.StateID!=0 AND qq.ValidDate = CONVERT(Date, GETDATE()) AND qq.IsDelete=0)  AS CurrentQueueTotal
 FROM Queue q 
 WHERE q.RoomID= @RoomID AND (q.DoctorID IS NULL  OR q.DoctorID='')  AND q.ValidDate = CONVERT(Date, GETDATE())  AND q.IsDelete=0  ";
                 if (Config.RegDateOrderBy())
@@ -138,7 +138,7 @@ WHEN 0 THEN '待报到'
  ELSE '状态异常'
  END 
 ) AS QueueState,
-(SELECT count(*) FROM Queue qq WHERE qq.DoctorID=q.DoctorID AND qq.StateID!=0)  AS CurrentQueueTotal
+(SELECT count(*) FROM Queue qq WHERE qq.DoctorID=q.DoctorID AND qq.StateID!=0 AND qq.ValidDate = CONVERT(Date, GETDATE()) AND qq.IsDelete=0)  AS CurrentQueueTotal
 FROM Queue q 
 WHERE q.DoctorID= @DoctorID AND (q.RoomID IS NULL OR q.RoomID='') AND q.ValidDate = CONVERT(Date, GETDATE())  AND q.IsDelete=0 ";
                 if (Config.RegDateOrderBy())
@@ -185,7 +185,7 @@ WHEN 0 THEN '待报到'
  ELSE '状态异常'
  END 
 ) AS QueueState,
-(SELECT count(*) FROM Queue qq WHERE qq.DepartmentID=q.DepartmentID AND qq.StateID!=0)  AS CurrentQueueTotal
+(SELECT count(*) FROM Queue qq WHERE qq.DepartmentID=q.DepartmentID AND qq.StateID!=0 AND (qq.DoctorID='' OR qq.DoctorID IS NULL) AND (qq.RoomID='' OR qq.RoomID IS NULL) AND qq.ValidDate = CONVERT(Date, GETDATE()) AND qq.IsDelete=0)  AS CurrentQueueTotal
 FROM Queue q 
 WHERE q.DepartmentID= @DepartmentID AND (q.DoctorID='' OR q.DoctorID IS NULL) AND (q.RoomID='' OR q.RoomID IS NULL)  
 AND q.ValidDate = CONVERT(Date, GETDATE())  AND q.IsDelete=0  ";
