@@ -248,7 +248,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA.AndroidCall
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.Message.ToString() + (ex.InnerException != null ? "," + ex.InnerException.Message : ""));
-
+                reslut.Msg = "出错了！请联系管理员后重试！";
+                reslut.IsSuccess = false;
             }
 
             ResponseWrite(reslut);
