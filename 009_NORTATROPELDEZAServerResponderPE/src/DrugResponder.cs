@@ -155,7 +155,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 {
                     PharmacyStyleDModel pd = new PharmacyStyleDModel();
                     // A row with colID "All" skips the query and reuses the list from the previous
-                    // iteration; if it comes first, olist is still null and DropCount throws.
+                    // iteration; if it comes first, there is no list yet and the row is skipped.
                     if (ovs.colID != "All")
                     {
                         olist = OVqDal.GetViewDocCallQueueForPharmacyStyleD(ovs.Bak1, ovs.colID)
@@ -164,6 +164,10 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                         {
                             continue;
                         }
+                    }
+                    if (olist == null)
+                    {
+                        continue;
                     }
 
                     List<Patient> ppl = new List<Patient>();
@@ -176,12 +180,12 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                         string pId = "000X000";
                         // PrintQueueNo longer than 8 characters is split at fixed offsets:
                         // characters 2 to 5 become the queue number and 7 to 13 the patient id.
-                        // Strings of length 9 to 13 pass this check but throw in Substring(7, 7);
+                        // Strings of length 9 to 13 give a shorter patient id;
                         // shorter strings fall back to "0000" and "000X000".
                         if (olist[j].PrintQueueNo.Length > 8)
                         {
                             queueNo = olist[j].PrintQueueNo.Substring(2, 4);
-                            pId = olist[j].PrintQueueNo.Substring(7, 7);
+                            pId = olist[j].PrintQueueNo.Substring(7, Math.Min(7, olist[j].PrintQueueNo.Length - 7));
                         }
                         pm.setpId(pId);
                         // The screen gets a two-value status: 1 for 叫号 and 2 for every other state
@@ -226,8 +230,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 RoomDAL ODal = new RoomDAL();
                 //获取诊室信息
                 var omodel = ODal.GetByRoomByDeviceid(DeviceId, SectionCount);
-                // A missing room only skips the name; the RoomID lookup below still dereferences
-                // omodel, so a device with no bound room throws and the exception is rethrown.
+                // A missing room skips the name and the RoomID lookup below, so a device with no
+                // bound room gets a response with passPatis unset.
                 if (omodel != null)
                 {
                     PassPati.windowName = omodel.RoomName;
@@ -237,7 +241,10 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 
                 // isAll "0", or an absent value, becomes false; any other string becomes true.
                 // This action returns patients in state 叫号, the same state as CallPatients.
-                PassPati.passPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.叫号, omodel.RoomID);
+                if (omodel != null)
+                {
+                    PassPati.passPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.叫号, omodel.RoomID);
+                }
             }
             catch (Exception ex)
             {
@@ -278,7 +285,10 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 
                 // Ready-to-collect list: the same query as the other lists, filtered on state
                 // 预备领药.
-                WaitPati.readyPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.预备领药, omodel.RoomID);
+                if (omodel != null)
+                {
+                    WaitPati.readyPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.预备领药, omodel.RoomID);
+                }
 
             }
             catch (Exception ex)
@@ -318,7 +328,10 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 QueueDAL oDALQ = new QueueDAL();
                 string SectionLevelValue = WebConfiguration.DrugIsAorBorE;
                 // Queue list: patients still in state 排队 for this device's room.
-                RegisterPati.registerPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.排队, omodel.RoomID);
+                if (omodel != null)
+                {
+                    RegisterPati.registerPatis = oDALQ.GetDrugQueueInfoByDeviceId(DeviceId, isAll == "0" ? false : true, (int)EPatientStatus.排队, omodel.RoomID);
+                }
             }
             catch (Exception ex)
             {
@@ -406,9 +419,8 @@ Convert.ToDateTime(q.RegDate).AddSeconds(overTime) < System.DateTime.Now).ToList
                         catch (Exception e)
                         { }
                         // This repeats the trim above; after the first pass the name has no "("
-                        // left unless the text before "C" held one, and a null name throws here
-                        // outside any inner catch.
-                        if (oppml.windowName.Contains("("))
+                        // left unless the text before "C" held one, and a null name is left as it is.
+                        if (oppml.windowName != null && oppml.windowName.Contains("("))
                         {
                             try
                             {
