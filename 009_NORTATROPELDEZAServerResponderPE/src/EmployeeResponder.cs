@@ -162,7 +162,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
             ResponseModel rp = new ResponseModel();
 
             var photostr = request.Params.Get("photostr");
-            string photopath = AppDomain.CurrentDomain.BaseDirectory + "opt\\resources\\doctor\\" + photostr + ".png";
+            string photopath = AppDomain.CurrentDomain.BaseDirectory + "opt\\resources\\doctor\\" + System.IO.Path.GetFileName(photostr) + ".png";
             rp = employeeBLL.getPhoto(photopath);
 
             ResponseWrite(rp, false);
