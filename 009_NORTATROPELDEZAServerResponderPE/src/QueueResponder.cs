@@ -403,7 +403,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                     viewQueueDatas_Normal.AddRange(viewQueueDatas.Where(vi => vi.DoctorID.Equals(viewQueue.DoctorID)).ToList());
                     // Recall rows are matched on CallDoctorID, not DoctorID, so a patient called
                     // by one doctor is listed under that doctor even if queued for another.
-                    viewQueueDatas_Normal.AddRange(viewQueueDatas.Where(vi => vi.ModelID=="-1"&& vi.IsOrdinary == "1" && vi.StateID == 5 && vi.CallDoctorID.Equals(viewQueue.DoctorID)).ToList());
+                    viewQueueDatas_Normal.AddRange(viewQueueDatas.Where(vi => vi.ModelID=="-1"&& vi.IsOrdinary == "1" && vi.StateID == 5 && vi.CallDoctorID.Equals(viewQueue.DoctorID) && !vi.DoctorID.Equals(viewQueue.DoctorID)).ToList());
                     
                 }
                 else if (type == "2")
@@ -417,6 +417,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                     // Department groups leave out StateID 5 rows, so only waiting patients are
                     // counted for a department.
                     viewQueueDatas_Normal = viewQueueDatas.Where(vi => vi.DeptId.Equals(viewQueue.DeptId) && vi.StateID != 5).ToList();//指定科室排队状态
+                    if (viewQueueDatas_Normal.Count == 0)
+                        continue;
                 }
                 // Header fields come from the first row of the group. This needs the group to hold
                 // at least one row, or indexing throws.
@@ -638,13 +640,12 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                             string PatientOrder = "0000";
                             string pId = "000X000";
                             // Default values are kept unless the number is longer than 8
-                            // characters. Substring(2,4) needs at least 6 characters and
-                            // Substring(7,7) needs at least 14. A number of 9 to 13 characters
-                            // throws here, and the catch below rethrows it.
+                            // characters. Substring(2,4) needs at least 6 characters, and the
+                            // ID takes up to 7 characters starting at index 7.
                             if(query[i].PrintQueueNo.Length > 8)
                             {
                                 PatientOrder = query[i].PrintQueueNo.Substring(2, 4);
-                                pId = query[i].PrintQueueNo.Substring(7,7);
+                                pId = query[i].PrintQueueNo.Substring(7, Math.Min(7, query[i].PrintQueueNo.Length - 7));
                             }
                             patient.setpId(pId); //过号人显示，去掉前使用ID
                             // StateID 5 maps to status 1, which is being called. Anything else
