@@ -222,9 +222,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 }
 
                 // Rows with Row == 0 carry the page total. When several doctor types are merged,
-                // the largest MaxPage wins. If there is no such row, FirstOrDefault returns null
-                // and this line throws, even when there is other data.
-                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.Row == 0).OrderByDescending(p => p.MaxPage).FirstOrDefault().MaxPage);
+                // the largest MaxPage wins. If there is no such row, the page total is 0.
+                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.Row == 0).OrderByDescending(p => p.MaxPage).Select(p => p.MaxPage).FirstOrDefault());
                 responseData.curPage = Convert.ToInt32(curPage) - 1;
                 nlog.Debug("排班屏ALL--END");
             }
@@ -344,8 +343,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 }
 
                 // The page total comes from the first row with Row == 0. If there is no such row,
-                // this line throws.
-                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.Row == 0).FirstOrDefault().MaxPage);
+                // the page total is 0.
+                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.Row == 0).Select(p => p.MaxPage).FirstOrDefault());
                 responseData.curPage = Convert.ToInt32(curPage) - 1;
             }
             catch (Exception e)
@@ -428,8 +427,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 }
 
                 // The largest MaxPage among the ID 0 rows becomes the page total. If there is no
-                // ID 0 row, FirstOrDefault returns null and this throws.
-                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.ID == 0).OrderByDescending(p => p.MaxPage).FirstOrDefault().MaxPage);
+                // ID 0 row, the page total is 0.
+                responseData.totalSize = Convert.ToInt32(Datas.Where(p => p.ID == 0).OrderByDescending(p => p.MaxPage).Select(p => p.MaxPage).FirstOrDefault());
                 responseData.curPage = Convert.ToInt32(curPage) - 1;
                 responseData.setDoctors(doctors);
             }
@@ -493,9 +492,9 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                     responseData.totalPage = Convert.ToInt32(Datas.FirstOrDefault().MaxPage);
                 }
 
-                // This needs a row with ID 0. Without one, including when the data is empty, this
-                // throws.
-                responseData.totalPage = Convert.ToInt32(Datas.Where(p => p.ID == 0).FirstOrDefault().MaxPage);
+                // This reads the row with ID 0. Without one, including when the data is empty, the
+                // page total is 0.
+                responseData.totalPage = Convert.ToInt32(Datas.Where(p => p.ID == 0).Select(p => p.MaxPage).FirstOrDefault());
                 responseData.curPage = Convert.ToInt32(curPage) - 1;
                 responseData.setDoctors(doctors);
             }
