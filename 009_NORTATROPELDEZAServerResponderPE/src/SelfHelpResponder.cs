@@ -18,6 +18,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
         private QueueDAL oQueueDAL = new QueueDAL();
 
         private JsonHelper oJson = new JsonHelper();
+
+        private static readonly object oQueueNoLock = new object();
         #endregion
 
         //SELFHELPREQUEST
@@ -269,6 +271,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 RoomName = "";//专家号无需返回诊室名称
             }
             #endregion
+            lock (oQueueNoLock)
+            {
             if (BusinessType == "1")
             {
                 PatiInfoId = QueueDAL.QueueByDeptIDMAXQueueNo(DepartmentID) + 1;
@@ -323,6 +327,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
             else
             {
                 Model.Msg = "取号失败！";
+            }
             }
             ResponseWrite(Model);
         }
