@@ -144,7 +144,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 nlog.Debug(String.Format("{{\"Result\": 1, \"Message\": {0} }}",
                     ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : "")));
                 response.Write(String.Format("{{\"Result\": 1, \"Message\": {0} }}",
-                    ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : "")));
+                    new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : ""))));
             }
         }
         /// <summary>
@@ -208,7 +208,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 nlog.Debug(String.Format("{{\"Result\": 1, \"Message\": {0} }}",
                     ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : "")));
                 response.Write(String.Format("{{\"Result\": 1, \"Message\": {0} }}",
-                    ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : "")));
+                    new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(ex.Message + "; " + (ex.InnerException != null ? ex.InnerException.Message : ""))));
             }
         }
         /// <summary>
