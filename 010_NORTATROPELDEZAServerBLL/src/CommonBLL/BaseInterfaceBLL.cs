@@ -17,6 +17,12 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
         EmployeeDal employeeDal = new EmployeeDal();
         OperationScheduleDAL operationScheduleDAL = new OperationScheduleDAL();
         JsonHelper oJson = new JsonHelper(); 
+        private static T KeepIfUnset<T>(T incoming, T stored)
+        {
+            if (Equals(incoming, default(T)) || Equals(incoming, string.Empty))
+                return stored;
+            return incoming;
+        }
         #region 科室
         private Model.Department AnalysisXML_Department(string xml)
         {
@@ -114,11 +120,10 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                             obj.DepartmentType = oDepartment.DepartmentType;
                             obj.DepartmentName = oDepartment.DepartmentName;
                             // The parser never sets DepartIntroduction or DepartmentNo, so this
-                            // update writes whatever the new Department object holds by default
-                            // over the stored values.
-                            obj.DepartIntroduction = oDepartment.DepartIntroduction;
+                            // update keeps the stored values for them.
+                            obj.DepartIntroduction = KeepIfUnset(oDepartment.DepartIntroduction, obj.DepartIntroduction);
                             obj.Note = oDepartment.Note;
-                            obj.DepartmentNo = oDepartment.DepartmentNo; 
+                            obj.DepartmentNo = KeepIfUnset(oDepartment.DepartmentNo, obj.DepartmentNo); 
                             departmentDAL.UpdateDept(obj);
                             RetCode = "1";
                             RetCon = "修改成功";
@@ -272,16 +277,16 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                             obj.DoctorTitle = oEmployee.DoctorTitle;
                             obj.DoctorIntroduction = oEmployee.DoctorIntroduction;
                             // Note, DoctorPosition and doctorJob are never set by the parser, so
-                            // an update writes the new object's defaults over the stored values.
-                            obj.Note = oEmployee.Note;
+                            // an update keeps the stored values for them.
+                            obj.Note = KeepIfUnset(oEmployee.Note, obj.Note);
                             obj.EmployeeType = oEmployee.EmployeeType;
-                            // The password is taken from LOGIN_PASSWORD as sent, and an update
-                            // overwrites it even when that element is absent.
-                            obj.Password = oEmployee.Password;
+                            // The password is taken from LOGIN_PASSWORD as sent; an update keeps
+                            // the stored one when that element is absent.
+                            obj.Password = oEmployee.Password ?? obj.Password;
                             obj.IsVisit = oEmployee.IsVisit;
-                            obj.DoctorPosition = oEmployee.DoctorPosition;
+                            obj.DoctorPosition = KeepIfUnset(oEmployee.DoctorPosition, obj.DoctorPosition);
                             obj.Profession = oEmployee.Profession;
-                            obj.doctorJob = oEmployee.doctorJob;
+                            obj.doctorJob = KeepIfUnset(oEmployee.doctorJob, obj.doctorJob);
                             employeeDal.UpdateEmployeee(obj);
                             RetCode = "1";
                             RetCon = "修改成功";
