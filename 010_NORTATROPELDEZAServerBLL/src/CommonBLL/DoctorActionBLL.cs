@@ -256,6 +256,11 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     #region 叫号
                     if (queue.Where(a => a.StateID == 1).ToList().Count() == 0)
                     {
+                        if (list.Count > 0)
+                        {
+                            callInterface.ProcessCall(list);
+                        }
+
                         msg.Msg = "没有患者可进行叫号了！";
                         return msg;
                     }
@@ -674,7 +679,9 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     List<Queue> callQueue = new List<Queue>();
                     if (queue.Where(a => a.StateID == 1).ToList().Count() == 0)
                     {
-                        msg.Msg = "没有患者可进行叫号了！";
+                        callInterface.ProcessCall(list);
+                        msg.IsSuccess = true;
+                        msg.Msg = "过号成功！";
                         return msg;
                     }
 
