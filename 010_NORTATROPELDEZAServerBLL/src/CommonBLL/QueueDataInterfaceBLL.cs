@@ -101,9 +101,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     {
                         #region  取可以后台取的值
                         // A missing SerialNo becomes "0", so an empty queue number passes the
-                        // check below. A value that is not a number makes Convert.ToInt32 throw.
-                        // The outer catch then stops the remaining items, and the table has
-                        // already been cleared.
+                        // check below. A value that is not a number rejects the item with a
+                        // message.
                         if (!string.IsNullOrEmpty(item.SerialNo))
                         {
                             item.SerialNo = item.SerialNo;
@@ -112,7 +111,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             item.SerialNo = Convert.ToString(0);
                         }
-                        if (string.IsNullOrEmpty(item.SerialNo) || Convert.ToInt32(item.SerialNo) < 0)
+                        int serialNo;
+                        if (string.IsNullOrEmpty(item.SerialNo) || !int.TryParse(item.SerialNo, out serialNo) || serialNo < 0)
                         {
                             options.Msg = string.Format("流水号为:{2}患者名{0}id:{1}排队号QueueNO数据有误，请核对文档后重试！", item.PatiName, item.Patiid, item.SerialNumber);
                             OutJson = oJson.GetJSON<BLLRetrunMsg>(options);
@@ -121,11 +121,11 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             item.EmergencyLevel = item.EmergencyLevel;
                             // EmergencyLevel defaults to "0" when empty. A negative value rejects
-                            // the item, and a value that is not a number throws into the outer
-                            // catch.
+                            // the item, as does a value that is not a number.
                             if (!string.IsNullOrEmpty(item.EmergencyLevel))
                             {
-                                if (string.IsNullOrEmpty(item.EmergencyLevel) || Convert.ToInt32(item.EmergencyLevel) < 0)
+                                int emergencyLevel;
+                                if (string.IsNullOrEmpty(item.EmergencyLevel) || !int.TryParse(item.EmergencyLevel, out emergencyLevel) || emergencyLevel < 0)
                                 {
                                     options.Msg = string.Format("流水号为:{2}患者名{0}id:{1}队列优先级EmergencyLevel数据有误，请核对文档后重试！", item.PatiName, item.Patiid, item.SerialNumber);
                                     OutJson = oJson.GetJSON<BLLRetrunMsg>(options);
@@ -136,7 +136,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                             {
                                 item.EmergencyLevel = "0";
                             }
-                            if (item.IsOrdinary != "0" && item.IsOrdinary != "1")
+                            if (item.IsOrdinary != "0" && item.IsOrdinary != "1" && item.IsOrdinary != "2" && item.IsOrdinary != "3")
                             {
                                 options.Msg = string.Format("流水号为:{2}患者名{0}id:{1}报到标志IsOrdinary数据有误，请核对文档后重试！", item.PatiName, item.Patiid, item.SerialNumber);
                                 OutJson = oJson.GetJSON<BLLRetrunMsg>(options);
@@ -220,14 +220,14 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                                     EmergencyLevel = ((!string.IsNullOrEmpty(item.EmergencyLevel)) || (item.EmergencyLevel != "")) ? Convert.ToInt32(item.EmergencyLevel) : qdSettings.EmergencyLevel,
                                     SourceID = SourceID,
                                     QueueOrder = 5,
-                                    IsOrdinary = Convert.ToInt32(item.IsOrdinary),
+                                    IsOrdinary = item.IsOrdinary == "1" ? 1 : 0,
                                     DepartmentID = item.DepartmentID,
                                     DepartmentName = item.DepartmentName,
                                     DoctorID = item.DoctorID,
-                                    DoctorName = item.IsOrdinary == "0" ? item.Doctor : null,
-                                    RoomID = item.IsOrdinary == "0" ? item.RoomID : null,
-                                    RoomName = item.IsOrdinary == "0" ? item.RoomName : null,
-                                    ValidDate = System.DateTime.Now.ToString(),
+                                    DoctorName = item.IsOrdinary != "1" ? item.Doctor : null,
+                                    RoomID = item.IsOrdinary != "1" ? item.RoomID : null,
+                                    RoomName = item.IsOrdinary != "1" ? item.RoomName : null,
+                                    ValidDate = item.ValidDate,
                                     RegDate = System.DateTime.Now.ToString(),
                                     RsrctypeID = item.Rsrctype,//资源类型，TreatmentTypeID
                                     age = !string.IsNullOrEmpty(item.Age) ? item.Age : qdSettings.age,
@@ -244,7 +244,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                                     IsInterval = qdSettings.IsInterval,
                                     RevisitState = 0,
                                     CheckInTime = System.DateTime.Now.ToString(),
-                                    AppointmentTime = System.DateTime.Now.ToString(),
+                                    AppointmentTime = item.AppointmentTime,
                                 });
                                 // The serial number is the key. An existing row is updated,
                                 // otherwise the row is inserted. Since the table was cleared at
