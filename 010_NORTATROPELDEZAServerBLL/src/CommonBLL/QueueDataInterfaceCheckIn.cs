@@ -120,7 +120,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             returnSelfModel.IsSuccess = true;
                             returnSelfModel.Msg = "查询成功";
-                            returnSelfModel.QueueSum = bll.GetQueueNo(list[0]);
+                            returnSelfModel.QueueSum = bll.GetQueueNo(sQueue);
                         }
                         else
                         {
@@ -148,6 +148,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             queueInterface.PatiInfoID = list[i].PatiInfoID;
                             queueInterface.PatiInfoName = list[i].PatiInfoName;
+                            QueueSum = "0";
                             // A StateID of 1 is treated as already checked in, so only the waiting
                             // position is looked up. The same rule applies in the single-record
                             // and serial-number branches, where CheckIn is called only for other
