@@ -130,6 +130,10 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     {
                         callRoom = oRoomDAL.GetByCallRoomId(callJson.RoomId + "consulting");
                     }
+                    else
+                    {
+                        callRoom = null;
+                    }
                 }
                 if (callRoom == null)
                 {
