@@ -172,6 +172,10 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 {
                     if (Data.Where(a => a.StateID == 1).ToList().Count() == 0)
                     {
+                        if (callOrderData.Count > 0)
+                        {
+                            callInterface.ProcessCall(callOrderData);
+                        }
                         result.Msg = "没有患者可进行叫号了！";
                         return result;
                     }
@@ -512,6 +516,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
 
                     if (Data.Where(a => a.StateID == 1).ToList().Count() == 0)
                     {
+                        callInterface.ProcessCall(callOrderData);
+                        result.IsSuccess = true;
                         result.Msg = "没有患者可进行叫号了！";
                         return result;
                     }
