@@ -255,9 +255,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     List<Configs> lstsConfigs = configs.Where(a => a.DepartmentID == DepartmentID).ToList();
                     if (lstsConfigs.Count() == 0)
                     {//若没有则找全院的
-                        // Indexing [0] throws when no hospital-wide row exists, and the exception
-                        // reaches the caller through the rethrow below.
-                        config = configs.Where(a => string.IsNullOrEmpty(a.DepartmentID)).ToList()[0];
+                        // When no hospital-wide row exists, config stays null and "-1" is returned
+                        // below.
+                        config = configs.Where(a => string.IsNullOrEmpty(a.DepartmentID)).FirstOrDefault();
                     }
                     else
                     {
@@ -266,7 +266,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 }
                 else
                 {//找全院的
-                    config = configs.Where(a => string.IsNullOrEmpty(a.DepartmentID)).ToList()[0];
+                    config = configs.Where(a => string.IsNullOrEmpty(a.DepartmentID)).FirstOrDefault();
                 }
 
                 //如果停用不读ParamValue值
