@@ -40,9 +40,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception e)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Department>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -65,9 +65,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception e)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Employee>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 

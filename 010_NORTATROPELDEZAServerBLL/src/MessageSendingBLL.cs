@@ -71,10 +71,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception e)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                // On failure an empty result is serialized, so the Msg set below is not sent.
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Employee>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
     }

@@ -330,9 +330,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Room>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
 
@@ -353,9 +353,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<MRoom>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         /// <summary>
@@ -394,9 +394,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Model.DB.Referra>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         #endregion 查询
@@ -2142,9 +2142,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():"
                     + ex.Message.ToString() + (ex.InnerException != null ? "," + ex.InnerException.Message : ""));
-                OutJson = oJson.GetJSON(new TReslut<Queue>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         public void GetDepartmentVisitInfo(string jsonStr, out string OutJson)

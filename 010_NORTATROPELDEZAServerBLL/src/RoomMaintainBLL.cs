@@ -33,9 +33,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 NORTATRO.PELDEZA.Server.Common.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Department>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -59,9 +59,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 NORTATRO.PELDEZA.Server.Common.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Room>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -85,9 +85,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 NORTATRO.PELDEZA.Server.Common.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Room>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -227,11 +227,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 NORTATRO.PELDEZA.Server.Common.Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                // The error reply is an empty TReslut of Room while success returns TReslut of
-                // MRoom, so callers get a different shape on failure.
-                OutJson = oJson.GetJSON(new TReslut<Room>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
