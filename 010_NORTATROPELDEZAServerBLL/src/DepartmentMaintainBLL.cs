@@ -46,11 +46,10 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 // The method name is read through reflection so the log line names this method
                 // without a hard-coded string.
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                // On failure the caller gets a freshly built empty result, so the Msg and
-                // IsSuccess set on oReslut below never reach the output.
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Department>());
+                // On failure the caller gets the result with Msg and IsSuccess set below.
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -77,9 +76,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception e)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Department>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
@@ -193,9 +192,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception e)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + e.ToString());
-                OutJson = oJson.GetJSON(new PELDEZAService.TReslut<Department>());
                 oReslut.Msg = "出错了！请联系管理员后重试！";
                 oReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON(oReslut);
             }
         }
 
