@@ -670,9 +670,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     }
                     else
                     {
-                        // A refusal still sets IsSuccess to true, so CheckIn logs it and writes
-                        // statistics as if the patient had checked in, though nothing was queued.
-                        results.IsSuccess = true;
+                        // A refusal sets IsSuccess to false, so CheckIn writes no log or
+                        // statistics row for it.
+                        results.IsSuccess = false;
                         results.Msg = "患者不能提前报到，请让患者" + appointmentTime.AddMinutes(-AdvancTime).ToString()
                         + "后再来报到！";
                     }
