@@ -63,7 +63,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 oTReslut.Msg = "返回上一步出错！";
                 oTReslut.IsSuccess = false;
             }
-            OutJson = oJson.GetJSON<PELDEZAService.TReslut<OperationScheduleDAL>>(oTReslut);
+            OutJson = oJson.GetJSON<PELDEZAService.TReslut<OperationSchedule>>(oTReslut);
         }
 
         /// <summary>
