@@ -55,7 +55,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 {
                     try
                     {
-                        UpdatePwdByDocId(oParam.EmployeeID, oParam.Password);
+                        oPasswdDal.UpdatePwdByDocId(oParam.EmployeeID, oParam.Password);
                         oReslut.IsSuccess = true;
                     }
                     catch
