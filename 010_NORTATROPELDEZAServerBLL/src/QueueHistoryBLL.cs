@@ -40,6 +40,15 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     catch (Exception ex)
                     {
                         Log.Error(MethodBase.GetCurrentMethod().Name + "()" + ":" + ex.ToString());
+                        try
+                        {
+                            Thread.Sleep(Config.QueueHistoryIntervalTime(string.Empty) * 60 * 1000); //按配置的间隔分钟暂停
+                        }
+                        catch (Exception exSleep)
+                        {
+                            Log.Error(MethodBase.GetCurrentMethod().Name + "()" + ":" + exSleep.ToString());
+                            Thread.Sleep(60 * 1000); //间隔读不出时暂停一分钟
+                        }
                     }
                 }
             });
