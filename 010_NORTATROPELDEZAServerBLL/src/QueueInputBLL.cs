@@ -196,9 +196,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "()" + ":" + ex.ToString());
                 //如果返回异常给前台提示
-                OutJson = oJson.GetJSON<PELDEZAService.TReslut<QueueSign>>(new PELDEZAService.TReslut<QueueSign>());
                 oTReslut.Msg = "出错了！请联系管理员后重试！";
                 oTReslut.IsSuccess = false;
+                OutJson = oJson.GetJSON<PELDEZAService.TReslut<QueueSign>>(oTReslut);
             }
         }
 
