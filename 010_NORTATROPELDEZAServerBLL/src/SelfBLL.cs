@@ -644,6 +644,8 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     if (Convert.ToDateTime(queueList[0].TreatmentendTime).AddMinutes(Config.AgainJumpmint(queueList[0].DepartmentID)) < DateTime.Now)
                     {
                         rBackModel.Msg = "患者未在指定时间内前来复诊，已失效！";
+                        rBackModel.IsSuccess = false;
+                        return rBackModel;
                     }
                 }
                 //判断就诊医生是否已登录，专家患者才进行这个操作
@@ -654,6 +656,8 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     if (list.Count == 0)
                     {
                         rBackModel.Msg = "该患者的医生没有登录，请确认是否已经下班，如确认下班，该患者需要就诊，请对该患者进行转诊操作，使之能够正常完成就诊！";
+                        rBackModel.IsSuccess = false;
+                        return rBackModel;
                     }
                 }
                 int sum = 0;
@@ -1946,6 +1950,12 @@ namespace NORTATRO.PELDEZA.Server.BLL
                             {
                                 state = 1;
                                 mm = CheckIn(q);
+                                if (!mm.IsSuccess)
+                                {
+                                    rBackModel.IsSuccess = false;
+                                    rBackModel.Msg = mm.Msg;
+                                    return rBackModel;
+                                }
                                 mm.Msg = Config.CheckInFirstRegistration(q.DepartmentID).Replace("{0}", (mm.QueueSum - 1).ToString());
                                 //插入到记录统计表
                                 StatisticalQueueLog.insrtStatisticalQueueLog(new StatisticalQueue
@@ -2279,6 +2289,8 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         {
                             rBackModel.Msg = "卡号不存在，请联系his提供卡号信息！";
                             rBackModel.IsSuccess = false;
+                            OutJson = oJson.GetJSON(rBackModel);
+                            return;
                         }
                         else
                         {

@@ -80,7 +80,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 {
                     Queue myQueue = new Queue();
                     myQueue = list.Where(a => a.StateID == 6).ToList()[0];
-                    bll.interfaceTreatmentCheckIn(myQueue);
+                    ReturnSelfModel visit = bll.interfaceTreatmentCheckIn(myQueue);
                     queueInterface.PatiInfoID = myQueue.PatiInfoID;
                     queueInterface.PatiInfoName = myQueue.PatiInfoName;
                     list.Remove(myQueue);
@@ -92,8 +92,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     if (list.Count() == 0)
                     {
                         WebReslutQueue webReslutQueue = new WebReslutQueue();
-                        queueInterface.IsSuccess = true;
-                        queueInterface.Msg = "复诊成功";
+                        queueInterface.IsSuccess = visit.IsSuccess;
+                        queueInterface.Msg = visit.IsSuccess ? "复诊成功" : visit.Msg;
                         webReslutQueue.QueueNo = myQueue.PrintQueueNO.ToString();
                         webReslutQueue.DepartmentID = myQueue.DepartmentID;
                         webReslutQueue.DepartmentName = myQueue.DepartmentName;
