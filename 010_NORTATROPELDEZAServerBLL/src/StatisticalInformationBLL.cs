@@ -53,22 +53,21 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         if (i == 0)
                         {
                             model.begindate = begindate.ToString();
-                            // The first slice starts at the caller's begin time and ends on the
-                            // last day of the begin month at midnight: move to day 1, add a month,
-                            // step back a day. For a begin of 20 Nov this gives 30 Nov 00:00.
-                            model.enddate = begindate.AddDays(1 - begindate.Day).AddMonths(1).AddDays(-1).ToString();
+                            // The first slice starts at the caller's begin time and ends at
+                            // midnight on day 1 of the next month: move to day 1, add a month.
+                            // For a begin of 20 Nov this gives 1 Dec 00:00.
+                            model.enddate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(1).ToString();
                         }
                         else
                         {
                             // Later slices start on day 1 of month i, counted from the begin
-                            // month. AddMonths runs before the day shift, so a begin of 31 Jan
-                            // with i = 1 becomes 28 Feb and then 1 Feb, and the month is never
+                            // month. The day shift runs before AddMonths, so a begin of 31 Jan
+                            // with i = 1 becomes 1 Jan and then 1 Feb, and the month is never
                             // skipped.
-                            model.begindate = begindate.AddMonths(i).AddDays(1 - begindate.Day).ToString();
-                            // The slice end is the last day of that month at midnight. Because the
-                            // record filter below uses strict less-than, records later on that
-                            // last day fall outside the slice.
-                            model.enddate = begindate.AddMonths(i).AddDays(1 - begindate.Day).AddMonths(1).AddDays(-1).ToString();
+                            model.begindate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(i).ToString();
+                            // The slice end is midnight on day 1 of the next month, so the whole
+                            // last day of the month falls inside the slice.
+                            model.enddate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(i + 1).ToString();
                         }
                         // In the month that holds enddate, the slice end becomes the caller's real
                         // end time, so the last slice stops where the request stops rather than at
@@ -137,12 +136,12 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         if (i == 0)
                         {
                             model.begindate = begindate.ToString();
-                            model.enddate = begindate.AddDays(1 - begindate.Day).AddMonths(1).AddDays(-1).ToString();
+                            model.enddate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(1).ToString();
                         }
                         else
                         {
-                            model.begindate = begindate.AddMonths(i).AddDays(1 - begindate.Day).ToString();
-                            model.enddate = begindate.AddMonths(i).AddDays(1 - begindate.Day).AddMonths(1).AddDays(-1).ToString();
+                            model.begindate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(i).ToString();
+                            model.enddate = begindate.Date.AddDays(1 - begindate.Day).AddMonths(i + 1).ToString();
                         }
                         if (Convert.ToDateTime(model.begindate).Year == enddate.Year && Convert.ToDateTime(model.begindate).Month == enddate.Month)
                         {
