@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
 using NORTATRO.PELDEZA.Model.DB;
+using NORTATRO.PELDEZA.Server.Common;
 using NORTATRO.PELDEZA.Server.DAL;
 
 namespace NORTATRO.PELDEZA.Server.BLL
@@ -28,10 +29,17 @@ namespace NORTATRO.PELDEZA.Server.BLL
             };
             var logDAL = new LogInfoDAL();
             // The insert runs on a new foreground thread, so the caller does not wait for the
-            // database write and exceptions thrown there are not caught here.
+            // database write; a failure there is logged on that thread.
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             // Each call blocks its caller for 50 ms after starting the thread.
@@ -54,7 +62,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             Thread.Sleep(50);
@@ -76,7 +91,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             Thread.Sleep(50);
@@ -98,7 +120,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             Thread.Sleep(50);
@@ -120,7 +149,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             Thread.Sleep(50);
@@ -142,7 +178,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                logDAL.InsertLogInfo(logInfo);
+                try
+                {
+                    logDAL.InsertLogInfo(logInfo);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             Thread.Sleep(50);

@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.DB;
@@ -19,10 +20,17 @@ namespace NORTATRO.PELDEZA.Server.BLL
         {
             ViewQueueDAL queueDAL = new ViewQueueDAL();
             // The write runs on its own foreground thread so the caller does not wait on the
-            // database; a failure inside it is not caught here and does not reach the caller.
+            // database; a failure inside it is caught on that thread and does not reach the caller.
             Thread t = new Thread(() =>
             {
-                queueDAL.InsertStatisticalQueue(statisticalQueue);
+                try
+                {
+                    queueDAL.InsertStatisticalQueue(statisticalQueue);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             t.Start();
             // Pauses the calling thread about 50 ms after starting the write; the write is not
@@ -41,7 +49,14 @@ namespace NORTATRO.PELDEZA.Server.BLL
             // not reported back.
             Thread t = new Thread(() =>
             {
-                queueDAL.UpdateStatisticalQueue(statisticalQueue);
+                try
+                {
+                    queueDAL.UpdateStatisticalQueue(statisticalQueue);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             t.Start();
             Thread.Sleep(50);

@@ -18,16 +18,23 @@ namespace NORTATRO.PELDEZA.Server.Common
             // database. A new ID and start time are generated when that thread runs.
             Thread thread = new Thread(() =>
             {
-                dal.insertInvokingLog(new InvokingLogModel()
+                try
                 {
-                    bigingTime = DateTime.Now.ToString(),
-                    ID = Guid.NewGuid().ToString(),
-                    InputParam = invokingLogModel.InputParam,
-                    Msg = invokingLogModel.Msg,
-                    OutPram = invokingLogModel.OutPram,
-                    SerialNumber = invokingLogModel.SerialNumber,
-                    IsSuccess=invokingLogModel.IsSuccess
-                });
+                    dal.insertInvokingLog(new InvokingLogModel()
+                    {
+                        bigingTime = DateTime.Now.ToString(),
+                        ID = Guid.NewGuid().ToString(),
+                        InputParam = invokingLogModel.InputParam,
+                        Msg = invokingLogModel.Msg,
+                        OutPram = invokingLogModel.OutPram,
+                        SerialNumber = invokingLogModel.SerialNumber,
+                        IsSuccess=invokingLogModel.IsSuccess
+                    });
+                }
+                catch (Exception ex)
+                {
+                    Log.Error(ex.ToString());
+                }
             });
             thread.Start();
             // Every call delays the caller by 50 ms, whether or not the write has finished.
