@@ -131,6 +131,32 @@ namespace BLL.Tests
         }
 
         [Fact]
+        public void NurseRefusesAPatientComingBeforeTheEarlyWindow()
+        {
+            DB.ExecuteSql("sql", "INSERT INTO Configs (ParamCode, ParamValue, DefaultValue, StopFlag, DepartmentID) VALUES ('1100003', '30', '30', 0, @dep)", new { dep });
+            Queue early = Patient(0, 0);
+            early.AppointmentTime = DateTime.Now.AddHours(2).ToString("yyyy-MM-dd HH:mm:ss");
+            string outJson;
+            new NurseBLL().CheckIn(json.GetJSON<Queue>(early), Help(), out outJson);
+
+            Assert.False(json.ParseFormByJson<Reslut>(outJson).IsSuccess);
+            Assert.Equal(0, queues.GetQueueBySerialNumber(early.SerialNumber).StateID);
+        }
+
+        /// <summary>The hospital system sends a doctor with a password, then again without LOGIN_PASSWORD: the stored one stays.</summary>
+        [Fact]
+        public void HospitalStaffUpdateWithoutAPasswordKeepsTheStoredOne()
+        {
+            string xml = "<Request><Msg><STAFF_CODE>" + doctor + "</STAFF_CODE><STAFF_NAME>Doc</STAFF_NAME><SUBOR_DEPT_CODE>" + dep
+                + "</SUBOR_DEPT_CODE><SUBOR_DEPT_NAME>Dep</SUBOR_DEPT_NAME><STAFF_CATEG_CODE>0</STAFF_CATEG_CODE>{0}</Msg></Request>";
+            string outJson;
+            new BaseInterfaceBLL().GetEmployee(string.Format(xml, "<LOGIN_PASSWORD>1</LOGIN_PASSWORD>"), out outJson);
+            new BaseInterfaceBLL().GetEmployee(string.Format(xml, ""), out outJson);
+
+            Assert.Equal("1", new EmployeeDal().GetByDoctorId_DepId(doctor, dep).Password);
+        }
+
+        [Fact]
         public void NurseReturnsAPassedPatientToTheQueue()
         {
             Queue passed = Patient(1, 2);

@@ -152,6 +152,18 @@ namespace Doctor.Tests
                 System.Threading.Thread.Sleep(50);
             }
             Assert.Equal("赵六", Field<Label>(window, "lblPatiName").Text);
+
+            // 诊结 from the right-click menu ends the row that was right-clicked, not the current one
+            clinic.Patient("钱七", 2);
+            clinic.Patient("孙八", 3);
+            window.GetType().GetMethod("UpdateQueueInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, null);
+            Field<DevComponents.DotNetBar.SuperTabControl>(window, "stcQueue").SelectedTabIndex = 1;
+            var checkedIn = Field<DataGridView>(window, "dgCheckIn");
+            int row = Array.IndexOf(Names(window, "dgCheckIn"), "孙八");
+            checkedIn.CurrentCell = checkedIn.Rows[1 - row].Cells["ColSerialNumber2"];
+            window.GetType().GetMethod("dgUnCheckIn_CellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(window, new object[] { checkedIn, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) });
+            Assert.Equal("是否对患者:孙八进行诊结？", Clinic.Click(window, "诊结ToolStripMenuItem_Click").First());
             window.Hide();
         }
 

@@ -52,7 +52,7 @@ namespace Drive.Tests
         {
             Present(Card);
             Assert.Equal("A12345678", new SSCardReadDev().ReadSBK());
-            Assert.Equal("110101199001011234", new SSCardReadDev().ReadSFZ().TrimEnd('\0'));
+            Assert.Equal("110101199001011234", new SSCardReadDev().ReadSFZ());
             Present(null);
             Assert.Equal("", new SSCardReadDev().ReadSBK());
             Assert.Equal("", new SSCardReadDev().ReadSFZ());

@@ -107,7 +107,7 @@ namespace Maintain.Tests
         [Fact]
         public void ItemRoom_BindsTheTickedCheckUpItemsToTheRoom()
         {
-            string room, dept = NewDepartmentWithRoom(out room);
+            string room, dept = NewDepartmentWithRoom(out room), otherRoom, other = NewDepartmentWithRoom(out otherRoom);
             new CheckUpItemMaintainBFL().InsertCheckUpItem(new List<CheckUpItem> { new CheckUpItem { DepID = dept, ItemID = "I1", ItemName = "B超" }, new CheckUpItem { DepID = dept, ItemID = "I2", ItemName = "心电图" } });
             using (var dialogs = new Dialogs())
             using (var form = new frmItemRoom())
@@ -120,7 +120,11 @@ namespace Maintain.Tests
                 var items = Get<DataGridView>(form, "DeptData");
                 Handler(form, "DeptData_CellClick", new DataGridViewCellEventArgs(0, Select(items, "ItemID", "I2")));
                 Handler(form, "Save_Click");
-                Assert.Equal(new[] { "当前没有要绑定的数据", "保存成功！" }, dialogs.Messages);
+                // a new search lists other rooms: the items shown are not saved to one of them
+                Get<Control>(form, "textName").Text = other;
+                Handler(form, "Selectbut_Click");
+                Handler(form, "Save_Click");
+                Assert.Equal(new[] { "当前没有要绑定的数据", "保存成功！", "当前没有要绑定的数据" }, dialogs.Messages);
             }
             var bound = new NurseRoomBFL().GetCheckUpItemModel(new Param { DepartmentID = dept, RoomID = room });
             Assert.Equal(new[] { "I1:False", "I2:True" }, bound.Select(a => a.ItemID + ":" + a.ischeck));
@@ -180,8 +184,10 @@ namespace Maintain.Tests
                     Handler(form, "btnCancelSingle_Click");
                     Assert.Equal("弃检", grid.Rows[0].Cells["ColstateName"].Value);
                     Assert.Equal("请检查未分配的诊室是否开诊并接收系统分配！", Get<Control>(form, "lblNext").Text);
+                    grid.ClearSelection();
+                    Handler(form, "btnCancelSingle_Click");
                 }
-                Assert.Equal(new[] { "当前没有可操作的客户！", "确认取消“张三”的“彩超”检查？" }, dialogs.Messages);
+                Assert.Equal(new[] { "当前没有可操作的客户！", "确认取消“张三”的“彩超”检查？", "请选择需要操作的记录后再操作！" }, dialogs.Messages);
             }
         }
 

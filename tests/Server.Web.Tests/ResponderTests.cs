@@ -39,6 +39,17 @@ namespace Server.Web.Tests
             Assert.Contains("Room " + room, answer);
         }
 
+        /// <summary>A department whose only triage patient is being called has no waiting group; the screen still gets its answer.</summary>
+        [Fact]
+        public void Queue_LoadAllQueue_AnswersWhileTheDepartmentsOnlyPatientIsCalled()
+        {
+            Screen(5, "A");
+            Sql(c => c.Execute("UPDATE Queue SET IsOrdinary = 1 WHERE PatiInfoName = @patient", new { patient }));
+            string answer = Get("PELDEZAResponder.ashx?responderID=Queue&action=LoadAllQueue&DeviceId=" + device);
+            Assert.Contains("QueueListModel", answer);
+            Assert.DoesNotContain(patient, answer);
+        }
+
         [Fact]
         public void Schedule_Register_ShowsAStoppedClinicInPlaceOfItsCount()
         {
