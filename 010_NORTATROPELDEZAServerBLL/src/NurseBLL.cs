@@ -330,9 +330,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Room>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
 
@@ -353,9 +353,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<MRoom>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         /// <summary>
@@ -394,9 +394,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             catch (Exception ex)
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                OutJson = oJson.GetJSON(new TReslut<Model.DB.Referra>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         #endregion 查询
@@ -670,9 +670,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     }
                     else
                     {
-                        // A refusal still sets IsSuccess to true, so CheckIn logs it and writes
-                        // statistics as if the patient had checked in, though nothing was queued.
-                        results.IsSuccess = true;
+                        // A refusal sets IsSuccess to false, so CheckIn writes no log or
+                        // statistics row for it.
+                        results.IsSuccess = false;
                         results.Msg = "患者不能提前报到，请让患者" + appointmentTime.AddMinutes(-AdvancTime).ToString()
                         + "后再来报到！";
                     }
@@ -2142,9 +2142,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():"
                     + ex.Message.ToString() + (ex.InnerException != null ? "," + ex.InnerException.Message : ""));
-                OutJson = oJson.GetJSON(new TReslut<Queue>());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
         public void GetDepartmentVisitInfo(string jsonStr, out string OutJson)

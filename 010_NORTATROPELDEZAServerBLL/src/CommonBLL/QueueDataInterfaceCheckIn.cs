@@ -80,7 +80,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 {
                     Queue myQueue = new Queue();
                     myQueue = list.Where(a => a.StateID == 6).ToList()[0];
-                    bll.interfaceTreatmentCheckIn(myQueue);
+                    ReturnSelfModel visit = bll.interfaceTreatmentCheckIn(myQueue);
                     queueInterface.PatiInfoID = myQueue.PatiInfoID;
                     queueInterface.PatiInfoName = myQueue.PatiInfoName;
                     list.Remove(myQueue);
@@ -92,8 +92,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     if (list.Count() == 0)
                     {
                         WebReslutQueue webReslutQueue = new WebReslutQueue();
-                        queueInterface.IsSuccess = true;
-                        queueInterface.Msg = "复诊成功";
+                        queueInterface.IsSuccess = visit.IsSuccess;
+                        queueInterface.Msg = visit.IsSuccess ? "复诊成功" : visit.Msg;
                         webReslutQueue.QueueNo = myQueue.PrintQueueNO.ToString();
                         webReslutQueue.DepartmentID = myQueue.DepartmentID;
                         webReslutQueue.DepartmentName = myQueue.DepartmentName;
@@ -120,7 +120,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             returnSelfModel.IsSuccess = true;
                             returnSelfModel.Msg = "查询成功";
-                            returnSelfModel.QueueSum = bll.GetQueueNo(list[0]);
+                            returnSelfModel.QueueSum = bll.GetQueueNo(sQueue);
                         }
                         else
                         {
@@ -148,6 +148,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         {
                             queueInterface.PatiInfoID = list[i].PatiInfoID;
                             queueInterface.PatiInfoName = list[i].PatiInfoName;
+                            QueueSum = "0";
                             // A StateID of 1 is treated as already checked in, so only the waiting
                             // position is looked up. The same rule applies in the single-record
                             // and serial-number branches, where CheckIn is called only for other
