@@ -97,9 +97,9 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
                 // and an empty search text matches every row with a non-null name or ID.
                 lst = DeptList.Where(x => (x.DepartmentName != null && x.DepartmentName.IndexOf(cont) >= 0) || (x.DepartmentID != null && x.DepartmentID.IndexOf(cont) >= 0)).ToList();
                 dgvDepartment.DataSource = lst;
-                // Only the enabled label is rewritten after rebinding, so type cells in the
-                // filtered view show the raw type code. SetDeptValue then finds no matching label
-                // for them and leaves DepartmentType unset.
+                // The type column is bound, so it shows the labels GetDeptList wrote into DeptList;
+                // only the enabled label, which has no DataPropertyName, is rewritten after
+                // rebinding.
                 for (int i = 0; i < lst.Count; i++)
                 {
                     dgvDepartment.Rows[i].Cells["ColStopFlag"].Value = (lst[i].StopFlag == 1 ? "启用" : "禁用");
@@ -426,9 +426,8 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
             string cont = null;
             cont = txtEmployee.Text.Trim();
             lst = EmployeeList.Where(x => (x.DoctorID != null && x.DoctorID.IndexOf(cont) >= 0) || (x.DoctorName != null && x.DoctorName.IndexOf(cont) >= 0)).ToList();
-            // Unlike the department search, no labels are rewritten after rebinding, so the type
-            // column holds the raw codes. Because of that, SetEmployeeValue maps every filtered
-            // row to "02".
+            // The type column is bound, so it shows the labels GetEmployeeList wrote into
+            // EmployeeList, which SetEmployeeValue maps back to their codes.
             dgvEmployee.DataSource = lst;
         }
 
