@@ -2102,9 +2102,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" 
                     + ex.Message.ToString()+(ex.InnerException!=null? ","+ex.InnerException.Message:""));
-                OutJson = oJson.GetJSON(new Reslut());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
 
@@ -2122,9 +2122,9 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" 
                     + ex.Message.ToString() + (ex.InnerException != null ? "," + ex.InnerException.Message : ""));
-                OutJson = oJson.GetJSON(new Reslut());
                 results.Msg = "出错了！请联系管理员后重试！";
                 results.IsSuccess = false;
+                OutJson = oJson.GetJSON(results);
             }
         }
 
