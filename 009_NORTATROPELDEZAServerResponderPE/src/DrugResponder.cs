@@ -491,9 +491,9 @@ Convert.ToDateTime(q.RegDate).AddSeconds(overTime) < System.DateTime.Now).ToList
                 RoomDAL ODal = new RoomDAL();
                 //获取诊室信息
                 var omodel = ODal.GetByRoomByDeviceid(DeviceId, SectionCount);
-                // Unlike the other list handlers, a device with no room returns before
-                // ResponseWrite, so the client gets an empty response body rather than an
-                // exception; the null check just below is then always true.
+                // Unlike the other list handlers, which write their model with the list unset, a
+                // device with no room returns before ResponseWrite, so the client gets an empty
+                // response body; the null check just below is then always true.
                 if (omodel == null)
                 {
                     return;

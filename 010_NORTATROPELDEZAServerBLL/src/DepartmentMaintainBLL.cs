@@ -38,7 +38,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                 oReslut.TList.AddRange(oDal.Get());
 
                 // OutJson is assigned inside the try so that on failure the catch can replace it
-                // with an empty result.
+                // with the failed result and its message.
                 OutJson = oJson.GetJSON(oReslut);
             }
             catch (Exception e)

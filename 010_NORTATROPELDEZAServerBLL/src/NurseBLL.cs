@@ -1047,9 +1047,8 @@ namespace NORTATRO.PELDEZA.Server.BLL
                             queueNo_Begin = Convert.ToInt32(HH.ToString() + "300001");
                             queueNo_End = Convert.ToInt32(HH.ToString() + "301000");
                             // The count runs over every QueueNO in the list, not only checked-in
-                            // ones. Once a band holds 1000 or more entries the padded count grows
-                            // to five digits and leaves the band. For hours 10 to 23 the number
-                            // goes past int range and Convert.ToInt32 throws.
+                            // ones. Once a band holds 1000 entries the next number lies above the
+                            // band's upper bound.
                             queueNo = Convert.ToInt32(HH.ToString() + "30" + (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= queueNo_Begin && Convert.ToInt32(a.QueueNO) <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
                         }
                         else
@@ -1076,8 +1075,6 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         }
                         else
                         {
-                            // QueueNO values must all convert to int. A null converts to 0, and
-                            // any value that cannot be parsed throws.
                             queueNo = vaildlist.Max(a => Convert.ToInt32(a.QueueNO)) + 1;
                         }
                         break;

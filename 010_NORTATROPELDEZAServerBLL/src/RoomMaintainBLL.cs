@@ -26,8 +26,6 @@ namespace NORTATRO.PELDEZA.Server.BLL
             {
                 DepartmentDAL dal = new DepartmentDAL();
                 oReslut.TList.AddRange(dal.Get());
-                // On failure OutJson is built from a new empty result before Msg and IsSuccess are
-                // set, so the error message never reaches the caller.
                 OutJson = oJson.GetJSON(oReslut);
             }
             catch (Exception ex)
@@ -216,7 +214,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
         {
             TReslut<MRoom> oReslut = new TReslut<MRoom>();
             // Only the first element's DepartmentID and RoomID are used; an empty list makes
-            // FirstOrDefault return null, which fails inside the try and yields the empty result.
+            // FirstOrDefault return null, which fails inside the try and yields the failed result.
             List<MRoom> obj = oJson.ParseFormByJson<List<MRoom>>(jsonStr);
             try
             {

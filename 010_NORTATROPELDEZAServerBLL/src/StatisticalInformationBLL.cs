@@ -83,8 +83,8 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     }
 
                     // At this point model.begindate and model.enddate hold the last slice, not the
-                    // whole requested range. CalculateStatisticalResults receives those bounds,
-                    // although the code shown does not read beginTime or endTime.
+                    // whole requested range. CalculateStatisticalResults receives those bounds but
+                    // does not read beginTime or endTime.
                     TR.TList.AddRange(this.CalculateStatisticalResults(statisticalQueuess, model.DepartmentName, model.Type, model.RoomName, Convert.ToDateTime(model.begindate), Convert.ToDateTime(model.enddate)));
                 }
             }

@@ -38,10 +38,9 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             {
                 List<QueueInterfaceModel> queueInterfaceModels = JsonHelper.DeserializeObject<List<QueueInterfaceModel>>(JsonStr);
                 #region 清空挂号队列库
-                // The whole queue table is cleared before any item is checked, so the body
-                // replaces today's queue rather than adding to it. The deserialize call sits above
-                // this line, so a body that cannot be parsed throws first and leaves the table as
-                // it was. An empty list still clears the table.
+                // The pharmacy rows (QueueOrderType 'E') are deleted before any item is checked. The
+                // deserialize call sits above this line, so a body that cannot be parsed throws
+                // first and leaves those rows as they were. An empty list still deletes them.
                 oQueueDAL.DeleteQueueE();
                 #endregion
                 foreach (var item in queueInterfaceModels)
@@ -247,9 +246,9 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                                     AppointmentTime = item.AppointmentTime,
                                 });
                                 // The serial number is the key. An existing row is updated,
-                                // otherwise the row is inserted. Since the table was cleared at
-                                // the start, a match can come from an earlier item in the same
-                                // body that had the same serial number.
+                                // otherwise the row is inserted. A match can be a stored row of
+                                // any day, or an earlier item in the same body that had the same
+                                // serial number.
                                 if (oQueueDal.GetQueueBySerNo(oModelQueues[0].SerialNumber) != null)
                                 {
                                     oQueueDAL.updateQueuebyS(oModelQueues[0]);
