@@ -77,7 +77,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 
                     // When GetIsEnabledShift returns 0, only patients whose shiftNo equals the
                     // current shift are shown; any other value shows all shifts.
-                    if (Config.GetIsEnabledShift("") == 0)
+                    if (Config.GetIsEnabledShift("") == Model.ViewModel.IsEnabledShift.IsEnabledShiftInterval)
                     {
                         oCli.setWaitPatients(patienList.Where(x => x.shiftNo == Config.GetShiftNo()).ToList());
                     }

@@ -95,11 +95,11 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                         return;
                     case "CallPatients"://已叫
                         olist = OQuDal.GetViewDocCallQueueByDeviceId(DeviceId, "E", SectionCount)
-                                      .Where(q => q.StateID == 5).ToList();
+                                      .Where(q => q.StateID == (int)EPatientStatus.叫号).ToList();
                         break;
                     default:
                         olist = OQuDal.GetViewDocCallQueueByDeviceId(DeviceId, "E", SectionCount)
-                                      .Where(q => q.StateID != 2).Where(q => q.StateID != 5).ToList();
+                                      .Where(q => q.StateID != (int)EPatientStatus.过号).Where(q => q.StateID != (int)EPatientStatus.叫号).ToList();
                         break;
                 }
                 if (olist != null && olist.Count > 0)
@@ -159,7 +159,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                     if (ovs.colID != "All")
                     {
                         olist = OVqDal.GetViewDocCallQueueForPharmacyStyleD(ovs.Bak1, ovs.colID)
-                                      .Where(q => q.StateID == 1 || q.StateID == 5).ToList();
+                                      .Where(q => q.StateID == (int)EPatientStatus.预备领药 || q.StateID == (int)EPatientStatus.叫号).ToList();
                         if (olist.Count == 0)
                         {
                             continue;

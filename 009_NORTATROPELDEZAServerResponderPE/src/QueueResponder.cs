@@ -569,7 +569,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 }
                 // A result of 0 from GetIsEnabledShift limits the list to patients whose ShiftNo
                 // equals the current shift. Any other value shows all patients.
-                if (NORTATRO.PELDEZA.Server.Common.Config.GetIsEnabledShift("") == 0)
+                if (NORTATRO.PELDEZA.Server.Common.Config.GetIsEnabledShift("") == Model.ViewModel.IsEnabledShift.IsEnabledShiftInterval)
                 {
                     qtTable.setWaitPatients(qunique.Where(x => x.ShiftNo == NORTATRO.PELDEZA.Server.Common.Config.GetShiftNo()).ToList());
                 }
@@ -660,7 +660,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                         roomQueueList.Add(roomQueue);
                     }
                     // Same shift rule as LoadStyleH, applied per room.
-                    if (NORTATRO.PELDEZA.Server.Common.Config.GetIsEnabledShift("") == 0)
+                    if (NORTATRO.PELDEZA.Server.Common.Config.GetIsEnabledShift("") == Model.ViewModel.IsEnabledShift.IsEnabledShiftInterval)
                     {
                         qtTable.setRoomQueues(roomQueueList.Where(x => x.shiftNo == NORTATRO.PELDEZA.Server.Common.Config.GetShiftNo()).ToList());
                     }

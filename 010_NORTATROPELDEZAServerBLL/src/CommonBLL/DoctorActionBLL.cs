@@ -793,11 +793,11 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             try
             {
                 List<Queue> queues = new List<Queue>();
-                if (call.ModelId == 1)
+                if (call.ModelId == (int)QueueModelFlag.按医生分队列)
                 {
                     queues.AddRange(oQueueDal.GetQueueByDoctorID(call.DoctorId, call.DepId));
                 }
-                else if (call.ModelId == 2)
+                else if (call.ModelId == (int)QueueModelFlag.按诊室分队列)
                 {
                     queues.AddRange(oQueueDal.GetQueueByRoomID(call.RoomId, call.DepId));
                 }
@@ -817,15 +817,15 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
 
                     if (orderQueues.Count() > 0)
                     {
-                        if (call.ModelId == 3)
+                        if (call.ModelId == (int)QueueModelFlag.科室公用不分队列)
                         {
                             queues.AddRange(orderQueues);
                         }
-                        else if (call.ModelId == 4)
+                        else if (call.ModelId == (int)QueueModelFlag.男优先)
                         {
                             queues.AddRange(orderQueues.Where(a => a.PatiSex == "男").ToList());
                         }
-                        else if (call.ModelId == 5)
+                        else if (call.ModelId == (int)QueueModelFlag.女优先)
                         {
                             queues.AddRange(orderQueues.Where(a => a.PatiSex == "女").ToList());
                         }

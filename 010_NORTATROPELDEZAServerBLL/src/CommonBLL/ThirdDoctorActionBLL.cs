@@ -613,11 +613,11 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             try
             {
                 List<Queue> Data = new List<Queue>();
-                if (call.ModelId == 1)
+                if (call.ModelId == (int)QueueModelFlag.按医生分队列)
                 {
                     Data.AddRange(oQueueDal.GetQueueByDoctorID(call.DoctorId, call.DepId));
                 }
-                else if (call.ModelId == 2)
+                else if (call.ModelId == (int)QueueModelFlag.按诊室分队列)
                 {
                     Data.AddRange(oQueueDal.GetQueueByRoomID(call.RoomId, call.DepId));
 
@@ -639,15 +639,15 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
 
                     if (ordinaryData.Count() > 0)
                     {
-                        if (call.ModelId == 3)    //顺序叫号 
+                        if (call.ModelId == (int)QueueModelFlag.科室公用不分队列)    //顺序叫号 
                         {
                             Data.AddRange(ordinaryData);
                         }
-                        else if (call.ModelId == 4)
+                        else if (call.ModelId == (int)QueueModelFlag.男优先)
                         {
                             Data.AddRange(ordinaryData.Where(a => a.PatiSex == "男").ToList());
                         }
-                        else if (call.ModelId == 5)
+                        else if (call.ModelId == (int)QueueModelFlag.女优先)
                         {
                             Data.AddRange(ordinaryData.Where(a => a.PatiSex == "女").ToList());
                         }
