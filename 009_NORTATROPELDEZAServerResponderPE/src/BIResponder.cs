@@ -465,7 +465,6 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
         {
             try
             {
-                string s = request.Params.Get("dataJson");
                 BIParameter oModel = oJson.ParseFormByJson<BIParameter>(request.Params.Get("dataJson"));
 
 

@@ -190,7 +190,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
             string DepartmentID = request.Params.Get("DepartmentID");//科室id
             string RoomID = request.Params.Get("RoomID");//诊室id
             string DoctorID = request.Params.Get("DoctorID");//医生id
-            int PatiInfoId = 0;
+            int queueNo = 0;
             #region 业务逻辑判断
             int IsOrdinary = 0;
 
@@ -275,28 +275,27 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
             {
             if (BusinessType == "1")
             {
-                PatiInfoId = QueueDAL.QueueByDeptIDMAXQueueNo(DepartmentID) + 1;
+                queueNo = QueueDAL.QueueByDeptIDMAXQueueNo(DepartmentID) + 1;
                 IsOrdinary = 1;
             }
             else if (BusinessType == "2")
             {
-                PatiInfoId = QueueDAL.QueueByRoomIDMAXQueueNo(DepartmentID, RoomID) + 1;
+                queueNo = QueueDAL.QueueByRoomIDMAXQueueNo(DepartmentID, RoomID) + 1;
             }
             else
             {
-                PatiInfoId = QueueDAL.QueueByDoctorIDMAXQueueNo(DepartmentID, DoctorID) + 1;
+                queueNo = QueueDAL.QueueByDoctorIDMAXQueueNo(DepartmentID, DoctorID) + 1;
             }
-            Queue Queue = new Queue();
-            Queue = new Queue
+            Queue queue = new Queue
             {
                 QueueID = Guid.NewGuid().ToString(),
                 SerialNumber = Guid.NewGuid().ToString(),
                 PatiInfoID = Guid.NewGuid().ToString(),
-                PatiInfoName = PIPrefix + PatiInfoId.ToString(),
+                PatiInfoName = PIPrefix + queueNo.ToString(),
                 QueueOrderType = "A",
                 StateID = 1,
-                PrintQueueNO = PIPrefix + PatiInfoId.ToString(),
-                QueueNO = PatiInfoId,
+                PrintQueueNO = PIPrefix + queueNo.ToString(),
+                QueueNO = queueNo,
                 EmergencyLevel = 0,
                 SourceID = "040100100",
                 QueueOrder = 5,
@@ -317,8 +316,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 IsDelete = 0
 
             };
-            Model.queue = Queue;
-            if (QueueDAL.InsertQueue(Queue))
+            Model.queue = queue;
+            if (QueueDAL.InsertQueue(queue))
             {
                 Model.Msg = "取号成功！";
                 Model.IsSuccess = true;

@@ -1049,13 +1049,13 @@ namespace NORTATRO.PELDEZA.Server.BLL
                             // The count runs over every QueueNO in the list, not only checked-in
                             // ones. Once a band holds 1000 entries the next number lies above the
                             // band's upper bound.
-                            queueNo = Convert.ToInt32(HH.ToString() + "30" + (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= queueNo_Begin && Convert.ToInt32(a.QueueNO) <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
+                            queueNo = Convert.ToInt32(HH.ToString() + "30" + (queueList.Where(a => a.QueueNO >= queueNo_Begin && a.QueueNO <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
                         }
                         else
                         {
                             queueNo_Begin = Convert.ToInt32(HH.ToString() + "000001");
                             queueNo_End = Convert.ToInt32(HH.ToString() + "001000");
-                            queueNo = Convert.ToInt32(HH.ToString() + "00" + (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= queueNo_Begin && Convert.ToInt32(a.QueueNO) <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
+                            queueNo = Convert.ToInt32(HH.ToString() + "00" + (queueList.Where(a => a.QueueNO >= queueNo_Begin && a.QueueNO <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
                         }
                         break;
                     case (int)CheckInGenerateQueueNoTime.Hour_4://根据小时生成，2个零结尾
@@ -1063,7 +1063,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         // in 140001..141000, the result is "14" + "0001" = 140001.
                         queueNo_Begin = Convert.ToInt32(HH.ToString() + "0001");
                         queueNo_End = Convert.ToInt32(HH.ToString() + "1000");
-                        queueNo = Convert.ToInt32(HH.ToString() + (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= queueNo_Begin && Convert.ToInt32(a.QueueNO) <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
+                        queueNo = Convert.ToInt32(HH.ToString() + (queueList.Where(a => a.QueueNO >= queueNo_Begin && a.QueueNO <= queueNo_End).ToList().Count + 1).ToString().PadLeft(4, '0'));
                         break;
                     case (int)CheckInGenerateQueueNoTime.Max://最大号码+1
                         // Entries with StateID 0 (triaged but not checked in) are left out of the
@@ -1075,7 +1075,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         }
                         else
                         {
-                            queueNo = vaildlist.Max(a => Convert.ToInt32(a.QueueNO)) + 1;
+                            queueNo = vaildlist.Max(a => a.QueueNO) + 1;
                         }
                         break;
                 }

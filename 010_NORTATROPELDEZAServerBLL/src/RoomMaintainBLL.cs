@@ -49,8 +49,6 @@ namespace NORTATRO.PELDEZA.Server.BLL
             try
             {
                 RoomDAL dal = new RoomDAL();
-                // This Room instance is never used.
-                Room room = new Room();
                 oReslut.TList.AddRange(dal.GetAllRoomList());
                 OutJson = oJson.GetJSON(oReslut);
             }

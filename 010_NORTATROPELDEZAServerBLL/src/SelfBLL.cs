@@ -1269,7 +1269,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                             QueueNo = Convert.ToInt32(
                                 string.Format("{0}30{1}",
                                 hour,
-                                (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= beginNo && Convert.ToInt32(a.QueueNO) <= endNo).ToList().Count + 1)
+                                (queueList.Where(a => a.QueueNO >= beginNo && a.QueueNO <= endNo).ToList().Count + 1)
                                 .ToString().PadLeft(4, '0')
                                 ));
                         }
@@ -1283,7 +1283,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                             QueueNo = Convert.ToInt32(
                                 string.Format("{0}00{1}",
                                 hour,
-                                (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= beginNo && Convert.ToInt32(a.QueueNO) <= endNo).ToList().Count + 1)
+                                (queueList.Where(a => a.QueueNO >= beginNo && a.QueueNO <= endNo).ToList().Count + 1)
                                 .ToString().PadLeft(4, '0')
                                 ));
                         }
@@ -1298,7 +1298,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         QueueNo = Convert.ToInt32(
                             string.Format("{0}{1}",
                             hour,
-                            (queueList.Where(a => Convert.ToInt32(a.QueueNO) >= beginNo && Convert.ToInt32(a.QueueNO) <= endNo).ToList().Count + 1)
+                            (queueList.Where(a => a.QueueNO >= beginNo && a.QueueNO <= endNo).ToList().Count + 1)
                             .ToString().PadLeft(4, '0')
                             ));
                         break;
@@ -1313,7 +1313,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                         }
                         else
                         {
-                            QueueNo = queueList.Max(a => Convert.ToInt32(a.QueueNO)) + 1;
+                            QueueNo = queueList.Max(a => a.QueueNO) + 1;
                         }
                         break;
                 }

@@ -418,7 +418,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA.AndroidCall
 
                 string operationType = request.Params.Get("operationType");
                 string param = request.Params.Get("param");
-                CallJson callJson =RendaDex.Media.Serialization.JsonHelper.DeserializeObject<CallJson>(param) as CallJson;
+                CallJson callJson =RendaDex.Media.Serialization.JsonHelper.DeserializeObject<CallJson>(param);
                 Room room = roomDAL.GetByRoomId(callJson.RoomId);
                 callJson.DepId = room.DepartmentID;
 

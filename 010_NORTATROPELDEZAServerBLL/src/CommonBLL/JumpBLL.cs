@@ -335,7 +335,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         // Example: with waiting numbers 5,6,7,8 and JumpSum 3, the JumpSum-th
                         // patient holds 7, so the new number is 6. The patients holding 5 and 6
                         // are the ones passed for moving.
-                        model.QueueNo = Convert.ToInt32(JumpList.Last().QueueNO) - 1;
+                        model.QueueNo = JumpList.Last().QueueNO - 1;
                         model.RegDate = JumpList.Last().RegDate;
                         // Only the patients ahead of the chosen slot are handed to
                         // UpdateQueueNoByMoveQueueID. The JumpSum-th patient keeps its number.
@@ -349,7 +349,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     {
                         // Last() is treated as the tail, so the list must arrive in ascending
                         // QueueNO order.
-                        model.QueueNo = Convert.ToInt32(queueList.Last().QueueNO) + 1;
+                        model.QueueNo = queueList.Last().QueueNO + 1;
                         model.RegDate = queueList.Last().RegDate;
                     }
                 }
@@ -434,12 +434,12 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                             // Count 3. With IntervalSum 2, seven patients remain, so the first 6
                             // are taken and the result is 6 - 1 = 5. Unlike JumpFixed, no other
                             // patient is renumbered here.
-                            return Convert.ToInt32(JumpList.Last().QueueNO) - 1;
+                            return JumpList.Last().QueueNO - 1;
                         }
                         else
                         {
                             RegDate = queueList.Last().RegDate;
-                            return Convert.ToInt32(queueList.Last().QueueNO) + 1;
+                            return queueList.Last().QueueNO + 1;
                         }
                     }
                     else
@@ -451,12 +451,12 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                             List<Queue> JumpList = queueList.Take(FirstNo).ToList();
                             RegDate = JumpList.Last().RegDate;
                             // Example: numbers 4,5,6,7 with FirstNo 2 take 4,5, giving 4.
-                            return Convert.ToInt32(JumpList.Last().QueueNO) - 1;
+                            return JumpList.Last().QueueNO - 1;
                         }
                         else
                         {
                             RegDate = queueList.Last().RegDate;
-                            return Convert.ToInt32(queueList.Last().QueueNO) + 1;
+                            return queueList.Last().QueueNO + 1;
                         }
                     }
 

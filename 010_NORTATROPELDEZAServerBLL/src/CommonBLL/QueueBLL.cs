@@ -99,7 +99,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         var moveQueueList = processingQueueList.Take(jumpSum).ToList();
                         // Takes the number just below the jumpSum-th waiter, which the moved
                         // waiters are expected to vacate.
-                        result.QueueNo = Convert.ToInt32(moveQueueList.Last().QueueNO) - 1;//break in 前一號碼
+                        result.QueueNo = moveQueueList.Last().QueueNO - 1;//break in 前一號碼
                         result.RegDate = moveQueueList.Last().RegDate;//Break in前一號碼之時間
                         // Only the first jumpSum - 1 waiters are passed on; with jumpSum 1 the
                         // list stays empty and nobody moves.
@@ -109,7 +109,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     {
                         // Too few waiters to jump past, so the patient goes one past the highest
                         // number at this level.
-                        result.QueueNo = Convert.ToInt32(processingQueueList.Max((Queue a) => a.QueueNO)) + 1;
+                        result.QueueNo = processingQueueList.Max(a => a.QueueNO) + 1;
                         result.RegDate = processingQueueList.Last().RegDate;//Break in前一號碼之時間
 
                         //前一號碼 = 目前候號最大號(不用去撈下一號是否已存在,因爲前面程式已知已候號數小於插隊次數)
