@@ -439,8 +439,8 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
 
 
                 // Uses a fresh DAL instance here instead of the shared field; both are HWGBIDAL.
-                HWGBIDAL bll = new HWGBIDAL();
-                List<Doctor_BIModel> lsit = bll.GetDoctor_AverageVisitTime(begin, end, oModel.SearchDoctorID);
+                HWGBIDAL dal = new HWGBIDAL();
+                List<Doctor_BIModel> lsit = dal.GetDoctor_AverageVisitTime(begin, end, oModel.SearchDoctorID);
                 ResponseModel rm = new ResponseModel
                 {
                     First = true,

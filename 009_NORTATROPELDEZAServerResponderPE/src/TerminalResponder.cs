@@ -327,7 +327,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 BLLRetrunMsg Msg = new BLLRetrunMsg() { Msg = "绑定失败！" };
 
                 string DeviceId = request.Params.Get("DeviceId");
-                string[] DepartmentID = request.Params.Get("RoomID").Split(',');
+                string[] roomIds = request.Params.Get("RoomID").Split(',');
 
                 TerminalDAL TerminalDAL = new TerminalDAL();
                 Terminal Terminal = TerminalDAL.GetTerminalByDeviceID(DeviceId);
@@ -335,7 +335,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 List<MTerminal> oList = new List<MTerminal>();
                 MTerminalDAL MTerminalDAL = new MTerminalDAL();
                 RoomDAL RoomDAL = new RoomDAL();
-                foreach (string item in DepartmentID)
+                foreach (string item in roomIds)
                 {
                     if (MTerminalDAL.IsBindTerminal(DeviceId, item))
                     {
@@ -392,7 +392,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 }
                 else
                 {
-                    string[] DepartmentID = request.Params.Get("RoomID").Split(',');
+                    string[] roomIds = request.Params.Get("RoomID").Split(',');
 
                     MTerminalDAL MTerminalDAL = new MTerminalDAL();
 
@@ -414,7 +414,7 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                     QueueLogInfoDAL oQueueLogInfoDAL = new QueueLogInfoDAL();
                     oQueueLogInfoDAL.InsertQueueLogInfo(model);
 
-                    if (MTerminalDAL.Delete(DeviceId, DepartmentID))
+                    if (MTerminalDAL.Delete(DeviceId, roomIds))
                     {
                         Msg.IsSuccess = true;
                         Msg.Msg = "解除成功！";

@@ -882,13 +882,13 @@ namespace NORTATRO.PELDEZA.Server.BLL
             try
             {
                 ReturnSelfModel rBackModel = new ReturnSelfModel();
-                int i = IsOpenSelfConfig == 0 ? Config.CheckInAdvanceTime(queue.DepartmentID) : Config_Self.CheckInAdvanceTime(queue.DepartmentID);
+                int advanceMinutes = IsOpenSelfConfig == 0 ? Config.CheckInAdvanceTime(queue.DepartmentID) : Config_Self.CheckInAdvanceTime(queue.DepartmentID);
                 //配置提前报到的时间
-                if (i > 0)
+                if (advanceMinutes > 0)
                 {
                     DateTime AppointmentTime = Convert.ToDateTime(queue.AppointmentTime);
                     //患者报到时间大于规定时间
-                    if (DateTime.Now.AddMinutes(i) > AppointmentTime)
+                    if (DateTime.Now.AddMinutes(advanceMinutes) > AppointmentTime)
                     {
                         queue.Note = "早到患者";
                         if (CheckInGenerateComplete(queue, queueList))
@@ -900,7 +900,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
                     else
                     {
                         rBackModel.IsSuccess = false;
-                        rBackModel.Msg = "不能提前报到，请" + AppointmentTime.AddMinutes(-i).ToString() + "后再来报到！";
+                        rBackModel.Msg = "不能提前报到，请" + AppointmentTime.AddMinutes(-advanceMinutes).ToString() + "后再来报到！";
                     }
                 }
                 else//未配置提前报到的时间
@@ -1053,12 +1053,12 @@ namespace NORTATRO.PELDEZA.Server.BLL
             try
             {
                 ReturnSelfModel rBackModel = new ReturnSelfModel();
-                int i = IsOpenSelfConfig == 0 ? Config.CheckInLateTime(queue.DepartmentID) : Config_Self.CheckInLateTime(queue.DepartmentID);
+                int lateMinutes = IsOpenSelfConfig == 0 ? Config.CheckInLateTime(queue.DepartmentID) : Config_Self.CheckInLateTime(queue.DepartmentID);
                 //配置晚到的时间
-                if (i > 0)
+                if (lateMinutes > 0)
                 {
                     //大于规定晚到时间
-                    if (Convert.ToDateTime(queue.AppointmentTime).AddMinutes(i) < DateTime.Now)
+                    if (Convert.ToDateTime(queue.AppointmentTime).AddMinutes(lateMinutes) < DateTime.Now)
                     {
                         queue.Note = "迟到患者";
                         if (CheckInLateComplete(queue, queueList))

@@ -34,8 +34,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             {
                 List<Queue> queueList = new List<Queue>();
                 Queue myQueue = oJson.ParseFormByJson<Queue>(jsonStr);
-                var oJumpDAL = new JumpBLL();
-                queueList.AddRange(oJumpDAL.GetQueueList(myQueue));
+                var oJumpBLL = new JumpBLL();
+                queueList.AddRange(oJumpBLL.GetQueueList(myQueue));
                 if (queueList.Count()>0)
                 {
                     //同等級且號碼較小之候號數計算

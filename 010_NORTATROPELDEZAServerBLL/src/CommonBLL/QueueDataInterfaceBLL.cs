@@ -315,14 +315,14 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             dynamic obj = JsonConvert.DeserializeObject(callJsonStr);
             string doctorId = obj.DoctorId; ;
             string departmentId = obj.DepartmentId;
-            string SourceID = obj.RoomID;
+            string roomId = obj.RoomID;
             bool IsAll = obj.IsAll;
             string StateId = obj.StateId;
             int qeType = Convert.ToInt32(obj.QueueType);
             // RoomID from the request goes into the filter's RoomID. The filter is passed on as
             // JSON.
-            Param param = new Param { EmployeeID = doctorId, DepartmentID = departmentId, RoomID = SourceID, QueueType = qeType, StateId = StateId};
-            string Callback = oJson.GetJSON<Param>(param);
+            Param param = new Param { EmployeeID = doctorId, DepartmentID = departmentId, RoomID = roomId, QueueType = qeType, StateId = StateId};
+            string paramJson = oJson.GetJSON<Param>(param);
             string resultJson = "";
             try
             {
@@ -343,7 +343,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         bool isStaID = System.Text.RegularExpressions.Regex.IsMatch(StateId, reg);
                         if (isStaID)
                         {
-                            doctorBLL.WebUpdateQueue(Callback, out resultJson);
+                            doctorBLL.WebUpdateQueue(paramJson, out resultJson);
                         }
                         else
                         {
@@ -355,7 +355,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     }
                     else
                     {
-                        doctorBLL.WebUpdateQueue(Callback, out resultJson);
+                        doctorBLL.WebUpdateQueue(paramJson, out resultJson);
                     }
                 }
             }

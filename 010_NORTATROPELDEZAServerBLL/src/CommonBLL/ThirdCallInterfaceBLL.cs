@@ -60,8 +60,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             RoomDAL oRoomDAL = new RoomDAL();
             Room callRoom = new Room();
             DepartmentDAL oDepartment = new DepartmentDAL();
-            BLLRetrunMsg blldao = new BLLRetrunMsg();
-            blldao.JsonStr = callJsonStr;
+            BLLRetrunMsg reply = new BLLRetrunMsg();
+            reply.JsonStr = callJsonStr;
             string ErrCode = string.Empty;
             string ErrMessage = string.Empty;
             try
@@ -72,7 +72,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     OutJson = string.Format(@"<Response>
                                 <ErrCode>-1</ErrCode >
                                 <ErrMsg>{0}</ErrMsg>
-                                </Response>", blldao.Msg);
+                                </Response>", reply.Msg);
                 }
                 CallJson callJson = new CallJson();
                 XmlDocument xmlDoc = new XmlDocument();
@@ -216,7 +216,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                         oRoomDAL.UpdateRoom(callRoom);
                         bool IsSucce = Login(callRoom, callEmployee);
                         callJson.BtnState = "Login";
-                        blldao = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
+                        reply = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
                         if (IsSucce)
                         {
                             ErrCode = "0";
@@ -278,19 +278,19 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 callJson.RoomName = callRoom.RoomName;
                 callJson.RoomId = callRoom.RoomID;
                 callJson.DepartmentType = callDepartment != null ? callDepartment.DepartmentType : "";
-                blldao = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
+                reply = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
             }
             catch (Exception ex)
             {
                 Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                blldao.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
+                reply.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
             }
-            blldao.JsonStr = callJsonStr;
-            int isSuccess = blldao.IsSuccess ? 0 : -1;
+            reply.JsonStr = callJsonStr;
+            int isSuccess = reply.IsSuccess ? 0 : -1;
             OutJson = string.Format(@"<Response>
                                 <ErrCode>{0}</ErrCode >
                                 <ErrMsg>{1}</ErrMsg>
-                                </Response>", isSuccess, blldao.Msg);
+                                </Response>", isSuccess, reply.Msg);
         }
 
         /// <summary>
@@ -303,8 +303,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             RoomDAL oRoomDAL = new RoomDAL();
             Room callRoom = new Room();
             DepartmentDAL oDepartment = new DepartmentDAL();
-            BLLRetrunMsg blldao = new BLLRetrunMsg();
-            blldao.JsonStr = MedicalTechnologyData;
+            BLLRetrunMsg reply = new BLLRetrunMsg();
+            reply.JsonStr = MedicalTechnologyData;
             string ErrCode = string.Empty;
             string ErrMessage = string.Empty;
             List<QueueInterfaceModel> listData = new List<QueueInterfaceModel>();
@@ -318,7 +318,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     OutJson = string.Format(@"<Response>
                                 <ErrCode>-1</ErrCode >
                                 <ErrMsg>{0}</ErrMsg>
-                                </Response>", blldao.Msg);
+                                </Response>", reply.Msg);
                 }
                 CallJson callJson = new CallJson();
                 XmlDocument xmlDoc = new XmlDocument();
@@ -445,19 +445,19 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 callJson.RoomName = callRoom.RoomName;
                 callJson.RoomId = callRoom.RoomID;
                 callJson.DepartmentType = callDepartment != null ? callDepartment.DepartmentType : "";
-                blldao = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
+                reply = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
             }
             catch (Exception ex)
             {
                 Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                blldao.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
+                reply.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
             }
-            blldao.JsonStr = MedicalTechnologyData;
-            int isSuccess = blldao.IsSuccess ? 0 : -1;
+            reply.JsonStr = MedicalTechnologyData;
+            int isSuccess = reply.IsSuccess ? 0 : -1;
             OutJson = string.Format(@"<Response>
                                 <ErrCode>{0}</ErrCode >
                                 <ErrMsg>{1}</ErrMsg>
-                                </Response>", isSuccess, blldao.Msg);
+                                </Response>", isSuccess, reply.Msg);
         }
 
         /// <summary>
@@ -470,8 +470,8 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
             RoomDAL oRoomDAL = new RoomDAL();
             Room callRoom = new Room();
             DepartmentDAL oDepartment = new DepartmentDAL();
-            BLLRetrunMsg blldao = new BLLRetrunMsg();
-            blldao.JsonStr = DrugData;
+            BLLRetrunMsg reply = new BLLRetrunMsg();
+            reply.JsonStr = DrugData;
             string ErrCode = string.Empty;
             string ErrMessage = string.Empty;
             List<QueueInterfaceModel> listData = new List<QueueInterfaceModel>();
@@ -486,7 +486,7 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                     OutJson = string.Format(@"<Response>
                                 <ErrCode>-1</ErrCode >
                                 <ErrMsg>{0}</ErrMsg>
-                                </Response>", blldao.Msg);
+                                </Response>", reply.Msg);
                 }
                 CallJson callJson = new CallJson();
                 XmlDocument xmlDoc = new XmlDocument();
@@ -588,19 +588,19 @@ namespace NORTATRO.PELDEZA.Server.BLL.CommonBLL
                 callJson.RoomName = callRoom.RoomName;
                 callJson.RoomId = callRoom.RoomID;
                 callJson.DepartmentType = callDepartment != null ? callDepartment.DepartmentType : "";
-                blldao = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
+                reply = oDoctorActionBLL.DoProcessDoctorBLL(callJson);
             }
             catch (Exception ex)
             {
                 Log.Error(System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
-                blldao.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
+                reply.Msg = "callJsonStr参数数据有误，请核对文档后重试！" + System.Reflection.MethodBase.GetCurrentMethod().Name + "():" + ex.ToString();
             }
-            blldao.JsonStr = DrugData;
-            int isSuccess = blldao.IsSuccess ? 0 : -1;
+            reply.JsonStr = DrugData;
+            int isSuccess = reply.IsSuccess ? 0 : -1;
             OutJson = string.Format(@"<Response>
                                 <ErrCode>{0}</ErrCode >
                                 <ErrMsg>{1}</ErrMsg>
-                                </Response>", isSuccess, blldao.Msg);
+                                </Response>", isSuccess, reply.Msg);
         }
 
         /// <summary>
