@@ -40,12 +40,12 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
             string resultjson = ser.DoPeldezaMethodNoParam(BllList.ConfigsBLL, System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-            var DeptView = JsonHelper.ParseFormByJson<TReslut<Configs>>(resultjson);
+            var reply = JsonHelper.ParseFormByJson<TReslut<Configs>>(resultjson);
 
-            if (!DeptView.IsSuccess)
-                throw new Exception(DeptView.Msg);
+            if (!reply.IsSuccess)
+                throw new Exception(reply.Msg);
 
-            return DeptView.TList;
+            return reply.TList;
         }
 
         public List<Department> GetALLDep()
@@ -64,12 +64,12 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
             string resultjson = ser.DoPeldezaMethodNoParam(BllList.ConfigsBLL, System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-            var DeptView = JsonHelper.ParseFormByJson<TReslut<Configs>>(resultjson);
+            var reply = JsonHelper.ParseFormByJson<TReslut<Configs>>(resultjson);
 
-            if (!DeptView.IsSuccess)
-                throw new Exception(DeptView.Msg);
+            if (!reply.IsSuccess)
+                throw new Exception(reply.Msg);
 
-            return DeptView.TList;
+            return reply.TList;
         }
 
 
@@ -139,12 +139,12 @@ namespace NORTATRO.PELDEZA.Client.BFL
         {
             string resultjson = ser.DoPeldezaMethodNoParam(BllList.ConfigsBLL, System.Reflection.MethodBase.GetCurrentMethod().Name);
 
-            var DepartmentView = JsonHelper.ParseFormByJson<TReslut<TreatmentResource>>(resultjson);
+            var reply = JsonHelper.ParseFormByJson<TReslut<TreatmentResource>>(resultjson);
 
-            if (!DepartmentView.IsSuccess)
-                throw new Exception(DepartmentView.Msg);
+            if (!reply.IsSuccess)
+                throw new Exception(reply.Msg);
 
-            return DepartmentView.TList;
+            return reply.TList;
         }
 
         /// <summary>

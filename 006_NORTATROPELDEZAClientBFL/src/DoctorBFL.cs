@@ -32,18 +32,18 @@ namespace NORTATRO.PELDEZA.Client.BFL
             string resultjson = ser.DoPeldezaMethod(BllList.DoctorBLL, System.Reflection.MethodBase.GetCurrentMethod().Name,
                 JsonHelper.GetJSON<Param>(param));
 
-            var DeptView = JsonHelper.ParseFormByJson<TReslut<DoctorBingCall>>(resultjson);
+            var reply = JsonHelper.ParseFormByJson<TReslut<DoctorBingCall>>(resultjson);
 
 
             // The check comes before the sort, because on failure TList may be absent and OrderBy
             // would throw ArgumentNullException instead of reporting the server message.
-            if (!DeptView.IsSuccess)
-                throw new Exception(DeptView.Msg);
+            if (!reply.IsSuccess)
+                throw new Exception(reply.Msg);
 
             // The list is sorted on the client by QueueNo, then CallDepID, RoomNo and
             // CallDoctorID, so display order does not depend on the server; OrderBy is stable, so
             // exact ties keep server order.
-            return DeptView.TList.OrderBy(a => a.QueueNo).ThenBy(a => a.CallDepID).ThenBy(a => a.RoomNo).ThenBy(a => a.CallDoctorID).ToList();
+            return reply.TList.OrderBy(a => a.QueueNo).ThenBy(a => a.CallDepID).ThenBy(a => a.RoomNo).ThenBy(a => a.CallDoctorID).ToList();
         }
         /// <summary>
         /// 设置呼叫队列人员状态为启用
@@ -57,12 +57,12 @@ namespace NORTATRO.PELDEZA.Client.BFL
             string resultjson = ser.DoPeldezaMethod(BllList.DoctorBLL, System.Reflection.MethodBase.GetCurrentMethod().Name,
                 JsonHelper.GetJSON<Param>(param));
 
-            var DeptView = JsonHelper.ParseFormByJson<TReslut<Queue>>(resultjson);
+            var reply = JsonHelper.ParseFormByJson<TReslut<Queue>>(resultjson);
 
-            if (!DeptView.IsSuccess)
-                throw new Exception(DeptView.Msg);
+            if (!reply.IsSuccess)
+                throw new Exception(reply.Msg);
 
-            return DeptView.TList;
+            return reply.TList;
         }
 
         /// <summary>

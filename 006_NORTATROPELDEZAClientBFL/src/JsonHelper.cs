@@ -31,10 +31,10 @@ namespace NORTATRO.PELDEZA.Client.BFL
             string result = string.Empty;
             try
             {
-                DataContractJsonSerializer rrr = new DataContractJsonSerializer(typeof(T));
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    rrr.WriteObject(ms, obj);
+                    serializer.WriteObject(ms, obj);
                     result = Encoding.UTF8.GetString(ms.ToArray());
                 }
             }
@@ -60,8 +60,8 @@ namespace NORTATRO.PELDEZA.Client.BFL
             // A null jsonStr makes GetBytes throw; an empty string makes ReadObject fail.
             using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(jsonStr)))
             {
-                DataContractJsonSerializer rrr = new DataContractJsonSerializer(typeof(T));
-                return (T)rrr.ReadObject(ms);
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(T));
+                return (T)serializer.ReadObject(ms);
             }
         }
 

@@ -43,22 +43,22 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// <summary>
         /// 排队挂号队列
         /// </summary>
-        List<Queue> lst3 = new List<Queue>();
+        List<Queue> checkInList = new List<Queue>();
 
         /// <summary>
         /// 正在就诊的挂号队列
         /// </summary>
-        List<Queue> lst4 = new List<Queue>();
+        List<Queue> callList = new List<Queue>();
 
         /// <summary>
         /// 过号挂号队列
         /// </summary>
-        List<Queue> lst5 = new List<Queue>();
+        List<Queue> passList = new List<Queue>();
 
         /// <summary>
         /// 已就诊的挂号队列
         /// </summary>
-        List<Queue> lst6 = new List<Queue>();
+        List<Queue> queueOldList = new List<Queue>();
 
         /// <summary>
         /// 待检测
@@ -249,25 +249,25 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// </summary>
         private void LoadDataTable()
         {
-            lst3 = queueList.Where(a =>
+            checkInList = queueList.Where(a =>
              {
                  var state = a.StateID;
                  return state == 1 && state != null;
              }).ToList();
-            lst5 = queueList.Where(a =>
+            passList = queueList.Where(a =>
             {
                 var state = a.StateID;
                 return state == 2 && state != null;
             }).ToList();
 
             //当前叫号医生是本医生的呼叫列表
-            lst4 = queueList.Where(a =>
+            callList = queueList.Where(a =>
               {
                   var state = a.StateID;
                   return state == 5 && state != null && a.CallDoctorID == Config.LoginID;
               }).ToList();
 
-            lst6 = queueList.Where(a =>
+            queueOldList = queueList.Where(a =>
             {
                 var state = a.StateID;
                 return state == 6 && state != null;
@@ -276,31 +276,31 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
             dgWaitingSelectRowIndex = this.dgCheckIn.CurrentRow != null ? this.dgCheckIn.CurrentRow.Index : dgWaitingSelectRowIndex;
             dgTreatedSelectRowIndex = this.dgQueueOld.CurrentRow != null ? this.dgQueueOld.CurrentRow.Index : dgTreatedSelectRowIndex;
             dgOverdueSelectRowIndex = this.dgQueuePass.CurrentRow != null ? this.dgQueuePass.CurrentRow.Index : dgOverdueSelectRowIndex;
-            this.dgCheckIn.DataSource = lst3;
-            this.dgQueueOld.DataSource = lst6;
-            this.dgQueuePass.DataSource = lst5;
+            this.dgCheckIn.DataSource = checkInList;
+            this.dgQueueOld.DataSource = queueOldList;
+            this.dgQueuePass.DataSource = passList;
             SetTablesRowFouces();
 
-            if (lst4.Count > 0)
+            if (callList.Count > 0)
             {
                 // When several entries match, only the first is shown by name. Treatment end and
                 // pass still act on all of them.
-                lblPatiName.Text = lst4[0].PatiInfoName;
+                lblPatiName.Text = callList[0].PatiInfoName;
             }
             else
             {
                 lblPatiName.Text = "请呼叫";
             }
 
-            this.stiQueueing.Text = string.Format("正在排队({0})", lst3.Count());
-            this.stiQueuePass.Text = string.Format("已过号({0})", lst5.Count());
+            this.stiQueueing.Text = string.Format("正在排队({0})", checkInList.Count());
+            this.stiQueuePass.Text = string.Format("已过号({0})", passList.Count());
             if (Config.LoginDepType == 2)
             {
-                this.stiQueueOld.Text = string.Format("已检查({0})", lst6.Count());
+                this.stiQueueOld.Text = string.Format("已检查({0})", queueOldList.Count());
             }
             else
             {
-                this.stiQueueOld.Text = string.Format("已诊结({0})", lst6.Count());
+                this.stiQueueOld.Text = string.Format("已诊结({0})", queueOldList.Count());
             }
         }
         /// <summary>
@@ -351,10 +351,10 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         private void btnTreatmentEnd_Click(object sender, EventArgs e)
         {
             List<Queue> listSuccess = new List<Queue>();
-            if (lst4.Count > 0)
+            if (callList.Count > 0)
             {
                 // All entries currently called by this doctor are ended together.
-                listSuccess.AddRange(lst4);
+                listSuccess.AddRange(callList);
             }
             else
             {
@@ -384,9 +384,9 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         private void btnPass_Click(object sender, EventArgs e)
         {
             List<Queue> listSuccess = new List<Queue>();
-            if (lst4.Count > 0)
+            if (callList.Count > 0)
             {
-                listSuccess.AddRange(lst4);
+                listSuccess.AddRange(callList);
             }
             else
             {
@@ -421,14 +421,14 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// <param name="e"></param>
         private void btnCallAgain_Click(object sender, EventArgs e)
         {
-            if (lst4.Count == 0)
+            if (callList.Count == 0)
             {
                 Msg.Show("当前没有呼叫患者无法重呼！");
             }
             else
             {
                 //重呼次数超过设定值时询问是否过号
-                lst4[0].CallCount = lst4[0].CallCount + 1;
+                callList[0].CallCount = callList[0].CallCount + 1;
                 // The check runs only when CallAgainPass() returns "0". With any other value,
                 // call-again never offers to pass.
                 if (Config.CallAgainPass() == "0")
@@ -436,9 +436,9 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                     // This is a strict greater-than. For example, with a setting of "2" and
                     // CallCount at 2 before the press, the count becomes 3 and the doctor is asked
                     // whether to pass the patient instead of calling again.
-                    if (lst4[0].CallCount > Convert.ToInt32(Config.CallAgainPasscs()))
+                    if (callList[0].CallCount > Convert.ToInt32(Config.CallAgainPasscs()))
                     {
-                        if (System.Windows.Forms.DialogResult.OK != Msg.Show(string.Format("是否对患者:{0}进行过号？", lst4[0].PatiInfoName)))
+                        if (System.Windows.Forms.DialogResult.OK != Msg.Show(string.Format("是否对患者:{0}进行过号？", callList[0].PatiInfoName)))
                         {
                             // Cancelling leaves the patient called, and nothing is sent.
                             return;
@@ -450,7 +450,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                     {
                         // Call-again does not call UpdateQueueInfo. The lists change only on the
                         // next timer tick.
-                        Reslut reslut = oDBfl.CallAgain(lst4[0], new HelpModel()
+                        Reslut reslut = oDBfl.CallAgain(callList[0], new HelpModel()
                         {
                             OperationID = Config.LoginID,
                             OperationName = Config.LoginName,
@@ -465,7 +465,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 }
                 else
                 {
-                    Reslut reslut = oDBfl.CallAgain(lst4[0], new HelpModel()
+                    Reslut reslut = oDBfl.CallAgain(callList[0], new HelpModel()
                     {
                         OperationID = Config.LoginID,
                         OperationName = Config.LoginName,

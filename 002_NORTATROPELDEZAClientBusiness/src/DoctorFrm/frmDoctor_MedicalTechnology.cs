@@ -165,13 +165,13 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         {
             try
             {
-                bool IsExistCall = false;
-                // IsExistCall is true only when the previous list had no waiting patients (StateID
+                bool noCheckInPati = false;
+                // noCheckInPati is true only when the previous list had no waiting patients (StateID
                 // 1); the message window below opens only on the change from empty to non-empty,
                 // not on every refresh.
                 if (queueList.Where(a => a.StateID == 1).Count() == 0)
                 {
-                    IsExistCall = true;
+                    noCheckInPati = true;
                 }
                 // QueueType follows the radio buttons: 4 for the men's ordinary queue, 5 for the
                 // women's, otherwise Config.ShowQueueModel. Every call in this form computes it
@@ -180,7 +180,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                 LoadDataTable();
                 // IsOpenQueueMsg stays true once set here; it is public so that frmQueueMsg, which
                 // gets this form through frm2, can reset it.
-                if (!IsOpenQueueMsg && IsExistCall != false && queueList.Where(a => a.StateID == 1).Count() > 0)
+                if (!IsOpenQueueMsg && noCheckInPati != false && queueList.Where(a => a.StateID == 1).Count() > 0)
                 {
                     frmQueueMsg fqm = new frmQueueMsg("frmDoctor_MedicalTechnology");
                     fqm.frm2 = this;

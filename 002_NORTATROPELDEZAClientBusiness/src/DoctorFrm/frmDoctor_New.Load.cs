@@ -54,8 +54,8 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// <summary>
         /// 鼠标在窗口外的计数 / 鼠标是否在窗口内
         /// </summary>
-        int time = 0;
-        bool type = true;
+        int mouseOutsideTicks = 0;
+        bool mouseInside = true;
 
         int dgUnCheckInSelectRowIndex = -1;
         int dgCheckInSelectRowIndex = -1;

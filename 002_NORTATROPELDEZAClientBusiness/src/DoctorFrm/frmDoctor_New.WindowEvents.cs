@@ -347,7 +347,7 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// </summary>
          
 
-        private void LZ()
+        private void ShowSlotTimeColumns()
         {
             // Each grid hides its raw time column and shows its slot-time column. The names must
             // exist, or the indexer returns null and throws.
@@ -387,23 +387,23 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         public void MouseShow()
         {
 
-            // The cursor is tested against the client rectangle. When outside, time grows by one
-            // on each tick.
+            // The cursor is tested against the client rectangle. When outside, mouseOutsideTicks
+            // grows by one on each tick.
             Point point = this.PointToClient(Control.MousePosition);
             if (point.X <= this.ClientSize.Width && point.X >= 0 && point.Y <= this.ClientSize.Height && point.Y >= 0)
             {
-                time = 0;
-                type = true;
+                mouseOutsideTicks = 0;
+                mouseInside = true;
             }
             else
             {
-                time++;
-                type = false;
+                mouseOutsideTicks++;
+                mouseInside = false;
             }
 
             // The idle limit is LoginMouse × 6 ticks. For example, a setting of 5 logs out after
             // 31 consecutive ticks outside the form. A value of 0 or less turns idle logout off.
-            if (time > Config.LoginMouse(Config.LoginDepID)*6 && Config.LoginMouse(Config.LoginDepID)>0)
+            if (mouseOutsideTicks > Config.LoginMouse(Config.LoginDepID)*6 && Config.LoginMouse(Config.LoginDepID)>0)
             {
                 btnReLogin1_Click(null, null);
             }

@@ -317,14 +317,14 @@ namespace NORTATRO.PELDEZA.Client.Business.MaintainFrm
         /// True until the staff tab is first opened. The employee list is then loaded once, and
         /// later loads come only from add, edit or delete.
         /// </summary>
-        bool bol = true;
+        bool employeeListNotLoaded = true;
 
         private void metroTabItem1_Click(object sender, EventArgs e)
         {
-            if (bol)
+            if (employeeListNotLoaded)
             {
                 GetEmployeeList();
-                bol = false;
+                employeeListNotLoaded = false;
             }
         }
 

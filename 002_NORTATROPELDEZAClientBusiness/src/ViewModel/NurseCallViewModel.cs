@@ -103,18 +103,18 @@ namespace NORTATRO.PELDEZA.Client.Business.ViewModel
                 int i = 0;
                 foreach (var r in this.rooms)
                 {
-                    var demo = this.doctors[i];
-                    r.Doctors = new ObservableCollection<Employee> { demo };
+                    var doctor = this.doctors[i];
+                    r.Doctors = new ObservableCollection<Employee> { doctor };
                     // When this screen's own login room is in the list, the doctor currently
                     // logged in there is closed before the new login.
                     if (Config.LoginRoomId == r.Room.RoomID)
                     {
                         //关闭当前已经登录的医生
-                        CloseHelp.Close(new Param { SessionID = Config.SessionID, EmployeeID = Config.LoginID, DepartmentID = this._department.DepartmentID, RoomID = r.Room.RoomID, EmployeeName = Config.LoginName, RoomName = (r as RoomViewModel).Room.RoomName, DepartmentName = r.Room.DepartmentName });
+                        CloseHelp.Close(new Param { SessionID = Config.SessionID, EmployeeID = Config.LoginID, DepartmentID = this._department.DepartmentID, RoomID = r.Room.RoomID, EmployeeName = Config.LoginName, RoomName = r.Room.RoomName, DepartmentName = r.Room.DepartmentName });
                     }
                     // Login runs on a background task whose result is never read, so the queue
                     // fetch below does not wait for it.
-                    this.Login(demo, r.Room);
+                    this.Login(doctor, r.Room);
                     // UpdateQueue reads Doctors[0], so it must come after the assignment above.
                     r.UpdateQueue();
                     if (++i == this.doctors.Count)
