@@ -66,7 +66,7 @@ namespace NORTATRO.PELDEZA.Client.Business
                 try
                 {
                     // 批量报到勾选时不刷新，以免勾选丢失
-                    if (IsBatchCheck)
+                    if (IsSingleCheck)
                     {
                         RefreshQueue();
                     }
@@ -367,7 +367,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         private void stcQueue_SelectedTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
             // 批量报到的勾选只在未报到页签进行
-            if (!IsBatchCheck && CurrentGrid != dgUnCheckIn)
+            if (!IsSingleCheck && CurrentGrid != dgUnCheckIn)
             {
                 btnNo_Click(sender, e);
             }
@@ -649,7 +649,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         private void btnBatchCheckIn_Click(object sender, EventArgs e)
         {
             stcQueue.SelectedTabIndex = stcQueue.Tabs.IndexOf(stiNonCheckin);
-            IsBatchCheck = false;
+            IsSingleCheck = false;
             ColUnCheckInCheck.Visible = btnYes.Visible = btnNo.Visible = true;
             dgUnCheckIn.ReadOnly = false;
             foreach (DataGridViewColumn column in dgUnCheckIn.Columns)
@@ -685,7 +685,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         private void btnNo_Click(object sender, EventArgs e)
         {
-            IsBatchCheck = true;
+            IsSingleCheck = true;
             CheckQueueList.Clear();
             ColUnCheckInCheck.Visible = btnYes.Visible = btnNo.Visible = false;
             dgUnCheckIn.ReadOnly = true;
@@ -855,7 +855,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 
         #region 表格设置
         /// <summary>
-        /// 各表格可设置显示的列（Nurse.2 的 Add 方法），设置按表格保存在 witLocal.xml 中，如 AllNurseTableConfig2 = "1,0,1,…"
+        /// 各表格可设置显示的列（Nurse.Columns 的 Add 方法），设置按表格保存在 witLocal.xml 中，如 AllNurseTableConfig2 = "1,0,1,…"
         /// </summary>
         private Action<string, bool>[] TableConfigAdds
         {

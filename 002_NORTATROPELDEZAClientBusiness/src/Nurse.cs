@@ -82,10 +82,10 @@ namespace NORTATRO.PELDEZA.Client.Business {
         public List<Queue> CheckQueueList = new List<Queue> { };
 
         /// <summary>
-        /// Starts as true. It tells single actions apart from batch actions that work over
-        /// CheckQueueList.
+        /// True while patients are checked in one at a time; false during a batch check-in,
+        /// whose actions work over CheckQueueList.
         /// </summary>
-        bool IsBatchCheck = true;
+        bool IsSingleCheck = true;
         #endregion
 
         /// <summary>
@@ -111,15 +111,15 @@ namespace NORTATRO.PELDEZA.Client.Business {
             dgQueueAll.DataSource = queueList;
             // StateID 0 is the not-yet-checked-in state. A row with any other StateID outside 0,
             // 1, 2, 5 and 6 appears only in the "all" tab.
-            dgUnCheckIn.DataSource = queueList.Where(a => a.StateID == 0).ToList();
+            dgUnCheckIn.DataSource = queueList.Where(a => a.StateID == (int)QueueState.UnCheckIn).ToList();
             // The waiting tab holds states 1 and 5 together. Sorting by StateID descending puts
             // every state 5 row above every state 1 row. Within each state, OrderByDescending is a
             // stable sort, so rows keep their order from queueList.
-            dgCheckIn.DataSource = queueList.Where(a => a.StateID == 1 || a.StateID == 5).OrderByDescending(m => m.StateID).ToList();
+            dgCheckIn.DataSource = queueList.Where(a => a.StateID == (int)QueueState.CheckIn || a.StateID == (int)QueueState.Call).OrderByDescending(m => m.StateID).ToList();
             // StateID 6 feeds the "seen" tab.
-            dgQueueOld.DataSource = queueList.Where(a => a.StateID == 6).ToList();
+            dgQueueOld.DataSource = queueList.Where(a => a.StateID == (int)StateCode.Complete_Treatment).ToList();
             // StateID 2 feeds the skipped tab.
-            dgQueuePass.DataSource = queueList.Where(a => a.StateID == 2).ToList();
+            dgQueuePass.DataSource = queueList.Where(a => a.StateID == (int)QueueState.Pass).ToList();
 
             //变换Tab 名称显示实时患者数量
             stiAll.Text = string.Format("全部({0})", dgQueueAll.RowCount);

@@ -14,7 +14,7 @@ namespace NORTATRO.PELDEZA.Client.Business
 {
     /// <summary>
     /// 门诊医生工作站：按钮与表格事件（叫号、预叫、重呼、过号、诊结、转诊、停诊/开诊、检索、表格设置）。
-    /// 叫号操作经由 DoctorCalls（同 DoctorFrm/frmDoctor_New.cs 的做法），表格多一个“全部”与“检索结果”。
+    /// 叫号操作经由 DoctorCalls（同 DoctorFrm/frmDoctor_BingCall 的做法），表格多一个“全部”与“检索结果”。
     /// </summary>
     public partial class frmDoctor_Outpatient
     {

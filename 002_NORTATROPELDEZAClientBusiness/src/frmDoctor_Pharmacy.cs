@@ -280,7 +280,7 @@ namespace NORTATRO.PELDEZA.Client.Business
                 queueList = oDBfl.UpdateQueue(new Model.Param() { EmployeeID = Config.LoginID,
                     DepartmentID=Config.LoginDepID,
                     RoomID=Config.LoginRoomId,
-                    QueueType= rdAllWindow.Checked?3:Config.ShowQueueModel
+                    QueueType= rdAllWindow.Checked?(int)QueueType.all:Config.ShowQueueModel
                 }
                     );
                 LoadDataTable(); 

@@ -617,7 +617,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             q.CheckInTime = time;
             q.EmergencyLevel = 0;
             q.Note = "手工录入";
-            p.QueueType = this.txtCardType.Text == "普通号" ? 3 : p.QueueType;
+            p.QueueType = this.txtCardType.Text == "普通号" ? (int)NumSource.普通 : p.QueueType;
             p.queue = q;
             // R.Msg is shown whether or not the insert succeeded.
             Reslut R = QiBFL.InsertQueue(p);
@@ -765,7 +765,7 @@ namespace NORTATRO.PELDEZA.Client.Business
         NORTATRO.PELDEZA.Drive.FrmTest frm = new NORTATRO.PELDEZA.Drive.FrmTest();
         
         /// <summary>
-        /// Only UID is used by the code shown here.
+        /// The reader's device name, key and UID buffers; nothing reads them.
         /// </summary>
         StringBuilder devname = new StringBuilder("USB1");
         StringBuilder Key = new StringBuilder(50);

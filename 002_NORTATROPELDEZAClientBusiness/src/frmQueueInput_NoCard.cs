@@ -520,7 +520,7 @@ namespace NORTATRO.PELDEZA.Client.Business
                 queue.RoomName = this.txtRoom.Text;
 
                 // The queue type is 2 for a room and 1 for a doctor. Only one of the two markers
-                // is visible at a time, and line 543 overrides both with 3 for a normal ticket.
+                // is visible at a time, and the 普通号 check further below overrides both with 3.
                 param.QueueType = 2;
             }
             if (lblCheckDoctor.Visible)
@@ -631,7 +631,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             queue.EmergencyLevel = 0;
             queue.Note = "手工录入";
 
-            param.QueueType = this.txtCardType.Text == "普通号" ? 3 : param.QueueType;
+            param.QueueType = this.txtCardType.Text == "普通号" ? (int)NumSource.普通 : param.QueueType;
             queue.PatiSex = this.txtSex.Text;
             param.queue = queue;
             var result = QiBFL.InsertQueue(param);
