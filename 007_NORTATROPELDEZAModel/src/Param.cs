@@ -377,12 +377,12 @@ namespace NORTATRO.PELDEZA.Model
         }
 
         /// <summary>
-        /// 增加一个属性，代表查询的手术类型，是VIP还是普通
+        /// 查询的手术类型：VIP还是普通
         /// </summary>
         private string operationtype;
 
         /// <summary>
-        /// 增加一个属性，代表查询的手术类型，是VIP还是普通
+        /// 查询的手术类型：VIP还是普通
         /// </summary>
         public string OperationType
         {

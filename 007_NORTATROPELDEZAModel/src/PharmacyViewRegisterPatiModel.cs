@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace NORTATRO.PELDEZA.Model
 {
 	/// <summary>
-	/// The class name differs from its file name; registerPatis starts as an empty list.
+	/// registerPatis starts as an empty list.
 	/// </summary>
 	public class PharmacyViewRegisterPatiModel{
         public PharmacyViewRegisterPatiModel()

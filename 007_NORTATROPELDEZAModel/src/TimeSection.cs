@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace NORTATRO.PELDEZA.Model
 {
     /// <summary>
-    /// doctList uses the Doct type from the Exchange.Schedule.StyleG namespace, not the StyleA one.
+    /// doctList uses the Doct type from the Exchange.Schedule.StyleG namespace, not NORTATRO.PELDEZA.Model.Doct.
     /// </summary>
     public class TimeSection
     {

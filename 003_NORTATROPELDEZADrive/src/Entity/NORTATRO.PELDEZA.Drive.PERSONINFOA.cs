@@ -70,7 +70,7 @@ namespace NORTATRO.PELDEZA.Drive.Entity
 
         /// <summary>  
         /// 4bytes性别代码  
-        /// "2"代表男, "1"代表女  
+        /// "1"代表男, "2"代表女  
         /// </summary> 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 4)]
         public String sexCode;
@@ -152,7 +152,7 @@ namespace NORTATRO.PELDEZA.Drive.Entity
 
         /// <summary>  
         /// 2字节(1个汉字)  
-        /// "2"代表男, "1"代表女  
+        /// "1"代表男, "2"代表女  
         /// </summary> 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 2)]
         public String sexCode;

@@ -3,8 +3,7 @@ using System;
 namespace NORTATRO.PELDEZA.Model.DB
 {
     /// <summary>
-    /// The class name Referra does not match its file name Referral.cs; code refers to the class by
-    /// Referra.
+    /// A referral target of a room; code refers to the class by Referra.
     /// </summary>
     [System.ComponentModel.Description("Primary:ID")]
     public class Referra

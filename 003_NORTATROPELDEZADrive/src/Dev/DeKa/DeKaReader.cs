@@ -282,8 +282,8 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKa
 
             byte[] data = new byte[1024];
 
-            // The return code of the ID card read is not checked. Whatever sits in the buffer is
-            // parsed, and a failed read leaves it all zeros.
+            // The return code of the ID card read is not checked. A failed read leaves the buffer
+            // all zeros, which trims to an empty string and is not parsed.
             QS_Package_ReadIDCard(MyDeviceHandle, data, "photo.bmp");
             string xmlsting = Encoding.Default.GetString(data).TrimEnd('\0');
             if (!string.IsNullOrEmpty(xmlsting))

@@ -124,7 +124,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             //解析数据
             unsafe
             {
-                // Reinterprets the start of the 255-byte aucWltData buffer as a bytePERSONINFO
+                // Reinterprets the start of the 256-byte aucWltData buffer as a bytePERSONINFO
                 // struct and copies it into the byteperson field. The struct must not be larger
                 // than that buffer.
                 fixed (byte* p = &aucWltData[0])
