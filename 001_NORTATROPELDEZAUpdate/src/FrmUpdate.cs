@@ -179,8 +179,8 @@ namespace NORTATRO.PELDEZA.Update
             {
                 Thread.Sleep(10);
                 progressbarSpeed = Convert.ToInt32((currentUploadCount / toalCount) * 100);
-                string ss = messge + "(" + currentUploadCount + "/" + toalCount + ")";
-                UpdateLabText(lblPrompt, ss);
+                string promptText = messge + "(" + currentUploadCount + "/" + toalCount + ")";
+                UpdateLabText(lblPrompt, promptText);
                 backgroundWorker1.ReportProgress(progressbarSpeed);
             } while (runningThreadCount > 0);
         }
@@ -262,20 +262,20 @@ namespace NORTATRO.PELDEZA.Update
         /// </summary>
         private void DocumentPreparation()
         {
-            IAsyncResult heardOne = new Action(() => GetServerFilesHashCode()).BeginInvoke(null, null);
+            IAsyncResult serverHashes = new Action(() => GetServerFilesHashCode()).BeginInvoke(null, null);
             runningThreadCount = runningThreadCount + 1;
             upateProgressbarSpeed();
 
-            IAsyncResult heardTwo = new Action(() => GetClientFilesHashCode()).BeginInvoke(null, null);
+            IAsyncResult clientHashes = new Action(() => GetClientFilesHashCode()).BeginInvoke(null, null);
             runningThreadCount = runningThreadCount + 1;
             upateProgressbarSpeed();
 
-            while (!heardOne.IsCompleted || !heardTwo.IsCompleted)
+            while (!serverHashes.IsCompleted || !clientHashes.IsCompleted)
             {
                 Thread.Sleep(100);
             }
 
-            IAsyncResult heardthree = new Action(() => GetUpdateFilesNameList(serverFileDt, clientFileDt)).BeginInvoke(null, null);
+            new Action(() => GetUpdateFilesNameList(serverFileDt, clientFileDt)).BeginInvoke(null, null);
             runningThreadCount = runningThreadCount + 1;
             upateProgressbarSpeed();
         }
@@ -352,15 +352,15 @@ namespace NORTATRO.PELDEZA.Update
             {
                 if (File.Exists(clientFilePath + "\\XmlConfig\\lgnoreList.txt"))
                 {
-                    List<string> ssss = GetClientLgnoreFilesPathList();
+                    List<string> ignoreList = GetClientLgnoreFilesPathList();
                     foreach (var item in result)
                     {
-                        if (!ssss.Contains(item))
+                        if (!ignoreList.Contains(item))
                         {
-                            ssss.Add(item);
+                            ignoreList.Add(item);
                         }
                     }
-                    lgnorFiles.AddRange(ssss);
+                    lgnorFiles.AddRange(ignoreList);
                 }
                 else
                 {
@@ -532,9 +532,7 @@ namespace NORTATRO.PELDEZA.Update
             toalCount = saveFiles.Count;
             foreach (var fileName in saveFiles)
             {
-                ThreadStart AddreceiveRunThread = null;
-                AddreceiveRunThread = () => BackupFiles(backupPath, fileName);
-                new Thread(AddreceiveRunThread) { IsBackground = true }.Start();
+                new Thread(() => BackupFiles(backupPath, fileName)) { IsBackground = true }.Start();
                 runningThreadCount = runningThreadCount + 1;
                 Thread.Sleep(100);
                 upateProgressbarSpeed();
@@ -574,9 +572,7 @@ namespace NORTATRO.PELDEZA.Update
                 //下载新的文件
                 foreach (string filePath in updateFilePathList)
                 {
-                    ThreadStart AddreceiveRunThread = null;
-                    AddreceiveRunThread = () => DownFile(filePath);
-                    new Thread(AddreceiveRunThread) { IsBackground = true }.Start();
+                    new Thread(() => DownFile(filePath)) { IsBackground = true }.Start();
                     runningThreadCount = runningThreadCount + 1;
                     Thread.Sleep(100);
                     upateProgressbarSpeed();
@@ -604,8 +600,7 @@ namespace NORTATRO.PELDEZA.Update
         /// </summary>
         public void DownFile(string filePath)
         {
-            string parentPath = string.Empty;//新上传附件表父节点
-            parentPath = this.downFilePath + "\\" + filePath.Replace("No-", "");
+            string parentPath = this.downFilePath + "\\" + filePath.Replace("No-", "");
             parentPath = parentPath.Substring(0, parentPath.LastIndexOf("\\"));
             MemoryStream ms = null;
             FileStream fs = null;
@@ -647,15 +642,15 @@ namespace NORTATRO.PELDEZA.Update
         private int GetFilesReductionProgressbarSpeed()
         {
             DirectoryInfo backupDirectory = new DirectoryInfo(backupFilePath);
-            long pp = 0;
+            long latestBackup = 0;
             foreach (var item in backupDirectory.GetDirectories())
             {
-                if (Convert.ToInt64(item.Name) > pp)
+                if (Convert.ToInt64(item.Name) > latestBackup)
                 {
-                    pp = Convert.ToInt64(item.Name);
+                    latestBackup = Convert.ToInt64(item.Name);
                 }
             }
-            backupFilePath = backupFilePath + "\\" + pp.ToString();
+            backupFilePath = backupFilePath + "\\" + latestBackup.ToString();
             GetBackupFilesPathList(backupFilePath, "");
             return updateFilePathList.Count + backupFilesPathList.Where(a => true).Count();
         }
@@ -687,9 +682,7 @@ namespace NORTATRO.PELDEZA.Update
         {
             foreach (var updatefilePath in updateFilePathList)
             {
-                ThreadStart AddreceiveRunThread = null;
-                AddreceiveRunThread = () => FileDelete(downFilePath + "\\" + updatefilePath.Replace("No-", ""));
-                Thread thread = new Thread(AddreceiveRunThread);
+                Thread thread = new Thread(() => FileDelete(downFilePath + "\\" + updatefilePath.Replace("No-", "")));
                 thread.IsBackground = true;
                 thread.Start();
                 runningThreadCount = runningThreadCount + 1;
@@ -699,9 +692,7 @@ namespace NORTATRO.PELDEZA.Update
 
             foreach (var backupFilesPath in backupFilesPathList)
             {
-                ThreadStart AddreceiveRunThread = null;
-                AddreceiveRunThread = () => FileReduction(backupFilePath + "\\" + backupFilesPath, downFilePath + "\\" + backupFilesPath);
-                Thread thread = new Thread(AddreceiveRunThread);
+                Thread thread = new Thread(() => FileReduction(backupFilePath + "\\" + backupFilesPath, downFilePath + "\\" + backupFilesPath));
                 thread.IsBackground = true;
                 thread.Start();
                 runningThreadCount = runningThreadCount + 1;
