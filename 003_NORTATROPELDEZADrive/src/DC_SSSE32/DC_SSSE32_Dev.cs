@@ -94,15 +94,15 @@ namespace NORTATRO.PELDEZA.Drive.DC_SSSE32
             {
                 // Both reads share errInfo, so the second call can overwrite the first call's
                 // error text.
-                bool a = DC_SSSE32_DLL.ICC_ReadHolderInfofile(ReaderHandle, peopleInfo, errInfo) == 0;
-                bool b = DC_SSSE32_DLL.ICC_ReadCardInfofile(ReaderHandle, cardInfo, errInfo) == 0;
+                bool holderRead = DC_SSSE32_DLL.ICC_ReadHolderInfofile(ReaderHandle, peopleInfo, errInfo) == 0;
+                bool cardRead = DC_SSSE32_DLL.ICC_ReadCardInfofile(ReaderHandle, cardInfo, errInfo) == 0;
                 // errInfo is cleared only when both reads return 0.
-                if (a & b)
+                if (holderRead & cardRead)
                     errInfo.Clear();
                 // The handle is closed before returning, whatever the read results.
                 DC_SSSE32_DLL.ICC_Reader_Close(ReaderHandle);
                 // Success means both reads returned 0.
-                return a & b;
+                return holderRead & cardRead;
             }
             else
             {

@@ -74,9 +74,9 @@ namespace NORTATRO.PELDEZA.Drive.MELBELIO
             try
             {
                 byte[] pwd = new byte[4];
-                string Zero = "ffffff";
-                byte[] ten1 = Encoding.Default.GetBytes(Zero);
-                Mwic_32_DLL.asc_hex(ten1, pwd, ten1.Length);
+                string defaultPassword = "ffffff";
+                byte[] passwordAscii = Encoding.Default.GetBytes(defaultPassword);
+                Mwic_32_DLL.asc_hex(passwordAscii, pwd, passwordAscii.Length);
                 st = Mwic_32_DLL.csc_4442(icdev, 3, pwd);
                 if (st != 0)
                 {

@@ -132,11 +132,11 @@ namespace NORTATRO.PELDEZA.Drive.Termb
         public static bool GetPeopleIdCode(ref StringBuilder idCode)
         {
             // 36 bytes hold 18 UTF-16 characters, read the same way as the name.
-            byte[] PeopleName = new byte[36];
-            int nameLength = 36;
-            bool canRead = Termb_DLL.GetPeopleIDCode(ref PeopleName[0], ref nameLength) == 1;
+            byte[] idCodeBytes = new byte[36];
+            int idCodeLength = 36;
+            bool canRead = Termb_DLL.GetPeopleIDCode(ref idCodeBytes[0], ref idCodeLength) == 1;
             if (canRead)
-                idCode.AppendLine(Encoding.Unicode.GetString(PeopleName).Replace("\0", "").Trim());
+                idCode.AppendLine(Encoding.Unicode.GetString(idCodeBytes).Replace("\0", "").Trim());
 
             return canRead;
         }

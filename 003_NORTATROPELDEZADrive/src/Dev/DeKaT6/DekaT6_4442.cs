@@ -121,7 +121,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
                         {
                             rm.ErrorMsg = "读卡失败，见错误码详细说明："+st.ToString();
                             Console.WriteLine(rm.ErrorMsg);
-                            rm.ResultCode = -1;
+                            rm.ResultCode = (int)TranStatusEnum.TranError;
                             return rm;
 
                         }
@@ -144,7 +144,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
                                 rm.IDCardNo = stb.ToString().Trim();
                                 Console.WriteLine(string.Format("读卡完毕，卡号1：[{0}]， 卡号2：[{1}]",rm.IDCardNo, stb.ToString().Trim()));
                             }
-                            rm.ResultCode = 1;
+                            rm.ResultCode = (int)TranStatusEnum.TranSuccess;
                             return rm;
                         }
                     }
@@ -154,7 +154,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.DeKaT6
             {
                 // Driver or configuration exceptions do not escape. The full exception text
                 // becomes ErrorMsg.
-                rm.ResultCode = -1;
+                rm.ResultCode = (int)TranStatusEnum.TranError;
                 rm.ErrorMsg = e.ToString();
                 return rm;
             }

@@ -90,10 +90,10 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             ReaderModel back = new ReaderModel();
             byte[] cardRevBuffer = new byte[255];
             byte[] selectCardBuffer = new byte[255];
-            byte[] aucWltData = new byte[256];
-            byte[] rcvBuf = new byte[3024];
-            uint iRcvLen = 0;
-            uint puiIIN = 0;
+            byte[] textMsg = new byte[256];
+            byte[] photoMsg = new byte[3024];
+            uint textMsgLen = 0;
+            uint photoMsgLen = 0;
             // Finding a card succeeds with 0x9F, unlike the other SDT calls, which succeed with
             // 0x90. On failure ResultCode is 0 and the error text carries the native code.
             int port = YX_ID_100_DLL.SDT_StartFindIDCard(1001, cardRevBuffer, 0);
@@ -113,7 +113,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
                 port = YX_ID_100_DLL.SDT_ClosePort(1001);
                 return back;
             }
-            port = YX_ID_100_DLL.SDT_ReadBaseMsg(1001, aucWltData, ref iRcvLen, rcvBuf, ref puiIIN, 0);
+            port = YX_ID_100_DLL.SDT_ReadBaseMsg(1001, textMsg, ref textMsgLen, photoMsg, ref photoMsgLen, 0);
             if (port != 0x90)
             {
                 back.ResultCode = 0;
@@ -124,10 +124,10 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             //解析数据
             unsafe
             {
-                // Reinterprets the start of the 256-byte aucWltData buffer as a bytePERSONINFO
+                // Reinterprets the start of the 256-byte textMsg buffer as a bytePERSONINFO
                 // struct and copies it into the byteperson field. The struct must not be larger
                 // than that buffer.
-                fixed (byte* p = &aucWltData[0])
+                fixed (byte* p = &textMsg[0])
                 {
                     byteperson = *((YX_ID_100_DLL.bytePERSONINFO*)p);
                 }
@@ -138,7 +138,7 @@ namespace NORTATRO.PELDEZA.Drive.Dev.YX_ID_100
             back.IDCardNo = person.cardId;
             back.Name = person.name;
             back.Sex = person.sexCode;
-            back.ResultCode = 1;
+            back.ResultCode = (int)TranStatusEnum.TranSuccess;
             return back;
         }
 
