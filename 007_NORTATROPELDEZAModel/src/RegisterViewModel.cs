@@ -13,8 +13,8 @@ namespace NORTATRO.PELDEZA.Model
         /// <summary>
         /// Stores the list given, not a copy; passing null clears it.
         /// </summary>
-        public void setQueueDataList(List<RegisterModel> SurgeryList) {
-            list = SurgeryList;
+        public void setQueueDataList(List<RegisterModel> registerList) {
+            list = registerList;
         }
 
         public String checkCode = "StyleAJLgradeModelA"; 

@@ -9,9 +9,9 @@ namespace NORTATRO.PELDEZA.Model
         /// <summary>
         /// Stores the given list in wardInfos by reference; null is accepted.
         /// </summary>
-        public void setQueueDataList(List<WardInformationModel> SurgeryList)
+        public void setQueueDataList(List<WardInformationModel> wardInfoList)
         {
-            this.wardInfos = SurgeryList;
+            this.wardInfos = wardInfoList;
         }
     }
 }

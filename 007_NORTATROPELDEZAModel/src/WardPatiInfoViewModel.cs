@@ -10,9 +10,9 @@ namespace NORTATRO.PELDEZA.Model
         /// Stores the caller's list in list by reference; null is accepted, and checkCode is not
         /// touched.
         /// </summary>
-        public void setQueueDataList(List<WardPatiInfoModel> SurgeryList)
+        public void setQueueDataList(List<WardPatiInfoModel> wardPatiList)
         {
-            this.list = SurgeryList;
+            this.list = wardPatiList;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace NORTATRO.PELDEZA.Model.Exchange
         /// Only this constructor sets CallTime, to the local time of construction; the empty
         /// constructor leaves CallOrder and CallTime null.
         /// </summary>
-        public CallOrderJson(string callJson1, string callJson2, string callJson3, string callJson4, string callJson5, string callJson6, string callJson7, int callOrderJson)
+        public CallOrderJson(string callJson1, string callJson2, string callJson3, string callJson4, string callJson5, string callJson6, string callJson7, int callOrder)
         {
             CallJson1 = callJson1;
             CallJson2 = callJson2;
@@ -23,7 +23,7 @@ namespace NORTATRO.PELDEZA.Model.Exchange
             CallJson5 = callJson5;
             CallJson6 = callJson6;
             CallJson7 = callJson7;
-            CallOrder = callOrderJson;
+            CallOrder = callOrder;
             // DateTime.Now is local time, so times taken on machines in different time zones do
             // not compare directly.
             CallTime = DateTime.Now;
