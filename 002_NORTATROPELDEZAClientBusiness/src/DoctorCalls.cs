@@ -269,6 +269,20 @@ namespace NORTATRO.PELDEZA.Client.Business
         }
 
         /// <summary>
+        /// 刷新出错时提示：提示框打开期间刷新定时器暂停（持续出错时不会每次定时都再弹一个），关闭后原先在走的定时器继续
+        /// </summary>
+        internal static void ShowPaused(System.Windows.Forms.Timer timer, Exception e)
+        {
+            bool wasEnabled = timer.Enabled;
+            timer.Stop();
+            System.Windows.Forms.MessageBox.Show(e.ToString());
+            if (wasEnabled)
+            {
+                timer.Start();
+            }
+        }
+
+        /// <summary>
         /// 开诊：本医生（按医生排队时）或本诊室开始接诊
         /// </summary>
         internal void OpenVisit()

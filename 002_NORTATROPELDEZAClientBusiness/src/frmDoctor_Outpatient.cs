@@ -201,13 +201,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             }
             catch (Exception e)
             {
-                bool wasEnabled = timer.Enabled;
-                timer.Stop();
-                MessageBox.Show(e.ToString());
-                if (wasEnabled)
-                {
-                    timer.Start();
-                }
+                DoctorCalls.ShowPaused(timer, e);
             }
         }
 

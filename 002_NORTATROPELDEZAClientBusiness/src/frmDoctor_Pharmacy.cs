@@ -292,13 +292,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             {
                 // Any failure in loading, binding or showing the call tip lands here. The timer
                 // waits while the box is open, so a lasting failure shows one box at a time.
-                bool wasEnabled = timer.Enabled;
-                timer.Stop();
-                MessageBox.Show(ex.ToString());
-                if (wasEnabled)
-                {
-                    timer.Start();
-                }
+                DoctorCalls.ShowPaused(timer, ex);
             }
         }
 
