@@ -6,6 +6,19 @@ namespace NORTATRO.PELDEZA.Server.DAL
     public class StatisticalInformationDAL
     {
         /// <summary>
+        /// The month table of the date given, or of the server's current month if it cannot be
+        /// read as a date; the suffix comes from a parsed date, not from the raw input, which is
+        /// why it is formatted in rather than bound.
+        /// </summary>
+        private static string MonthTable(string date)
+        {
+            System.DateTime month;
+            if (!System.DateTime.TryParse(date, out month))
+                month = System.DateTime.Now;
+            return "dbo.StatisticalInformation_" + month.ToString("yyyyMM");
+        }
+
+        /// <summary>
         /// 根据类型和时间段获取统计信息
         /// </summary>
         /// <param name="Type">类型</param>
@@ -17,13 +30,8 @@ namespace NORTATRO.PELDEZA.Server.DAL
 
             try
             {
-                // The table name follows the month of begintime, or the server's current month if
-                // begintime cannot be read as a date; the suffix comes from a parsed date, not from
-                // the raw input, which is why it is formatted in rather than bound.
-                System.DateTime tableMonth;
-                if (!System.DateTime.TryParse(begintime, out tableMonth))
-                    tableMonth = System.DateTime.Now;
-                string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
+                // The table name follows the month of begintime (see MonthTable).
+                string tebleName = MonthTable(begintime);
                 string strSql = @"SELECT * FROM {0} where  Type=@Type AND CreateTime>=@begintime AND CreateTime<=@endtime
 /* 此表依赖于存储过程 [sp_CreateMonthTable_StatisticalInformation][sp_Calc_StatisticsInformation] */
 ";
@@ -53,10 +61,7 @@ namespace NORTATRO.PELDEZA.Server.DAL
 
             try
             {
-                 System.DateTime tableMonth;
-                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
-                     tableMonth = System.DateTime.Now;
-                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
+                 string tebleName = MonthTable(datebegintime);
                 // Label for the waiting-time band, returned in the DepartmentID column of every
                 // row. An endtime above 999 is shown as open-ended, e.g. 30 and 1000 give
                 // "30分钟以上", while 10 and 20 give "10到20分钟".
@@ -97,10 +102,7 @@ public System.Collections.Generic.List<NORTATRO.PELDEZA.Model.DB.StatisticalInfo
             try
             {
                 string jianju = string.Empty;
-                 System.DateTime tableMonth;
-                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
-                     tableMonth = System.DateTime.Now;
-                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
+                 string tebleName = MonthTable(datebegintime);
                 // Same label rule as the doctor version: above 999 means open-ended.
                 if (Convert.ToInt32(endtime) > 999)
                 {
@@ -136,10 +138,7 @@ public System.Collections.Generic.List<NORTATRO.PELDEZA.Model.DB.StatisticalInfo
 
             try
             {
-                 System.DateTime tableMonth;
-                 if (!System.DateTime.TryParse(datebegintime, out tableMonth))
-                     tableMonth = System.DateTime.Now;
-                 string tebleName = "dbo.StatisticalInformation_" + tableMonth.ToString("yyyyMM");
+                 string tebleName = MonthTable(datebegintime);
                 string jianju = string.Empty;
                 if (Convert.ToInt32(endtime) > 999)
                 {
