@@ -11,6 +11,22 @@ namespace NORTATRO.PELDEZA.Server.BLL
 {
     public class LogSqlBLL
     {
+        /// <summary>
+        /// Writes the row on the caller's log thread; a failure is logged to the file log, so it
+        /// does not end the process.
+        /// </summary>
+        private static void Insert(LogInfoDAL logDAL, LogInfo logInfo)
+        {
+            try
+            {
+                logDAL.InsertLogInfo(logInfo);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex.ToString());
+            }
+        }
+
         public static void LogInfoSql([Localizable(false)] string InfoMsg, params object[] args)
         {
             // Frame 1 is the caller of this method, so the log records who called it, not
@@ -32,14 +48,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             // database write; a failure there is logged on that thread.
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             // Each call blocks its caller for 50 ms after starting the thread.
@@ -62,14 +71,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             Thread.Sleep(50);
@@ -91,14 +93,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             Thread.Sleep(50);
@@ -120,14 +115,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             Thread.Sleep(50);
@@ -149,14 +137,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             Thread.Sleep(50);
@@ -178,14 +159,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                try
-                {
-                    logDAL.InsertLogInfo(logInfo);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Insert(logDAL, logInfo);
             });
             thread.Start();
             Thread.Sleep(50);
