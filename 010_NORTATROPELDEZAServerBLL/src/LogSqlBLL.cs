@@ -11,22 +11,6 @@ namespace NORTATRO.PELDEZA.Server.BLL
 {
     public class LogSqlBLL
     {
-        /// <summary>
-        /// Writes the row on the caller's log thread; a failure is logged to the file log, so it
-        /// does not end the process.
-        /// </summary>
-        private static void Insert(LogInfoDAL logDAL, LogInfo logInfo)
-        {
-            try
-            {
-                logDAL.InsertLogInfo(logInfo);
-            }
-            catch (Exception ex)
-            {
-                Log.Error(ex.ToString());
-            }
-        }
-
         public static void LogInfoSql([Localizable(false)] string InfoMsg, params object[] args)
         {
             // Frame 1 is the caller of this method, so the log records who called it, not
@@ -48,7 +32,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             // database write; a failure there is logged on that thread.
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             // Each call blocks its caller for 50 ms after starting the thread.
@@ -71,7 +55,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             Thread.Sleep(50);
@@ -93,7 +77,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             Thread.Sleep(50);
@@ -115,7 +99,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             Thread.Sleep(50);
@@ -137,7 +121,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             Thread.Sleep(50);
@@ -159,7 +143,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             var logDAL = new LogInfoDAL();
             var thread = new Thread(() =>
             {
-                Insert(logDAL, logInfo);
+                Log.Guarded(() => logDAL.InsertLogInfo(logInfo));
             });
             thread.Start();
             Thread.Sleep(50);

@@ -1,4 +1,3 @@
-using System;
 using System.Threading;
 using NORTATRO.PELDEZA.Model;
 using NORTATRO.PELDEZA.Model.DB;
@@ -23,14 +22,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             // database; a failure inside it is caught on that thread and does not reach the caller.
             Thread t = new Thread(() =>
             {
-                try
-                {
-                    queueDAL.InsertStatisticalQueue(statisticalQueue);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Log.Guarded(() => queueDAL.InsertStatisticalQueue(statisticalQueue));
             });
             t.Start();
             // Pauses the calling thread about 50 ms after starting the write; the write is not
@@ -49,14 +41,7 @@ namespace NORTATRO.PELDEZA.Server.BLL
             // not reported back.
             Thread t = new Thread(() =>
             {
-                try
-                {
-                    queueDAL.UpdateStatisticalQueue(statisticalQueue);
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                Log.Guarded(() => queueDAL.UpdateStatisticalQueue(statisticalQueue));
             });
             t.Start();
             Thread.Sleep(50);

@@ -38,5 +38,21 @@ namespace NORTATRO.PELDEZA.Server.Common
         {
             nlog.Error(ErrorMsg);
         }
+
+        /// <summary>
+        /// Runs a write that has its own thread; a failure is logged here, so it does not end the
+        /// process.
+        /// </summary>
+        public static void Guarded(System.Action write)
+        {
+            try
+            {
+                write();
+            }
+            catch (System.Exception ex)
+            {
+                Error(ex.ToString());
+            }
+        }
     }
 }

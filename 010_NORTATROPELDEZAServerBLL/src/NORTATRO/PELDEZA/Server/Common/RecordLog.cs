@@ -18,23 +18,16 @@ namespace NORTATRO.PELDEZA.Server.Common
             // database. A new ID and start time are generated when that thread runs.
             Thread thread = new Thread(() =>
             {
-                try
+                Log.Guarded(() => dal.insertInvokingLog(new InvokingLogModel()
                 {
-                    dal.insertInvokingLog(new InvokingLogModel()
-                    {
-                        bigingTime = DateTime.Now.ToString(),
-                        ID = Guid.NewGuid().ToString(),
-                        InputParam = invokingLogModel.InputParam,
-                        Msg = invokingLogModel.Msg,
-                        OutPram = invokingLogModel.OutPram,
-                        SerialNumber = invokingLogModel.SerialNumber,
-                        IsSuccess=invokingLogModel.IsSuccess
-                    });
-                }
-                catch (Exception ex)
-                {
-                    Log.Error(ex.ToString());
-                }
+                    bigingTime = DateTime.Now.ToString(),
+                    ID = Guid.NewGuid().ToString(),
+                    InputParam = invokingLogModel.InputParam,
+                    Msg = invokingLogModel.Msg,
+                    OutPram = invokingLogModel.OutPram,
+                    SerialNumber = invokingLogModel.SerialNumber,
+                    IsSuccess=invokingLogModel.IsSuccess
+                }));
             });
             thread.Start();
             // Every call delays the caller by 50 ms, whether or not the write has finished.
