@@ -306,6 +306,8 @@ namespace NORTATRO.PELDEZA.Client.Business
             DispenseList = queueList.Where(a => a.StateID == 1).OrderBy(a => a.CheckInTime).ToList();
             //配药完成列表集合
             DispensingList = queueList.Where(a => a.StateID == 5).OrderBy(a => a.Treatmentbegintime).ToList();
+            //已过号列表集合
+            DispensePassList = queueList.Where(a => a.StateID == 2).ToList();
             //已发药列表集合
             DispenseOldList = queueList.Where(a => a.StateID == 6).OrderBy(a => a.TreatmentendTime).ToList();
             #endregion
@@ -317,6 +319,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             dgUnDispense.DataSource = UnDispenseList;
             dgDispense.DataSource = DispenseList;
             dgDispensing.DataSource = DispensingList;
+            dgDispensePass.DataSource = DispensePassList;
             dgDispenseOld.DataSource = DispenseOldList;
             // This runs after every grid has been rebound, because rebinding resets the grids'
             // current rows.
@@ -331,6 +334,7 @@ namespace NORTATRO.PELDEZA.Client.Business
             stiQueueing.Text = string.Format("配药中({0})", DispenseList.Count());
             stiDispensing.Text = string.Format("配药完成，待发药({0})", DispensingList.Count());
             stiQueueOld.Text = string.Format("已发药({0})", DispenseOldList.Count());
+            stiQueuePass.Text = string.Format("已过号({0})", DispensePassList.Count());
 
             #endregion
         }

@@ -168,6 +168,25 @@ namespace Doctor.Tests
         }
 
         /// <summary>
+        /// 停诊 asks to confirm the stop; cancelled, the visit stays open, so 停诊 asks again.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(frmDoctor_New))]
+        [InlineData(typeof(frmDoctor_MedicalTechnology))]
+        public void StopCancelledKeepsTheVisitOpen(Type type)
+        {
+            new Clinic();
+            var window = (Form)Activator.CreateInstance(type);
+            window.Show();
+            int asked = 0;
+            using (new Dialogs().On<frmStopChange>(stop => asked++))
+                for (int i = 0; i < 2; i++)
+                    window.GetType().GetMethod("btnStop_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+            Assert.Equal(2, asked);
+            window.Hide();
+        }
+
+        /// <summary>
         /// A prescription waiting in the pharmacy (未配药, queue type E) with its patient's card numbers.
         /// </summary>
         static string Prescription(Clinic clinic, string name, int no)
@@ -197,9 +216,12 @@ namespace Doctor.Tests
         public void PharmacyDispensesCallsAndHandsOutKeepingTheCardNumbers()
         {
             var clinic = new Clinic();
-            string first = Prescription(clinic, "钱一", 1), second = Prescription(clinic, "钱二", 2);
+            string first = Prescription(clinic, "钱一", 1), second = Prescription(clinic, "钱二", 2), passed = Prescription(clinic, "钱三", 3);
+            DoctorServer.Sql("UPDATE Queue SET StateID = 2 WHERE SerialNumber = @p0", passed);
             var window = new frmDoctor_Pharmacy();
             window.Show();
+            // the passed prescription is counted on its tab (hidden in the designer)
+            Assert.Equal("已过号(1)", Field<DevComponents.DotNetBar.SuperTabItem>(window, "stiQueuePass").Text);
             DataGridViewRow row = Field<DataGridView>(window, "dgQueueAll").Rows[0];
             Assert.Equal(new object[] { "钱一", "未配药" }, new[] { row.Cells["ColAllPatiInfoName"].Value, row.Cells["ColAllStateName"].Value });
 

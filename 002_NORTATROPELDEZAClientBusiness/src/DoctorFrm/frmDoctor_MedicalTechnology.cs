@@ -612,14 +612,18 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         /// <param name="e"></param>
         private void btnStop_Click(object sender, EventArgs e)
         {
-            // IsOpenVisit is flipped after each click, even if the pause dialog was cancelled, so
-            // after a cancel the next click reopens the session and shows the pause icon again.
+            // A cancelled pause dialog leaves the session open, so IsOpenVisit is flipped only
+            // after the pause is confirmed or the session is opened.
             if (IsOpenVisit)//开诊
             {
                 frmStopChange frm = new frmStopChange();
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     btnStop.BackgroundImage = Resources.开诊__2_;
+                }
+                else
+                {
+                    return;
                 }
             }
             else

@@ -71,11 +71,10 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                     }
                     else
                     {
-                        // Rows count as the same visit when the patient ID matches and the minute
-                        // components of the appointment times differ by less than 5. Only the
-                        // Minute field is compared, so hour and date play no part. For example,
-                        // 09:58 and 10:02 give |2 - 58| = 56 and are not grouped.
-                        selectQueueList.AddRange(queueList.Where(x => x.PatiInfoID == endQueue.PatiInfoID && Math.Abs(Convert.ToDateTime(x.AppointmentTime).Minute - Convert.ToDateTime(endQueue.AppointmentTime).Minute) < 5).ToList());
+                        // Rows count as the same visit when the patient ID matches and the
+                        // appointment times lie less than 5 minutes apart, so 09:58 and 10:02 are
+                        // grouped.
+                        selectQueueList.AddRange(queueList.Where(x => x.PatiInfoID == endQueue.PatiInfoID && Math.Abs((Convert.ToDateTime(x.AppointmentTime) - Convert.ToDateTime(endQueue.AppointmentTime)).TotalMinutes) < 5).ToList());
                     }
                 }
                 else
@@ -126,8 +125,8 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
                     if (DialogResult.OK != Msg.Show(string.Format("是否对客户:{0}进行过号？", endQueue.PatiInfoName))) return;
 
                     // Pass uses queueList even when tab 3 is active, unlike TreatmentEnd. The same
-                    // minute-component grouping applies here.
-                    selectQueueList.AddRange(queueList.Where(x => x.PatiInfoID == endQueue.PatiInfoID && Math.Abs(Convert.ToDateTime(x.AppointmentTime).Minute - Convert.ToDateTime(endQueue.AppointmentTime).Minute) < 5).ToList());
+                    // five-minute grouping applies here.
+                    selectQueueList.AddRange(queueList.Where(x => x.PatiInfoID == endQueue.PatiInfoID && Math.Abs((Convert.ToDateTime(x.AppointmentTime) - Convert.ToDateTime(endQueue.AppointmentTime)).TotalMinutes) < 5).ToList());
                 }
                 else
                 {
@@ -169,14 +168,18 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            // IsOpenVisit is flipped at the end even if the stop dialog is cancelled. Only the
-            // button image depends on the dialog result.
+            // A cancelled stop dialog leaves the visit open, so IsOpenVisit is flipped only after
+            // the stop is confirmed or the visit is opened.
             if (IsOpenVisit)
             {
                 frmStopChange stopChang = new frmStopChange();
                 if (stopChang.ShowDialog() == DialogResult.OK)
                 {
                     btnStop.BackgroundImage = Resources.开诊__2_;
+                }
+                else
+                {
+                    return;
                 }
             }
             else

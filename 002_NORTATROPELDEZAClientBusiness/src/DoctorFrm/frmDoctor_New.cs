@@ -388,15 +388,18 @@ namespace NORTATRO.PELDEZA.Client.Business.DoctorFrm
         {
             
 
-            // IsOpenVisit is flipped at the end whatever happens. This includes the case where the
-            // stop dialog is cancelled, in which the button image stays the same but the flag
-            // still changes.
+            // A cancelled stop dialog leaves the visit open, so IsOpenVisit is flipped only after
+            // the stop is confirmed or the visit is opened.
             if (IsOpenVisit)
             {
                 frmStopChange frm = new frmStopChange();
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     btnStop.BackgroundImage = Properties.Resources.开诊__2_;
+                }
+                else
+                {
+                    return;
                 }
             }
             else
