@@ -82,12 +82,11 @@ namespace NORTATRO.PELDEZA.Drive.AxRead
         }
 
         /// <summary>
-        /// Money is passed by value, so no amount the native side reads can come back to the caller
-        /// through this parameter.
+        /// Money is passed by reference, so the native side writes the card's amount into it.
         /// </summary>
-        public static void GetMsMoney(int Money)
+        public static void GetMsMoney(ref int Money)
         {
-            AxRead_DLL.GetMsMoney(Money);
+            AxRead_DLL.GetMsMoney(ref Money);
         }
 
         /// <summary>
@@ -195,7 +194,7 @@ namespace NORTATRO.PELDEZA.Drive.AxRead
         /// </summary>
         /// <param name="Money"></param>
         [DllImport(@"DLL\AxReadXY\AxReadXY.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern void GetMsMoney(int Money);
+        public static extern void GetMsMoney(ref int Money);
 
         /// <summary>
         /// 读取证件信息(逻辑身份证和社保卡的通用函数)
