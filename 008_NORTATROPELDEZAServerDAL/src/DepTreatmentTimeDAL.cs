@@ -32,8 +32,8 @@ namespace NORTATRO.PELDEZA.Server.DAL
                 }
                 else
                 {
-                    // A row whose WaitTime is null converts to 0, not to the default 1.
-                    return Convert.ToInt32(oDepTreatmentTime.WaitTime);
+                    // A row whose TreatmentTime is null converts to 0, not to the default 1.
+                    return Convert.ToInt32(oDepTreatmentTime.TreatmentTime);
                 }
             }
             catch (Exception e)

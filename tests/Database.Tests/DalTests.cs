@@ -100,6 +100,16 @@ namespace Database.Tests
         }
 
         [Fact]
+        public void SelfServiceWaitReadsTheDepartmentsTreatmentTimeItUpdated()
+        {
+            string dep = NewId();
+            var dal = new DepTreatmentTimeDAL();
+            Assert.True(NORTATRO.PELDEZA.Server.Common.DB.Insert("sql", new DepTreatmentTime { DepID = dep, WaitTime = 5, MaxWaitTime = 20 }));
+            Assert.True(dal.UpdateDepTreatmentTimeByDepId(dep, 300));
+            Assert.Equal(300, dal.GetDepTreatmentTimeByDepId(dep));
+        }
+
+        [Fact]
         public void NextSerialReadsTodaysHighestNumber()
         {
             string dep = NewId();

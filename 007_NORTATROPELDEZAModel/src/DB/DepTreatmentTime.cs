@@ -37,5 +37,13 @@ namespace NORTATRO.PELDEZA.Model.DB
             set { _maxwaittime = value; }
             get { return _maxwaittime; }
         }
+
+        private int? _treatmenttime;
+
+        public int? TreatmentTime
+        {
+            set { _treatmenttime = value; }
+            get { return _treatmenttime; }
+        }
     }
 }
