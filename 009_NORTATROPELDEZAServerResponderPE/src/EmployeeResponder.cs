@@ -32,10 +32,10 @@ namespace NORTATRO.PELDEZA.Server.Responder.PELDEZA
                 {
                     case "GetAllEmployee":GetAllEmployee(request, response); break;
                     case "GetDepartmentList": GetDepartmentList(request, response); break;
-                    case "InsertEmployeeList": InsertEmployeeList(request, response); break;
-                    case "UpdateEmployeeList": UpdateEmployeeList(request, response); break;
-                    case "DeleteEmployeeList": DeleteEmployeeList(request, response); break;
-                    case "ImportDoctorIntroduction": ImportDoctorIntroduction(request, response); break;
+                    case "InsertEmployeeList": ResponseWrite(InsertEmployeeList(request, response)); break;
+                    case "UpdateEmployeeList": ResponseWrite(UpdateEmployeeList(request, response)); break;
+                    case "DeleteEmployeeList": ResponseWrite(DeleteEmployeeList(request, response)); break;
+                    case "ImportDoctorIntroduction": ResponseWrite(ImportDoctorIntroduction(request, response)); break;
                     case "getAllDepartment": getAllDepartment(request, response); break;
                     case "getAllPerson": getAllPerson(request, response); break;
                     case "deletePerson": deletePerson(request, response); break;

@@ -54,6 +54,9 @@ namespace Server.Jobs.Tests
             Assert.Contains("添加成功", Responder(add));
             Assert.Contains("当前医生已存在当前科室", Responder(add));
             Assert.Contains("Doc " + patient, Responder("responderID=Employee&action=getAllPerson&departmentId=" + department));
+            // the list import answers whether it stored the list
+            Assert.Equal("true", Responder("responderID=Employee&action=InsertEmployeeList&EmployeeList=" + Uri.EscapeDataString("[{\"DoctorID\":\"" + room + "\",\"DoctorName\":\"Doc " + room + "\",\"DepartmentID\":\"" + department + "\",\"EmployeeType\":\"01\",\"Password\":\"1\"}]")));
+            Assert.Contains("Doc " + room, Responder("responderID=Employee&action=getAllPerson&departmentId=" + department));
         }
 
         [Fact]
