@@ -379,7 +379,7 @@ ORDER BY  q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, 
                     sql = @"SELECT TOP(@Number) * FROM Queue (nolock) WHERE ";
                 }
                 // The department and room filters are both applied, and 'All' turns off either one.
-                // The two name filters are ORed, so with one of them set to 'All' every row passes. The names go through
+                // The two name filters are both applied too, and 'All' turns off either one. The names go through
                 // LIKE unchanged, so callers must add their own % wildcards; without them the
                 // match is exact. A StateID of -1 means any state. BETWEEN includes both ends, so
                 // an EndTime at midnight drops the rest of that day.
@@ -388,8 +388,8 @@ ORDER BY  q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, 
                         AND(@RoomID = 'All' OR RoomID = @RoomID)
                         )
                         AND (
-                        (DoctorName LIKE CASE @DoctorName WHEN 'All' THEN DoctorName ELSE @DoctorName END)
-                        OR(PatiInfoName LIKE CASE @PatiInfoName WHEN 'All' THEN PatiInfoName ELSE @PatiInfoName END)
+                        (@DoctorName = 'All' OR DoctorName LIKE @DoctorName)
+                        AND(@PatiInfoName = 'All' OR PatiInfoName LIKE @PatiInfoName)
                         )
                         AND StateID=CASE @StateID WHEN -1 THEN StateID ELSE @StateID END 
                         AND CheckInTime BETWEEN @StartTime AND @EndTime 
@@ -487,13 +487,15 @@ ORDER BY  q.StateID DESC, CAST(q.RegDate AS DATE), CONVERT(INT, q.QueueNO) ASC, 
         }
 
         /// <summary>
-        /// 某月的叫号日志，科室名为空时取全部科室
+        /// 某月的叫号日志，科室名为空时取全部科室; a month without a call has no table, and so no records
         /// </summary>
         public List<StatisticalQueue> GetStatisticalQueues(string DepartmentName, string yyyyMM)
         {
             DynamicParameters param = new DynamicParameters();
             param.Add("@DepartmentName", DepartmentName ?? "");
-            return DB.ExecuteSql_ToList<StatisticalQueue>("sql", $"SELECT * FROM {StatisticalQueueTable(yyyyMM)} WHERE @DepartmentName='' OR DepartmentName=@DepartmentName", param);
+            string table = StatisticalQueueTable(yyyyMM);
+            return DB.ExecuteSql_ToList<StatisticalQueue>("sql", $@"IF OBJECT_ID ('{table}') IS NULL SELECT * FROM StatisticalQueue_base WHERE 1<>1
+                ELSE SELECT * FROM {table} WHERE @DepartmentName='' OR DepartmentName=@DepartmentName", param);
         }
     }
 }

@@ -295,9 +295,10 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
             catch (Exception ex)
             {
-                // Errors are swallowed and only logged, and whatever was gathered before the
-                // failure is returned.
+                // Errors are logged and passed on, so the caller reports the failure instead of
+                // the rows gathered before it.
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
+                throw;
             }
             return returnList;
         }
@@ -589,9 +590,10 @@ namespace NORTATRO.PELDEZA.Server.BLL
             }
             catch (Exception ex)
             {
-                // An error partway through returns the rows built so far, and the caller still
-                // reports success.
+                // An error partway through is logged and passed on, so the caller reports the
+                // failure instead of the rows built so far.
                 Log.Error(MethodBase.GetCurrentMethod().Name + "():" + ex.ToString());
+                throw;
             }
             return returnStatisticalInformation;
         }

@@ -106,17 +106,23 @@ namespace Server.Jobs.Tests
             Assert.Contains(serial, Call("QueueLogBLL", "GetQueueLogInfo", json.GetJSON<Param>(logQuery)));
         }
 
-        /// <summary>The statistics of the department: its queue rows (StatisticBLL) and its month's call records (StatisticalInformationBLL).</summary>
+        /// <summary>The statistics of the department: its queue rows (StatisticBLL), also of one patient among the doctors' patients,
+        /// and its call records of this month and the next, which has none yet (StatisticalInformationBLL).</summary>
         [Fact]
         public void Statistics_ListTheDepartmentsQueueAndCallRecords()
         {
-            string serial = Clinic(6), table = "StatisticalQueue_" + DateTime.Now.ToString("yyyyMM");
+            string serial = Clinic(6), table = "StatisticalQueue_" + DateTime.Now.ToString("yyyyMM"), other = NewId(), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Sql(c => c.Execute("IF OBJECT_ID ('" + table + "') IS NULL SELECT * INTO " + table + " FROM StatisticalQueue_base WHERE 1<>1"));
             Sql(c => c.Execute("INSERT INTO " + table + " (ID, SerialNumber, DepartmentID, DepartmentName, QueueOperationType, RecordingTime) VALUES (@serial, @serial, @department, @name, 'Checking', GETDATE())", new { serial, department, name = "Dept " + department }));
+            Insert(new Queue { QueueID = NewId(), PatiInfoID = NewId(), PatiInfoName = "Other", SerialNumber = other, QueueNO = 2, PrintQueueNO = "2", DepartmentID = department, DoctorID = doctor, DoctorName = "Doc", StateID = 6, IsDelete = 0, IsOrdinary = 1, EmergencyLevel = 0, ValidDate = DateTime.Now.ToString("yyyy-MM-dd"), RegDate = now, CheckInTime = now, QueueOrderType = "A" });
             var byDepartment = new ViewQueue { StartTime = DateTime.Today, EndTime = DateTime.Today.AddDays(1), DepartmentID = department };
+            var byPatient = new ViewQueue { StartTime = DateTime.Today, EndTime = DateTime.Today.AddDays(1), DepartmentID = department, RoomID = "All", DoctorName = "All", PatiInfoName = "Name " + patient, StateID = -1, Number = 0 };
 
             Assert.Contains(serial, Call("StatisticBLL", "GetStatisticDataByDeptOrRoom", json.GetJSON<ViewQueue>(byDepartment)));
-            Assert.Contains(serial, Call("StatisticalInformationBLL", "statisticalQueues", "{\"begindate\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\",\"enddate\":\"" + DateTime.Now.AddDays(1).ToString("yyyy-MM-dd") + "\",\"DepartmentName\":\"Dept " + department + "\"}"));
+            string onePatient = Call("StatisticBLL", "GetStatisticData", json.GetJSON<ViewQueue>(byPatient));
+            Assert.Contains(serial, onePatient);
+            Assert.DoesNotContain(other, onePatient);
+            Assert.Contains(serial, Call("StatisticalInformationBLL", "statisticalQueues", "{\"begindate\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\",\"enddate\":\"" + DateTime.Now.AddMonths(1).ToString("yyyy-MM-dd") + "\",\"DepartmentName\":\"Dept " + department + "\"}"));
         }
 
         /// <summary>A patient with a before-meal check-up item waiting in its department gets the suspended queue back.</summary>
